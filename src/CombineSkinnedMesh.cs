@@ -1,0 +1,158 @@
+using UnityEngine;
+using System.Collections.Generic;
+using yX.Lang;
+
+public class CombineSkinnedMesh : MonoBehaviour {
+
+
+    /// <summary>
+    /// 要合并的根节点
+    /// </summary>
+    public Transform srcTrans;
+    /// <summary>
+    /// 要输出的根节点
+    /// </summary>
+	public Transform dstTrans;
+    /// <summary>
+    /// 是否生成meap
+    /// </summary>
+	public bool mimap;
+    /// <summary>
+    /// 贴图宽
+    /// </summary>
+	public int atlasWidth = 512;
+    /// <summary>
+    /// 贴图高
+    /// </summary>
+	public int atlasHeight = 512;
+    /// <summary>
+    /// 贴图格式
+    /// </summary>
+	public TextureFormat atlasFormat = TextureFormat.ETC_RGB4;
+	
+
+	void Awake () {
+        if (srcTrans == null) {
+            srcTrans = transform;
+        }
+        if (dstTrans == null) {
+            dstTrans = transform;
+        }
+	}
+	
+
+	public Transform Combine () {
+		return Combine (srcTrans,dstTrans);
+	}
+
+    /// <summary>
+    /// Merges every skinned mesh under src into one renderer on dst, packs their main textures into
+    /// one atlas and remaps UVs.
+    /// </summary>
+    public Transform Combine(Transform src, Transform dst) {
+        
+        var start = Time.realtimeSinceStartup;
+
+        var combine = new List<CombineInstance>();
+        var mats = new List<Material>();
+        Material dstMat = null;
+        //获取当前所有的骨骼节点
+        List<Transform> bones = new List<Transform>();
+        Transform[] allTrans = src.GetComponentsInChildren<Transform>();
+        List<Texture2D> texs = new List<Texture2D>();
+        //暂缓所有UV
+        List<Vector2[]> uvs = new List<Vector2[]>();
+
+        int total = 0;
+
+        // Source renderers are destroyed inside the loop unless on this object, so src must not be
+        // read again afterwards.
+        foreach (SkinnedMeshRenderer smr in src.GetComponentsInChildren<SkinnedMeshRenderer>()) {
+            //第一材质为基质
+            if (dstMat == null)
+            {
+                // The first renderer's material, copied, serves as the template for the merged
+                // material.
+                dstMat = GameObject.Instantiate(smr.sharedMaterial) as Material;
+                dstMat.shader = Shader.Find("Mobile/Diffuse");
+            }
+            //从当前所有的SkinnedMeshRenderer中收集CombineInstance
+            for (int si = 0; si < smr.sharedMesh.subMeshCount; ++si)
+            {
+                CombineInstance ci;
+                ci = new CombineInstance();
+                ci.mesh = smr.sharedMesh;
+                ci.subMeshIndex = si;
+                combine.Add(ci);
+            }
+            //收集UV
+            uvs.Add(smr.sharedMesh.uv);
+            // total sizes the remapped UV array; it must match the combined vertex count.
+            total += smr.sharedMesh.uv.Length;
+            // Renderers without a texture add UVs but no texture, shifting rects[u] away from
+            // uvs[u] and possibly out of range.
+            if (smr.material.mainTexture != null)
+            {
+                //收集纹理
+                texs.Add(smr.renderer.material.mainTexture as Texture2D);
+            }
+            //获取骨骼节点
+            for (var j = 0; j < smr.bones.Length; ++j)
+            {
+                var tempBone = smr.bones[j];
+                //遍历寻找相同名称的骨骼
+                for (int i = 0; i < allTrans.Length; i++)
+                {
+                    var trans = allTrans[i];
+                    if (trans.name != tempBone.name)
+                    {
+                        continue;
+                    }
+                    bones.Add(trans);
+                    break;
+                }
+            }
+            if (smr.gameObject != gameObject)
+            {
+                Destroy(smr.gameObject);
+            }
+        }
+  
+
+        //将上面收集的信息加入到新的SkinnedMeshRenderer
+        var smr1 = dst.gameObject.GetComponent<SkinnedMeshRenderer>();
+        if (!smr1)
+        {
+            smr1 = dst.gameObject.AddComponent<SkinnedMeshRenderer>();
+        }
+        smr1.sharedMesh = new Mesh();
+        // Merges submeshes and ignores transforms, so vertices stay in mesh space for skinning.
+        smr1.sharedMesh.CombineMeshes(combine.ToArray(), true, false);//将收集的CombineInstance加入到Mesh
+        smr1.bones = bones.ToArray();//骨骼
+        smr1.material = dstMat;//材质
+
+        //将所有纹理打包
+        Texture2D tex = new Texture2D(atlasWidth, atlasHeight, atlasFormat, mimap);
+        //这里打包出来的依然是个Texture2D,Rect[]只是Texture2D贴图时候字的偏移
+        var rects = tex.PackTextures(texs.ToArray(), 0, 1024);
+        //当纹理打包后重新计算之前收集的UV
+        Vector2[] newUvs = new Vector2[total];
+        int offset = 0;
+        for (int u = 0; u < uvs.Count; u++)
+        {
+            for (int i = 0; i < uvs[u].Length; i++)
+            {
+                Vector2 t = uvs[u][i];
+                // A source UV lands inside its texture's rect; e.g. rect x 0.5 to 1 maps u 0.2 to
+                // 0.6.
+                newUvs[offset].x = Mathf.Lerp(rects[u].xMin, rects[u].xMax, t.x);
+                newUvs[offset++].y = Mathf.Lerp(rects[u].yMin, rects[u].yMax, t.y);
+            }
+        }
+        //将最后生成的合并后的贴图加入到SkinnedMeshRenderer
+        smr1.material.mainTexture = tex;
+        smr1.sharedMesh.uv = newUvs;
+        smr1.sharedMesh.Optimize();
+        return dst;
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Sizes a widget to its parent less fixed pixel margins, once at Start; later parent resizes are
+/// not followed.
+/// </summary>
+public class NinePatchScale : MonoBehaviour
+{
+    public int leftPx;
+    public int rightPx;
+    public int topPx;
+    public int bottomPx;
+
+    public UIWidget parentWidget;
+    public UIWidget widget;
+
+    // Use this for initialization
+    void Start()
+    {
+        var w = parentWidget.width;
+        // Example: parent 200 wide, margins 10 and 20, widget 170.
+        widget.width = w - leftPx - rightPx;
+
+        var h = parentWidget.height;
+        widget.height = h - topPx - bottomPx;
+    }
+
+}

@@ -1,0 +1,51 @@
+using UnityEngine;
+using System.Reflection;
+
+using yX.Unity.GameObjects;
+
+public class UIEffects : yX.Unity.SingletonScript<UIEffects> {
+
+	private Transform selfTransform;
+	
+	public override void Awake () {
+		base.Awake ();
+		selfTransform = transform;
+	}
+
+	/// <summary>
+	/// Effect templates are children of this object, found by name; a missing name fails on the
+	/// null result.
+	/// </summary>
+	public T GetEffect<T>(string name) where T : Component{
+		return selfTransform.Find (name).GetComponent<T>();
+	}
+	
+	public void RunUITweener<T>(string name,GameObject targetGo) where T : UITweener {
+		T tweener = CopyUITweener<T> (name, targetGo);
+		tweener.ResetToBeginning ();
+		tweener.enabled = true;
+	}
+	
+	/// <summary>
+	/// Copies timing settings and, by reflection, the public from and to fields, so every tweener
+	/// type must declare both fields.
+	/// </summary>
+	public T CopyUITweener<T>(string name,GameObject targetGo) where T : UITweener {
+		T tweener = GetEffect<T> (name);
+		T go = targetGo.GetComponentOrNew<T> ();
+		go.animationCurve = tweener.animationCurve;
+		go.style = tweener.style;
+		go.duration = tweener.duration;
+		go.delay = tweener.delay;
+		go.tweenGroup = tweener.tweenGroup;
+		go.ignoreTimeScale = tweener.ignoreTimeScale;
+		
+		FieldInfo fFrom = tweener.GetType ().GetField ("from");
+		FieldInfo fTo = tweener.GetType ().GetField ("to");
+		fFrom.SetValue (go, fFrom.GetValue (tweener));
+		fTo.SetValue (go, fTo.GetValue (tweener));
+		
+		return go;
+	}
+	
+}
