@@ -1,14 +1,14 @@
 using UnityEngine;
 using System.Collections;
 
-using yX.Legion;
-using yX.Legion.UI;
-using yX.UI;
-using yX.Unity;
+using jalriNor.Legion;
+using jalriNor.Legion.UI;
+using jalriNor.UI;
+using jalriNor.Unity;
 
-using yX.Cs;
+using jalriNor.Cs;
 using jalriNor.Excel;
-using yX.Async;
+using jalriNor.Async;
 
 /// <summary>
 /// Base for dialogs: base transitions unchanged, plus click sounds.

@@ -3,13 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
-using yX.UI;
-using yX.Unity;
+using jalriNor.UI;
+using jalriNor.Unity;
 using jalriNor.Excel;
-using yX.Cs;
-using yX.Legion;
-using yX.Legion.UI;
-using yX.Async;
+using jalriNor.Cs;
+using jalriNor.Legion;
+using jalriNor.Legion.UI;
+using jalriNor.Async;
 
 /// <summary>
 /// Base for full-screen panels: fades through the black mask on every transition and shows or hides

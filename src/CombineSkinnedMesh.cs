@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using yX.Lang;
+using jalriNor.Lang;
 
 public class CombineSkinnedMesh : MonoBehaviour {
 

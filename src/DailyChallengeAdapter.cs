@@ -2,10 +2,10 @@ using UnityEngine;
 
 using System;
 
-using yX.UI;
-using yX.Unity;
+using jalriNor.UI;
+using jalriNor.Unity;
 using jalriNor.Excel;
-using yX.Cs;
+using jalriNor.Cs;
 
 /// <summary>
 /// Fills one row of the daily challenge list; progress counts from the pref's init_value, so each

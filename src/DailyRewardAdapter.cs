@@ -1,9 +1,9 @@
 using UnityEngine;
 
-using yX.UI;
+using jalriNor.UI;
 using jalriNor.Excel;
-using yX.Cs;
-using yX.Unity;
+using jalriNor.Cs;
+using jalriNor.Unity;
 using jalriNor.Achievements;
 
 /// <summary>

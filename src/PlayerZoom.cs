@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-public class PlayerZoom : yX.Unity.SingletonScript<PlayerZoom> {
+public class PlayerZoom : jalriNor.Unity.SingletonScript<PlayerZoom> {
 
 	public UISlider slider;
 

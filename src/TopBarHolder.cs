@@ -1,10 +1,10 @@
 using System;
 
 using UnityEngine;
-using yX.Legion;
-using yX.Legion.UI;
-using yX.Unity;
-using yX.UI;
+using jalriNor.Legion;
+using jalriNor.Legion.UI;
+using jalriNor.Unity;
+using jalriNor.UI;
 using jalriNor.Excel;
 
 /// <summary>

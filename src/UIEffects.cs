@@ -1,9 +1,9 @@
 using UnityEngine;
 using System.Reflection;
 
-using yX.Unity.GameObjects;
+using jalriNor.Unity.GameObjects;
 
-public class UIEffects : yX.Unity.SingletonScript<UIEffects> {
+public class UIEffects : jalriNor.Unity.SingletonScript<UIEffects> {
 
 	private Transform selfTransform;
 	

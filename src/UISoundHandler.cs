@@ -15,7 +15,7 @@ public class UISoundHandler : MonoBehaviour {
 	/// Plays a click sound for every UI action; returning false leaves the action unhandled for
 	/// other listeners.
 	/// </summary>
-	private bool OnHandleAction(yX.UI.UIAction uiAction,string actionValue,yX.UI.UIEvent uiEvent){
+	private bool OnHandleAction(jalriNor.UI.UIAction uiAction,string actionValue,jalriNor.UI.UIEvent uiEvent){
 		Debug.Log (uiEvent.gameObject.name);
 		switch (uiEvent.gameObject.name) {
 		case "mission_startbutton":

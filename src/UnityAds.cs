@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class UnityAds : yX.Unity.SingletonScript<UnityAds> {
+public class UnityAds : jalriNor.Unity.SingletonScript<UnityAds> {
 
 	/// <summary>
 	/// A max count of -1 means no daily limit.
@@ -22,7 +22,7 @@ public class UnityAds : yX.Unity.SingletonScript<UnityAds> {
 			AndroidJavaObject jObject = jClass.GetStatic<AndroidJavaObject>("currentActivity");
 			jObject.Call ("showUnityAds"); 
 		}catch(System.Exception e){
-			yX.Devs.Logger.D(e);
+			jalriNor.Devs.Logger.D(e);
 		}
 	}
 	
@@ -35,7 +35,7 @@ public class UnityAds : yX.Unity.SingletonScript<UnityAds> {
 			AndroidJavaObject jObject = jClass.GetStatic<AndroidJavaObject>("currentActivity");
 			return jObject.Call<bool>("isUnityAdsReady"); 
 		}catch(System.Exception e){
-			yX.Devs.Logger.D(e);
+			jalriNor.Devs.Logger.D(e);
 		}
 		return false;
 	}
@@ -94,11 +94,11 @@ public class UnityAds : yX.Unity.SingletonScript<UnityAds> {
 		
 		case TYPE_GOLD:
 			GameData.Instance.UpdateItemInfo(rewardInfo.ID, rewardInfo.count,true);
-			yX.Cs.Singleton<yX.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
+			jalriNor.Cs.Singleton<jalriNor.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
 			break;
 		case TYPE_ENERGY:
 			GameData.Instance.UpdateItemInfo(rewardInfo.ID, rewardInfo.count,true);
-			yX.Cs.Singleton<yX.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
+			jalriNor.Cs.Singleton<jalriNor.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
 			break;
 		// Doubling pays the current win total again as item01 money, not the GetReward values.
 		case TYPE_DOUBLE:
@@ -108,7 +108,7 @@ public class UnityAds : yX.Unity.SingletonScript<UnityAds> {
 			rewardInfo.count = count;
 			rewardInfo.icon = "UI/2_all_01.im_money";
 			GameData.Instance.UpdateItemInfo(rewardInfo.ID, rewardInfo.count,true);
-			yX.Cs.Singleton<yX.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
+			jalriNor.Cs.Singleton<jalriNor.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
 			break;
 		}
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using jalriNor.Excel;
-using yX.UI;
-using yX.Unity.GameObjects;
+using jalriNor.UI;
+using jalriNor.Unity.GameObjects;
 
 public class UnityAdsAdapter : MonoBehaviour {
 

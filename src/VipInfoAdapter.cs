@@ -1,6 +1,6 @@
 using UnityEngine;
 using jalriNor.Excel;
-using yX.UI;
+using jalriNor.UI;
 public class VipInfoAdapter : AbsListAdapter<VipInfo> {
 
 	public Transform rootTrans;

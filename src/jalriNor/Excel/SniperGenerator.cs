@@ -11,7 +11,7 @@ namespace jalriNor.Excel
   /// table, and once as insert-or-update pairs for an existing one. Only hand editing keeps the two
   /// copies in step.
   /// </summary>
-  public class SniperGenerator: Generator
+  public partial class SniperGenerator: Generator
     {
         /// <summary>
         /// This seeds CharacterInfo with raw SQL rather than through the IOrm interface, so

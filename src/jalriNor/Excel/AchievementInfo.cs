@@ -1,0 +1,6 @@
+namespace jalriNor.Excel
+{
+    public class AchievementInfo
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
+using System.Data;
+using jalriNor.Achievements;
+using jalriNor.Ai.BehaviorTree;
+using jalriNor.Ai.BehaviorTree.Evaluaters;
+using jalriNor.Ai.BehaviorTree.Nodes;
+using jalriNor.Ai.BehaviorTree.Tickers;
+using jalriNor.Async;
+using jalriNor.Cs;
+using jalriNor.Datas.Sqlites;
+using jalriNor.Datas.Sqlites.Orm;
+using jalriNor.Datas.Sqlites.Orm.Attributes;
+using jalriNor.Datas.Sqlites.YxSqlite;
+using jalriNor.Devs;
+using jalriNor.Excel;
+using jalriNor.FSM;
+using jalriNor.Legion;
+using jalriNor.Legion.Events;
+using jalriNor.Legion.Routers;
+using jalriNor.Legion.Routers.Common;
+using jalriNor.Legion.UI;
+using jalriNor.Net;
+using jalriNor.Sniper.Core;
+using jalriNor.Sniper.Messages;
+using jalriNor.Sqlite;
+using jalriNor.UI;
+using jalriNor.Unity;
+using jalriNor.Unity.GameObjects;
+using jalriNor.Unity.Scenes;
+using jalriNor.Unity.Screens;
+
+namespace jalriNor.Legion.UI
+{
+    public abstract class AbsNGUIState : IUIState
+    {
+        public GameObject go;
+        public virtual IUIState LastState { get; set; }
+        public void AddCompHolder(NGUICompHolder holder) { throw new NotImplementedException(); }
+        public NGUICompHolder GetCompHolder(string prefabName) { throw new NotImplementedException(); }
+        public abstract void Init();
+        public virtual string Key() { return GetType().Name; }
+        public virtual void Reset(params object[] messages) { throw new NotImplementedException(); }
+        public virtual void Destroy() { throw new NotImplementedException(); }
+        public virtual void Active(bool active) { throw new NotImplementedException(); }
+        public virtual IEnumerator PushIn(IUIState state, params object[] messages) { throw new NotImplementedException(); }
+        public virtual IEnumerator PushOut(IUIState state, params object[] messages) { throw new NotImplementedException(); }
+        public virtual IEnumerator PopIn(IUIState state, params object[] messages) { throw new NotImplementedException(); }
+        public virtual IEnumerator PopOut(IUIState state, params object[] messages) { throw new NotImplementedException(); }
+        public virtual void OnClick(GameObject go) { throw new NotImplementedException(); }
+        public virtual void OnDrag(GameObject go, Vector2 delta) { throw new NotImplementedException(); }
+        public virtual void OnPress(GameObject go, bool pressed) { throw new NotImplementedException(); }
+        public virtual void OnHover(GameObject go, bool isOver) { throw new NotImplementedException(); }
+    }
+}

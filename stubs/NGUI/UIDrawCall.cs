@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
+
+public class UIDrawCall : MonoBehaviour
+{
+    public int renderQueue { get; set; }
+}

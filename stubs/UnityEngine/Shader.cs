@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Shader : Object
+    {
+        public static Shader Find(string name) { throw new NotImplementedException(); }
+    }
+}
