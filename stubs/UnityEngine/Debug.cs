@@ -7,5 +7,6 @@ namespace UnityEngine
     public class Debug
     {
         public static void Log(object message) { throw new NotImplementedException(); }
+        public static void LogError(object message) { throw new NotImplementedException(); }
     }
 }

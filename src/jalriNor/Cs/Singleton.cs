@@ -1,10 +1,26 @@
-using UnityEngine;
-using jalriNor.Cs;
-
 namespace jalriNor.Cs
 {
+    /// <summary>
+    /// Lazy singleton for plain classes: the first read of Instance creates it.
+    /// </summary>
     public class Singleton<T> where T : class, new()
     {
-        public static T Instance { get; }
+        private static readonly object sLock = new object();
+        private static T sInstance;
+
+        public static T Instance
+        {
+            get
+            {
+                if (sInstance == null)
+                {
+                    lock (sLock)
+                    {
+                        if (sInstance == null) { sInstance = new T(); }
+                    }
+                }
+                return sInstance;
+            }
+        }
     }
 }
