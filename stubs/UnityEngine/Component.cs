@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Component (Unity 4.x API, with the animation/renderer/collider/rigidbody/camera shortcuts).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,14 +7,33 @@ namespace UnityEngine
 {
     public class Component : Object
     {
-        public Transform transform { get; }
-        public GameObject gameObject { get; }
-        public Animation animation { get; }
-        public Renderer renderer { get; }
-        public Collider collider { get; }
-        public Rigidbody rigidbody { get; }
-        public T GetComponent<T>() where T : Component { throw new NotImplementedException(); }
-        public T GetComponentInChildren<T>() where T : Component { throw new NotImplementedException(); }
-        public T[] GetComponentsInChildren<T>() where T : Component { throw new NotImplementedException(); }
+        internal bool awoken;
+
+        public GameObject gameObject { get; internal set; }
+        public Transform transform { get { return gameObject.transform; } }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+
+        public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
+        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+        public T[] GetComponents<T>() where T : Component { return gameObject.GetComponents<T>(); }
+        public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
+        public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
+        public T[] GetComponentsInChildren<T>() where T : Component { return gameObject.GetComponentsInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return gameObject.GetComponentsInChildren<T>(includeInactive); }
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return gameObject.GetComponentsInChildren(type, includeInactive); }
+
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            gameObject.SendMessage(methodName, value, options);
+        }
+
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            gameObject.BroadcastMessage(methodName, value, options);
+        }
     }
 }

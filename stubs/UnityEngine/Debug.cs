@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Debug: every message on its own line on standard output.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +7,9 @@ namespace UnityEngine
 {
     public class Debug
     {
-        public static void Log(object message) { throw new NotImplementedException(); }
-        public static void LogError(object message) { throw new NotImplementedException(); }
+        public static void Log(object message) { Console.WriteLine(message == null ? "Null" : message.ToString()); }
+        public static void LogWarning(object message) { Log(message); }
+        public static void LogError(object message) { Log(message); }
+        public static void LogException(Exception exception) { Log(exception); }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Rect.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,9 +7,15 @@ namespace UnityEngine
 {
     public struct Rect
     {
-        public float xMin { get { throw new NotImplementedException(); } }
-        public float xMax { get { throw new NotImplementedException(); } }
-        public float yMin { get { throw new NotImplementedException(); } }
-        public float yMax { get { throw new NotImplementedException(); } }
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+
+        public float x { get; set; }
+        public float y { get; set; }
+        public float width { get; set; }
+        public float height { get; set; }
+        public float xMin { get { return x; } }
+        public float xMax { get { return x + width; } }
+        public float yMin { get { return y; } }
+        public float yMax { get { return y + height; } }
     }
 }

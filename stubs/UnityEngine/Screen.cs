@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Screen: a 1280x720 screen.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +7,7 @@ namespace UnityEngine
 {
     public class Screen
     {
-        public static int width { get; }
-        public static int height { get; }
+        public static int width { get { return 1280; } }
+        public static int height { get { return 720; } }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Time: a simulated clock that Engine.Frame advances by one fixed step.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,8 +7,27 @@ namespace UnityEngine
 {
     public class Time
     {
-        public static float deltaTime { get; }
+        private static double scaledTime;
+
+        public static float deltaTime { get; private set; }
+        public static float time { get { return (float)scaledTime; } }
         public static float timeScale { get; set; }
-        public static float realtimeSinceStartup { get; }
+        public static float fixedDeltaTime { get; set; }
+        public static float realtimeSinceStartup { get { return (float)(Engine.frameCount * (double)Engine.Step); } }
+        public static int frameCount { get { return Engine.frameCount; } }
+
+        internal static void Reset()
+        {
+            scaledTime = 0;
+            timeScale = 1f;
+            fixedDeltaTime = 0.02f;
+            deltaTime = Engine.Step;
+        }
+
+        internal static void Advance()
+        {
+            deltaTime = Engine.Step * timeScale;
+            scaledTime += deltaTime;
+        }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.WaitForSeconds: holds a coroutine for that much scaled time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,6 +7,8 @@ namespace UnityEngine
 {
     public class WaitForSeconds : YieldInstruction
     {
-        public WaitForSeconds(float seconds) { }
+        internal readonly float seconds;
+
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.YieldInstruction.
 using System;
 using System.Collections;
 using System.Collections.Generic;
