@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.AndroidJavaObject on a desktop: there is no Java VM, so every use throws.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,8 +7,10 @@ namespace UnityEngine
 {
     public class AndroidJavaObject
     {
-        public void Call(string methodName, params object[] args) { throw new NotImplementedException(); }
-        public T Call<T>(string methodName, params object[] args) { throw new NotImplementedException(); }
-        public T GetStatic<T>(string fieldName) { throw new NotImplementedException(); }
+        internal AndroidJavaObject() { throw new Exception("JNI: no Java VM (not running on Android)"); }
+
+        public void Call(string methodName, params object[] args) { }
+        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        public T GetStatic<T>(string fieldName) { return default(T); }
     }
 }

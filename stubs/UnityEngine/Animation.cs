@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Animation: states made on demand; playing records the clip and advances its time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,9 +7,46 @@ namespace UnityEngine
 {
     public class Animation : Behaviour
     {
-        public AnimationState this[string name] { get { throw new NotImplementedException(); } }
-        public bool Play(string animation) { throw new NotImplementedException(); }
-        public void Stop(string name) { throw new NotImplementedException(); }
-        public void CrossFade(string animation, float fadeLength) { throw new NotImplementedException(); }
+        private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        private AnimationState current;
+
+        public WrapMode wrapMode { get; set; }
+
+        /// <summary>The state of that name, made (1 s long) on first use.</summary>
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationState s;
+                if (!states.TryGetValue(name, out s)) { states[name] = s = new AnimationState(name); }
+                return s;
+            }
+        }
+
+        public bool isPlaying { get { return current != null; } }
+        public bool IsPlaying(string name) { return current != null && current.name == name; }
+
+        public bool Play(string animation)
+        {
+            current = this[animation];
+            current.time = current.speed < 0f ? current.length : 0f;
+            return true;
+        }
+
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+        public void CrossFade(string animation) { Play(animation); }
+
+        public void Stop(string name) { if (IsPlaying(name)) { current = null; } }
+        public void Stop() { current = null; }
+
+        /// <summary>Advances the playing clip; a clip that does not loop stops at its end.</summary>
+        private void Update()
+        {
+            if (current == null) { return; }
+            current.time += Time.deltaTime * current.speed;
+            WrapMode mode = current.wrapMode != WrapMode.Default ? current.wrapMode : wrapMode;
+            if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever) { return; }
+            if (current.time > current.length || current.time < 0f) { current = null; }
+        }
     }
 }

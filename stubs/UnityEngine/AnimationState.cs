@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.AnimationState.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,8 +7,13 @@ namespace UnityEngine
 {
     public class AnimationState
     {
-        public float speed { get; set; }
-        public float length { get; }
+        internal AnimationState(string name) { this.name = name; }
+
+        public string name { get; private set; }
+        public float speed { get; set; } = 1f;
+        public float length { get; set; } = 1f;
+        public float time { get; set; }
         public int layer { get; set; }
+        public WrapMode wrapMode { get; set; }
     }
 }

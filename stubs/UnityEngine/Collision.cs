@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Collision.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,6 +7,7 @@ namespace UnityEngine
 {
     public class Collision
     {
-        public GameObject gameObject { get; }
+        public Collider collider { get; internal set; }
+        public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.CombineInstance.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +7,7 @@ namespace UnityEngine
 {
     public struct CombineInstance
     {
-        public Mesh mesh { get { throw new NotImplementedException(); } set { } }
-        public int subMeshIndex { get { throw new NotImplementedException(); } set { } }
+        public Mesh mesh { get; set; }
+        public int subMeshIndex { get; set; }
     }
 }

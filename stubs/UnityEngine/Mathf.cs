@@ -10,6 +10,7 @@ namespace UnityEngine
         public const float PI = 3.1415927f;
         public const float Deg2Rad = PI / 180f;
         public const float Rad2Deg = 180f / PI;
+        public const float Infinity = float.PositiveInfinity;
 
         public static float Tan(float f) { return (float)Math.Tan(f); }
         public static float Abs(float f) { return Math.Abs(f); }
@@ -23,5 +24,6 @@ namespace UnityEngine
         public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+        public static float Floor(float f) { return (float)Math.Floor(f); }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Mesh: vertices and uv kept as data.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,9 +7,26 @@ namespace UnityEngine
 {
     public class Mesh : Object
     {
-        public int subMeshCount { get; }
-        public Vector2[] uv { get; set; }
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices) { throw new NotImplementedException(); }
-        public void Optimize() { throw new NotImplementedException(); }
+        public Vector3[] vertices { get; set; } = new Vector3[0];
+        public Vector2[] uv { get; set; } = new Vector2[0];
+        public int subMeshCount { get; private set; } = 1;
+
+        /// <summary>Appends the meshes' vertices and uv, one copy per instance; one submesh when merged.</summary>
+        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
+        {
+            List<Vector3> v = new List<Vector3>();
+            List<Vector2> u = new List<Vector2>();
+            foreach (CombineInstance ci in combine)
+            {
+                v.AddRange(ci.mesh.vertices);
+                u.AddRange(ci.mesh.uv);
+            }
+            vertices = v.ToArray();
+            uv = u.ToArray();
+            subMeshCount = mergeSubMeshes ? 1 : combine.Length;
+        }
+
+        public void Optimize() { }
+        public void RecalculateBounds() { }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.MeshRenderer.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.RaycastHit.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +7,10 @@ namespace UnityEngine
 {
     public struct RaycastHit
     {
-        public Vector3 point { get { throw new NotImplementedException(); } }
-        public Vector3 normal { get { throw new NotImplementedException(); } }
+        public Vector3 point { get; internal set; }
+        public Vector3 normal { get; internal set; }
+        public float distance { get; internal set; }
+        public Collider collider { get; internal set; }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.RenderTextureFormat.
 using System;
 using System.Collections;
 using System.Collections.Generic;

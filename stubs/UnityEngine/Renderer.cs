@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Renderer: keeps its material (a blank one until set); nothing draws.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,8 +7,26 @@ namespace UnityEngine
 {
     public class Renderer : Component
     {
-        public bool enabled { get; set; }
-        public Material material { get; set; }
-        public Material sharedMaterial { get; set; }
+        private Material shared;
+        private bool instanced;
+
+        public bool enabled { get; set; } = true;
+
+        public Material sharedMaterial
+        {
+            get { return shared ?? (shared = new Material(Shader.Find("Diffuse"))); }
+            set { shared = value; instanced = false; }
+        }
+
+        /// <summary>The renderer's own copy of its shared material, made on first use, as in Unity.</summary>
+        public Material material
+        {
+            get
+            {
+                if (!instanced) { shared = (Material)Instantiate(sharedMaterial); instanced = true; }
+                return shared;
+            }
+            set { shared = value; instanced = true; }
+        }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Rigidbody: nothing is simulated.
 using System;
 using System.Collections;
 using System.Collections.Generic;

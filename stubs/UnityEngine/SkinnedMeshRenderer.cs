@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.SkinnedMeshRenderer: a blank mesh and no bones until set.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +7,9 @@ namespace UnityEngine
 {
     public class SkinnedMeshRenderer : Renderer
     {
-        public Mesh sharedMesh { get; set; }
-        public Transform[] bones { get; set; }
+        private Mesh mesh;
+
+        public Mesh sharedMesh { get { return mesh ?? (mesh = new Mesh()); } set { mesh = value; } }
+        public Transform[] bones { get; set; } = new Transform[0];
     }
 }

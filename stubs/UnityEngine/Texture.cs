@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.Texture: a blank image of a size.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,5 +7,7 @@ namespace UnityEngine
 {
     public class Texture : Object
     {
+        public int width { get; protected set; }
+        public int height { get; protected set; }
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in for UnityEngine.TextureFormat.
 using System;
 using System.Collections;
 using System.Collections.Generic;

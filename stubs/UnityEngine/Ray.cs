@@ -1,0 +1,18 @@
+// Stand-in for UnityEngine.Ray.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public struct Ray
+    {
+        private Vector3 dir;
+
+        public Ray(Vector3 origin, Vector3 direction) : this() { this.origin = origin; this.direction = direction; }
+
+        public Vector3 origin { get; set; }
+        public Vector3 direction { get { return dir; } set { dir = value.normalized; } }
+        public Vector3 GetPoint(float distance) { return origin + dir * distance; }
+    }
+}
