@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UIAtlas: a named atlas with no sprite data.
 using System;
 using System.Collections;
 using System.Collections.Generic;

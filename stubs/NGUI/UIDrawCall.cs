@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UIDrawCall: only its render queue.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,5 +8,5 @@ using Random = UnityEngine.Random;
 
 public class UIDrawCall : MonoBehaviour
 {
-    public int renderQueue { get; set; }
+    public int renderQueue { get; set; } = 3000;
 }

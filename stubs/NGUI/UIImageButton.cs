@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UIImageButton: swaps its target sprite's name on enable, press and hover.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,7 +8,33 @@ using Random = UnityEngine.Random;
 
 public class UIImageButton : MonoBehaviour
 {
+    public UISprite target;
     public string normalSprite;
-    public string pressedSprite;
     public string hoverSprite;
+    public string pressedSprite;
+    public string disabledSprite;
+
+    /// <summary>Enabled while its collider is.</summary>
+    private bool isEnabled { get { Collider c = collider; return c != null && c.enabled; } }
+
+    void Awake() { if (target == null) { target = GetComponentInChildren<UISprite>(); } }
+
+    void OnEnable() { UpdateImage(); }
+
+    void OnPress(bool pressed)
+    {
+        if (pressed) { SetSprite(pressedSprite); } else { UpdateImage(); }
+    }
+
+    void OnHover(bool isOver)
+    {
+        if (isEnabled) { SetSprite(isOver ? hoverSprite : normalSprite); }
+    }
+
+    private void UpdateImage() { SetSprite(isEnabled ? normalSprite : disabledSprite); }
+
+    private void SetSprite(string sprite)
+    {
+        if (target != null && !string.IsNullOrEmpty(sprite)) { target.spriteName = sprite; }
+    }
 }

@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UILabel: its text.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,5 +8,5 @@ using Random = UnityEngine.Random;
 
 public class UILabel : UIWidget
 {
-    public string text { get; set; }
+    public string text { get; set; } = "";
 }

@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UIPanel: its alpha.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,5 +8,7 @@ using Random = UnityEngine.Random;
 
 public class UIPanel : MonoBehaviour
 {
-    public float alpha { get; set; }
+    private float mAlpha = 1f;
+
+    public float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 }

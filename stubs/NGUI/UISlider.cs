@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UISlider: its value from 0 to 1.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,5 +8,7 @@ using Random = UnityEngine.Random;
 
 public class UISlider : MonoBehaviour
 {
-    public float value { get; set; }
+    private float mValue = 1f;
+
+    public float value { get { return mValue; } set { mValue = Mathf.Clamp01(value); } }
 }

@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UITexture: its texture.
 using System;
 using System.Collections;
 using System.Collections.Generic;

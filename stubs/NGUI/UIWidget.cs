@@ -1,3 +1,4 @@
+// Stand-in for NGUI's UIWidget: size, colour, depth and draw call kept as state; nothing draws.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,9 +8,26 @@ using Random = UnityEngine.Random;
 
 public class UIWidget : MonoBehaviour
 {
-    public int width { get; set; }
-    public int height { get; set; }
-    public Color color { get; set; }
+    private UIDrawCall mDrawCall;
+
+    public int width { get; set; } = 100;
+    public int height { get; set; } = 100;
+    public Color color { get; set; } = Color.white;
     public int depth { get; set; }
-    public UIDrawCall drawCall { get; }
+
+    public float alpha
+    {
+        get { return color.a; }
+        set { Color c = color; c.a = value; color = c; }
+    }
+
+    /// <summary>The draw call the widget would be drawn in (made on first use).</summary>
+    public UIDrawCall drawCall
+    {
+        get
+        {
+            if (mDrawCall == null) { mDrawCall = PrefabText.NewAsset("_UIDrawCall").AddComponent<UIDrawCall>(); }
+            return mDrawCall;
+        }
+    }
 }
