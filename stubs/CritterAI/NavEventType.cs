@@ -1,10 +1,4 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using UnityEngine;
-using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
-
+// Stand-in for CritterAI's org.critterai.nav.u3d.NavEventType.
 namespace org.critterai.nav.u3d
 {
     public enum NavEventType

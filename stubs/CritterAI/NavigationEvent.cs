@@ -1,9 +1,5 @@
+// Stand-in for CritterAI's org.critterai.nav.u3d.NavigationEvent.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using UnityEngine;
-using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
 
 namespace org.critterai.nav.u3d
 {

@@ -1,14 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
+// Stand-in for CritterAI's org.critterai.nav.NavmeshPoint: a polygon reference and a point on it.
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
 
 namespace org.critterai.nav
 {
     public struct NavmeshPoint
     {
+        public uint polyRef;
         public Vector3 point;
     }
 }
