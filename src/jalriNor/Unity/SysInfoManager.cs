@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using jalriNor.Unity;
 
@@ -5,6 +6,12 @@ namespace jalriNor.Unity
 {
     public static class SysInfoManager
     {
-        public static bool IsSysLevelHigh { get; }
+        /// <summary>
+        /// A device with at least 1 GB of memory for the game counts as high level.
+        /// </summary>
+        public static bool IsSysLevelHigh
+        {
+            get { return GC.GetGCMemoryInfo().TotalAvailableMemoryBytes >= (1L << 30); }
+        }
     }
 }

@@ -6,7 +6,21 @@ namespace jalriNor.Unity
 {
     public static class UnityHelper
     {
-        public static void SetLayer(Transform trans, int layer) { throw new NotImplementedException(); }
-        public static void SetLayer(Transform trans, string layerName) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Puts the object and all its descendants on the layer.
+        /// </summary>
+        public static void SetLayer(Transform trans, int layer)
+        {
+            trans.gameObject.layer = layer;
+            for (int i = 0; i < trans.childCount; i++)
+            {
+                SetLayer(trans.GetChild(i), layer);
+            }
+        }
+
+        public static void SetLayer(Transform trans, string layerName)
+        {
+            SetLayer(trans, LayerMask.NameToLayer(layerName));
+        }
     }
 }

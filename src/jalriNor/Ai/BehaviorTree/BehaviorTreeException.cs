@@ -6,6 +6,6 @@ namespace jalriNor.Ai.BehaviorTree
 {
     public class BehaviorTreeException : Exception
     {
-        public BehaviorTreeException(string message) { }
+        public BehaviorTreeException(string message) : base(message) { }
     }
 }

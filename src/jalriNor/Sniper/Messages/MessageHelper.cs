@@ -6,6 +6,9 @@ namespace jalriNor.Sniper.Messages
 {
     public static class MessageHelper
     {
-        public static SwitchMessage<MessageType, T> OnMessage<T>(MessageType messageType, params object[] messages) { throw new NotImplementedException(); }
+        public static SwitchMessage<MessageType, T> OnMessage<T>(MessageType messageType, params object[] messages)
+        {
+            return new SwitchMessage<MessageType, T>(messageType, messages);
+        }
     }
 }

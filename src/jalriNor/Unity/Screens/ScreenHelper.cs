@@ -6,6 +6,17 @@ namespace jalriNor.Unity.Screens
 {
     public static class ScreenHelper
     {
-        public static float GetDpi() { throw new NotImplementedException(); }
+        /// <summary>
+        /// Android's baseline density (mdpi), which dp sizes count from.
+        /// </summary>
+        public const float DEFAULT_DPI = 160f;
+
+        /// <summary>
+        /// The screen's density in dots per inch, taken as the baseline.
+        /// </summary>
+        public static float GetDpi()
+        {
+            return DEFAULT_DPI;
+        }
     }
 }
