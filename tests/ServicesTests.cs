@@ -1,16 +1,72 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using jalriNor.Ai.BehaviorTree;
 using jalriNor.Ai.BehaviorTree.Evaluaters;
 using jalriNor.Ai.BehaviorTree.Nodes;
 using jalriNor.Ai.BehaviorTree.Tickers;
 using jalriNor.FSM;
+using jalriNor.Legion;
+using UnityEngine;
 using Xunit;
 
 public class ServicesTests
 {
+    static readonly string Res = AppContext.BaseDirectory + "/Resources";
+
+    static string NewDataDir()
+    {
+        return Path.Combine(Path.GetTempPath(), "sniper-services-" + Guid.NewGuid().ToString("N"));
+    }
+
+    [Fact]
+    public void BgTimerPersistsAcrossARestartAndFiresOnceDue()
+    {
+        string data = NewDataDir();
+        Engine.Start(data, Res);
+        var timeProvider = new GameObject("TimeProvider").AddComponent<TimeProvider>();
+        timeProvider.AddOrUpdateBgTimer("TIMER_DUE", 0, 0, 0, "48H");
+        timeProvider.AddOrUpdateBgTimer("TIMER_LATER", 1, 0, 0);
+
+        Engine.Start(data, Res);
+        var fired = new List<string>();
+        Action<TimeProvider.BgTimer> onTimer = t => fired.Add(t.key + ":" + t.tag);
+        DoodleLegion.Instance.EventRegister(onTimer);
+        timeProvider = new GameObject("TimeProvider").AddComponent<TimeProvider>();
+        Engine.Run(0.1f);
+        DoodleLegion.Instance.EventUnregister(onTimer);
+
+        Assert.Equal(new[] { "TIMER_DUE:48H" }, fired);
+        Assert.Null(timeProvider.GetBgTimer("TIMER_DUE"));
+        Assert.Equal("00:59:59", timeProvider.GetBgTimer("TIMER_LATER").GetTimeStr());
+    }
+
+    [Fact]
+    public void TestBehaviorTreeRunsKeysThroughItsSelectorsAndSequence()
+    {
+        Engine.Start(NewDataDir(), Res);
+        TextWriter stdout = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            new GameObject("TestBehaviorTree").AddComponent<TestBehaviorTree>();
+            Engine.KeyDown(KeyCode.Alpha1);
+            Engine.Run(1);
+            Engine.KeyDown(KeyCode.Alpha2);
+            Engine.Run(13);
+            Engine.KeyDown(KeyCode.Alpha3);
+            Engine.Run(13);
+        }
+        finally { Console.SetOut(stdout); }
+        var steps = output.ToString().Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("Tick") || l.StartsWith("Transition"));
+        Assert.Equal(new[] { "Tick1:Alpha1", "Tick2:Alpha1", "Transition1:Alpha1", "Transition2:Alpha1", "Transition3:Alpha1",
+            "Tick1:Alpha2", "Tick2:Alpha2", "Tick3:Alpha2", "Tick1:Alpha3", "Tick2:Alpha3", "Tick3:Alpha3",
+            "Tick1:Alpha3", "Tick2:Alpha3", "Tick3:Alpha3" }, steps);
+    }
+
     class LogState : CrFSMState<List<string>, CarState>
     {
         public LogState(List<string> log, CarState e, CrFSMMachine<List<string>, CarState> m) : base(log, e, m) { }
