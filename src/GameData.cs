@@ -17,8 +17,6 @@ using jalriNor.Legion;
 public class GameData
 {
     public const string DB_NAME = "sniper.db";
-    public const string ITEM_CASH = "item01";
-    public const string ITEM_GOLD = "item02";
     public const string ITEM_ENERGY = "item03";
     public const string ITEM_EXP = "itemexp";
     public const string ITEM_VIP = "itemvip";
