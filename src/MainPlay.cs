@@ -1,6 +1,11 @@
 using UnityEngine;
 
-public class MainPlay
+/// <summary>
+/// Tutorial step: the main menu's play button.
+/// </summary>
+public class MainPlay : AbsSniperTutorial
 {
-    public bool IsDone { get; }
+    public MainPlay() : base("MainState", "main_playbutton")
+    {
+    }
 }

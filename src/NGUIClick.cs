@@ -1,6 +1,11 @@
 using System;
 using UnityEngine;
+using jalriNor.Legion.UI;
 
+/// <summary>
+/// Passes NGUI's events on this object to its listeners and to the holder of its panel, with a
+/// payload for list rows; nothing passes while the UI is locked.
+/// </summary>
 public class NGUIClick : MonoBehaviour
 {
     public object obj;
@@ -9,7 +14,57 @@ public class NGUIClick : MonoBehaviour
     public VectorDelegate onDrag;
     public BoolDelegate onPress;
     public BoolDelegate onHover;
-    public void ClearListener() { throw new NotImplementedException(); }
+    /// <summary>
+    /// Set by the holder whose panel holds this object; a clone of the object keeps it.
+    /// </summary>
+    public NGUICompHolder holder;
+
+    /// <summary>
+    /// Drops the listeners and the holder, so only listeners added after it get the events.
+    /// </summary>
+    public void ClearListener()
+    {
+        onClick = null;
+        onOriginClick = null;
+        onDrag = null;
+        onPress = null;
+        onHover = null;
+        holder = null;
+    }
+
+    void OnClick()
+    {
+        if (NGUIManager.Instance.IsLocked) { return; }
+        if (onClick != null) { onClick(gameObject, obj); }
+        if (onOriginClick != null) { onOriginClick(gameObject); }
+        if (holder != null)
+        {
+            holder.OnClick(gameObject);
+            if (holder.state != null) { holder.state.OnClick(gameObject); }
+        }
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        if (NGUIManager.Instance.IsLocked) { return; }
+        if (onDrag != null) { onDrag(gameObject, delta); }
+        if (holder != null && holder.state != null) { holder.state.OnDrag(gameObject, delta); }
+    }
+
+    void OnPress(bool pressed)
+    {
+        if (NGUIManager.Instance.IsLocked) { return; }
+        if (onPress != null) { onPress(gameObject, pressed); }
+        if (holder != null && holder.state != null) { holder.state.OnPress(gameObject, pressed); }
+    }
+
+    void OnHover(bool isOver)
+    {
+        if (NGUIManager.Instance.IsLocked) { return; }
+        if (onHover != null) { onHover(gameObject, isOver); }
+        if (holder != null && holder.state != null) { holder.state.OnHover(gameObject, isOver); }
+    }
+
     public delegate void ClickDelegate(GameObject go, object obj);
     public delegate void VoidDelegate(GameObject go);
     public delegate void VectorDelegate(GameObject go, Vector2 delta);

@@ -1,7 +1,19 @@
-using System;
 using UnityEngine;
 
+/// <summary>
+/// The NGUI root that the states' panels are put under.
+/// </summary>
 public class NGUIRootHolder
 {
-    public Transform GetRootTransform() { throw new NotImplementedException(); }
+    private readonly Transform root;
+
+    public NGUIRootHolder(Transform root)
+    {
+        this.root = root;
+    }
+
+    public Transform GetRootTransform()
+    {
+        return root;
+    }
 }

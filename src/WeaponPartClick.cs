@@ -1,5 +1,11 @@
 using UnityEngine;
 
-public class WeaponPartClick
+/// <summary>
+/// Tutorial step: the upgrade screen's first part.
+/// </summary>
+public class WeaponPartClick : AbsSniperTutorial
 {
+    public WeaponPartClick() : base("WeaponUpgradeState", "upgrade_01_bg_muzzle")
+    {
+    }
 }

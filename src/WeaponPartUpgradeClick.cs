@@ -1,5 +1,11 @@
 using UnityEngine;
 
-public class WeaponPartUpgradeClick
+/// <summary>
+/// Tutorial step: the upgrade screen's upgrade button.
+/// </summary>
+public class WeaponPartUpgradeClick : AbsSniperTutorial
 {
+    public WeaponPartUpgradeClick() : base("WeaponUpgradeState", "upgrade_01_goldbtn101")
+    {
+    }
 }

@@ -3,8 +3,16 @@ using jalriNor.Sqlite;
 
 namespace jalriNor.Sqlite
 {
+    /// <summary>
+    /// The game's data as a provider of the router.
+    /// </summary>
     public class SqliteProvider
     {
-        public SqliteProvider(GameData gameData) { }
+        private readonly GameData gameData;
+
+        public SqliteProvider(GameData gameData)
+        {
+            this.gameData = gameData;
+        }
     }
 }
