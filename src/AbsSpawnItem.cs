@@ -99,6 +99,7 @@ public abstract class AbsSpawnItem : jalriNor.Sniper.Core.AbsItem {
                     var evens = eve.Split('*');
                     var item = SpawnManager.Instance.GetSpawnItem(evens[0]);
                     item.Handle(this ,MessageType.OnEventTrigger, evens[1]);
+                    aiTrigger.Triggered();
                 } else {
                     OnAITrigger(aiTrigger);
                 }

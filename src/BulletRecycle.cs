@@ -1,12 +1,28 @@
 using System;
 using UnityEngine;
+using jalriNor.Unity;
 
-public class BulletRecycle
+/// <summary>
+/// The pool of the slow-motion bullets (Resources/Effect/bullet).
+/// </summary>
+public class BulletRecycle : SingletonScript<BulletRecycle>
 {
-    public static BulletRecycle Instance { get; }
-    public RecycleItem Retain() { throw new NotImplementedException(); }
+    private GameObjectRecycle recycle;
+
+    public RecycleItem Retain()
+    {
+        if (recycle == null)
+        {
+            recycle = new GameObjectRecycle((GameObject)Resources.Load("Effect/bullet", typeof(GameObject)));
+        }
+        GameObjectRecycle.GoRecycleItem goItem = recycle.Retain();
+        goItem.go.SetActiveRecursively(true);
+        return new RecycleItem { comp = goItem.go.GetComponent<Bullet>(), goItem = goItem };
+    }
+
     public class RecycleItem
     {
         public Bullet comp;
+        public GameObjectRecycle.GoRecycleItem goItem;
     }
 }

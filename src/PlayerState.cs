@@ -1,6 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// The player's states: the gun's coroutine of each runs when it is entered.
+/// </summary>
 public enum PlayerState
 {
-    Reload
+    Idle, Aim, Fire, Reload, Walk
 }
