@@ -19,7 +19,7 @@ namespace UnityEngine
             this.methodName = methodName;
         }
 
-        /// <summary>Resumes the routine unless what it yielded still holds it; nested routines run inline.</summary>
+        /// <summary>Resumes the routine unless what it yielded still holds it; nested routines run inline; an exception ends it.</summary>
         internal void Step()
         {
             lastFrame = Engine.frameCount;
@@ -28,7 +28,17 @@ namespace UnityEngine
             while (!done && stack.Count > 0)
             {
                 IEnumerator top = stack.Peek();
-                if (!top.MoveNext())
+                bool more;
+                try
+                {
+                    more = top.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                    break;
+                }
+                if (!more)
                 {
                     stack.Pop();
                     continue;

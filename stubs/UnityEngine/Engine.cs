@@ -19,7 +19,7 @@ namespace UnityEngine
         internal static int frameCount;
         /// <summary>True while prefab assets are built: new objects stay out of the scene and nothing wakes.</summary>
         internal static bool building;
-        private static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+        private static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
         /// <summary>Set by Application.Quit; the player stops when it sees it.</summary>
         public static bool QuitRequested { get; set; }
@@ -176,7 +176,7 @@ namespace UnityEngine
         /// <summary>The most derived instance method of that name and parameter count, public or not.</summary>
         internal static MethodInfo FindMethod(Type type, string name, int argc)
         {
-            string key = type.FullName + ":" + name + ":" + argc;
+            (Type, string, int) key = (type, name, argc);
             MethodInfo found;
             lock (methods)
             {

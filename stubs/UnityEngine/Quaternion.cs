@@ -35,28 +35,27 @@ namespace UnityEngine
         {
             get
             {
-                float m12 = 2f * (y * z - w * x);
-                float ax = (float)Math.Asin(Mathf.Clamp(-m12, -1f, 1f));
-                float ay, az;
-                if (Math.Abs(m12) < 0.99999f)
+                double m12 = 2.0 * ((double)y * z - (double)w * x);
+                double ax = Math.Asin(Math.Max(-1.0, Math.Min(1.0, -m12))), ay, az;
+                if (Math.Abs(m12) < 0.999999)
                 {
-                    ay = (float)Math.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y));
-                    az = (float)Math.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z));
+                    ay = Math.Atan2(2.0 * ((double)x * z + (double)w * y), 1.0 - 2.0 * ((double)x * x + (double)y * y));
+                    az = Math.Atan2(2.0 * ((double)x * y + (double)w * z), 1.0 - 2.0 * ((double)x * x + (double)z * z));
                 }
                 else
                 {
-                    ay = (float)Math.Atan2(-2f * (x * z - w * y), 1f - 2f * (y * y + z * z));
-                    az = 0f;
+                    ay = Math.Atan2(-2.0 * ((double)x * z - (double)w * y), 1.0 - 2.0 * ((double)y * y + (double)z * z));
+                    az = 0.0;
                 }
                 return new Vector3(Angle360(ax), Angle360(ay), Angle360(az));
             }
             set { this = Euler(value); }
         }
 
-        private static float Angle360(float radians)
+        private static float Angle360(double radians)
         {
-            float d = radians * Mathf.Rad2Deg % 360f;
-            return d < 0f ? d + 360f : d;
+            double d = radians * 180.0 / Math.PI % 360.0;
+            return (float)(d < 0.0 ? d + 360.0 : d);
         }
 
         public static Quaternion Inverse(Quaternion q)
