@@ -10,8 +10,6 @@ namespace UnityEngine
         private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         private AnimationState current;
 
-        public WrapMode wrapMode { get; set; }
-
         /// <summary>The state of that name, made (1 s long) on first use.</summary>
         public AnimationState this[string name]
         {
@@ -23,7 +21,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isPlaying { get { return current != null; } }
         public bool IsPlaying(string name) { return current != null && current.name == name; }
 
         public bool Play(string animation)
@@ -34,17 +31,15 @@ namespace UnityEngine
         }
 
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation) { Play(animation); }
 
         public void Stop(string name) { if (IsPlaying(name)) { current = null; } }
-        public void Stop() { current = null; }
 
         /// <summary>Advances the playing clip; a clip that does not loop stops at its end.</summary>
         private void Update()
         {
             if (current == null) { return; }
             current.time += Time.deltaTime * current.speed;
-            WrapMode mode = current.wrapMode != WrapMode.Default ? current.wrapMode : wrapMode;
+            WrapMode mode = current.wrapMode;
             if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever) { return; }
             if (current.time > current.length || current.time < 0f) { current = null; }
         }

@@ -30,10 +30,5 @@ namespace UnityEngine
         {
             gameObject.SendMessage(methodName, value, options);
         }
-
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            gameObject.BroadcastMessage(methodName, value, options);
-        }
     }
 }

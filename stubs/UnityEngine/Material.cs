@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Material: shader, render queue and named textures, offsets and colours kept as data.
+// Stand-in for UnityEngine.Material: shader, render queue, colour and named textures and offsets kept as data.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         private Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
         private Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
-        private Dictionary<string, Color> colors = new Dictionary<string, Color>();
 
         internal Material() : this(Shader.Find("Diffuse")) { }
 
@@ -19,33 +18,20 @@ namespace UnityEngine
             name = shader == null ? "" : shader.name;
         }
 
-        public Material(Material source)
-        {
-            shader = source.shader;
-            renderQueue = source.renderQueue;
-            name = source.name;
-            textures = new Dictionary<string, Texture>(source.textures);
-            offsets = new Dictionary<string, Vector2>(source.offsets);
-            colors = new Dictionary<string, Color>(source.colors);
-        }
-
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+        public Color color { get; set; } = Color.white;
 
         public void SetTexture(string propertyName, Texture texture) { textures[propertyName] = texture; }
         public Texture GetTexture(string propertyName) { Texture t; return textures.TryGetValue(propertyName, out t) ? t : null; }
         public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
         public Vector2 GetTextureOffset(string propertyName) { Vector2 o; return offsets.TryGetValue(propertyName, out o) ? o : Vector2.zero; }
-        public void SetColor(string propertyName, Color color) { colors[propertyName] = color; }
-        public Color GetColor(string propertyName) { Color c; return colors.TryGetValue(propertyName, out c) ? c : Color.white; }
 
         internal override void CopyState()
         {
             textures = new Dictionary<string, Texture>(textures);
             offsets = new Dictionary<string, Vector2>(offsets);
-            colors = new Dictionary<string, Color>(colors);
         }
     }
 }
