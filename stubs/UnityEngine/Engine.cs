@@ -86,7 +86,7 @@ namespace UnityEngine
                 IEnumerator routine = Call(m, "Start") as IEnumerator;
                 if (routine != null) { m.StartCoroutine(routine); }
             }
-            foreach (Behaviour b in all) { if (b.Live && !(b is MonoBehaviour && !((MonoBehaviour)b).started)) { Call(b, "Update"); } }
+            foreach (Behaviour b in all) { if (Updates(b)) { Call(b, "Update"); } }
             foreach (Behaviour b in all)
             {
                 MonoBehaviour m = b as MonoBehaviour;
@@ -94,13 +94,20 @@ namespace UnityEngine
                 foreach (Coroutine co in m.coroutines.ToArray()) { if (!co.done && co.lastFrame != frameCount) { co.Step(); } }
                 m.coroutines.RemoveAll(co => co.done);
             }
-            foreach (Behaviour b in all) { if (b.Live && !(b is MonoBehaviour && !((MonoBehaviour)b).started)) { Call(b, "LateUpdate"); } }
+            foreach (Behaviour b in all) { if (Updates(b)) { Call(b, "LateUpdate"); } }
             while (destroyQueue.Count > 0)
             {
                 Object[] queued = destroyQueue.ToArray();
                 destroyQueue.Clear();
                 foreach (Object o in queued) { DestroyNow(o); }
             }
+        }
+
+        /// <summary>A live behaviour gets Update and LateUpdate once it has had its Start.</summary>
+        private static bool Updates(Behaviour b)
+        {
+            MonoBehaviour m = b as MonoBehaviour;
+            return b.Live && (m == null || m.started);
         }
 
         /// <summary>Frames for that much game time (seconds * 30 frames).</summary>
