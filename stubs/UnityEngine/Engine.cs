@@ -19,7 +19,7 @@ namespace UnityEngine
         internal static int frameCount;
         /// <summary>True while prefab assets are built: new objects stay out of the scene and nothing wakes.</summary>
         internal static bool building;
-        private static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+        private static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
         /// <summary>Set by Application.Quit; the player stops when it sees it.</summary>
         public static bool QuitRequested { get; set; }
@@ -86,7 +86,7 @@ namespace UnityEngine
                 IEnumerator routine = Call(m, "Start") as IEnumerator;
                 if (routine != null) { m.StartCoroutine(routine); }
             }
-            foreach (Behaviour b in all) { if (b.Live && !(b is MonoBehaviour && !((MonoBehaviour)b).started)) { Call(b, "Update"); } }
+            foreach (Behaviour b in all) { if (Updates(b)) { Call(b, "Update"); } }
             foreach (Behaviour b in all)
             {
                 MonoBehaviour m = b as MonoBehaviour;
@@ -94,13 +94,20 @@ namespace UnityEngine
                 foreach (Coroutine co in m.coroutines.ToArray()) { if (!co.done && co.lastFrame != frameCount) { co.Step(); } }
                 m.coroutines.RemoveAll(co => co.done);
             }
-            foreach (Behaviour b in all) { if (b.Live && !(b is MonoBehaviour && !((MonoBehaviour)b).started)) { Call(b, "LateUpdate"); } }
+            foreach (Behaviour b in all) { if (Updates(b)) { Call(b, "LateUpdate"); } }
             while (destroyQueue.Count > 0)
             {
                 Object[] queued = destroyQueue.ToArray();
                 destroyQueue.Clear();
                 foreach (Object o in queued) { DestroyNow(o); }
             }
+        }
+
+        /// <summary>A live behaviour gets Update and LateUpdate once it has had its Start.</summary>
+        private static bool Updates(Behaviour b)
+        {
+            MonoBehaviour m = b as MonoBehaviour;
+            return b.Live && (m == null || m.started);
         }
 
         /// <summary>Frames for that much game time (seconds * 30 frames).</summary>
@@ -176,7 +183,7 @@ namespace UnityEngine
         /// <summary>The most derived instance method of that name and parameter count, public or not.</summary>
         internal static MethodInfo FindMethod(Type type, string name, int argc)
         {
-            string key = type.FullName + ":" + name + ":" + argc;
+            (Type, string, int) key = (type, name, argc);
             MethodInfo found;
             lock (methods)
             {
@@ -328,7 +335,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) { continue; }
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(f.FieldType)) { continue; }
                     f.SetValue(dst, CopyValue(f.GetValue(src), f.GetValue(dst), map));
                 }
             }
