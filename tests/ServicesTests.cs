@@ -9,6 +9,7 @@ using jalriNor.Ai.BehaviorTree.Nodes;
 using jalriNor.Ai.BehaviorTree.Tickers;
 using jalriNor.FSM;
 using jalriNor.Legion;
+using jalriNor.Net;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +20,42 @@ public class ServicesTests
     static string NewDataDir()
     {
         return Path.Combine(Path.GetTempPath(), "sniper-services-" + Guid.NewGuid().ToString("N"));
+    }
+
+    static void WaitWhile(Func<bool> busy)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(20);
+        while (busy() && DateTime.UtcNow < end) { System.Threading.Thread.Sleep(20); }
+    }
+
+    [Fact]
+    public void MissionBundleDownloadsFromTheAssetServerAndAWrongMd5Fails()
+    {
+        Engine.Start(NewDataDir(), Res);
+        var server = AssetServer.Start();
+        Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, server.Urls.First());
+        try
+        {
+            var downloads = DownloadManager.Instance;
+            string url = "http://assets.example/v3/ResourcesBundles/mission_map.assetbundle";
+            Assert.False(AssetBundleLoader.Instance.Downloaded("mission_map"));
+            downloads.Download("bad", url, DownloadManager.DIR + "bad.assetbundle", "00000000000000000000000000000000", false);
+            downloads.Download("mission_map", url, DownloadManager.DIR + "mission_map.assetbundle",
+                AssetBundleLoader.Instance.GetAssetBundleData("mission_map").md5, false);
+            WaitWhile(() => downloads.GetDownloader("bad") != null || downloads.GetDownloader("mission_map").CurrentState != State.Completed);
+
+            Assert.Null(downloads.GetDownloader("bad"));
+            Assert.False(File.Exists(DownloadManager.DIR + "bad.assetbundle"));
+            IDownloader downloader = downloads.GetDownloader("mission_map");
+            Assert.Equal(State.Completed, downloader.CurrentState);
+            Assert.True(downloader.TotalSize > 0 && downloader.CurrentSize == downloader.TotalSize);
+            Assert.True(AssetBundleLoader.Instance.Downloaded("mission_map.assetbundle"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, null);
+            server.StopAsync().Wait();
+        }
     }
 
     [Fact]
