@@ -1,12 +1,86 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
+using jalriNor.Excel;
+using jalriNor.Legion.UI;
 
+/// <summary>
+/// Player info on two pages: the daily challenges, whose rewards are claimed once done, and the
+/// VIP levels with the current one highlighted.
+/// </summary>
 public class PlayerInfoState : AbsSniperPanelState
 {
     public enum PageInfo
     {
+        Challenge,
         Vip
     }
-    public override void Init() { }
-    public override void OnShowAds() { }
-    public override void OnHideAds() { }
+
+    private PageInfo page;
+
+    public override void Init()
+    {
+        AddCompHolder(new NGUICompHolder("playerinfo_01panel", new Vector2(0.5f, 0.5f), Vector2.one));
+        AddCompHolder(new TopBarHolder("main_topbar", new Vector2(0.5f, 0.5f), Vector2.one, false));
+    }
+
+    /// <summary>
+    /// messages[0], when given, is the page to show; with none the page shown last stays.
+    /// </summary>
+    public override void Reset(params object[] messages)
+    {
+        base.Reset(messages);
+        GetCompHolder("main_topbar").Reset(messages);
+        if (messages.Length > 0) { page = (PageInfo)messages[0]; }
+
+        NGUICompHolder holder = GetCompHolder("playerinfo_01panel");
+        holder.GetComponent<UISwitcher>("_UI/Switch_Tab").Switch((int)page);
+        holder.GetChild("playerinfo_01_challenge").active = page == PageInfo.Challenge;
+        holder.GetChild("playerinfo_01_vip").active = page == PageInfo.Vip;
+        if (page == PageInfo.Challenge)
+        {
+            DailyChallengeAdapter adapter = holder.GetComponent<DailyChallengeAdapter>("playerinfo_01_challenge");
+            // A copy, as the adapter sorts its items.
+            adapter.Items = new List<DailyChallengeInfo>(GameData.Instance.SelectAll<DailyChallengeInfo>());
+            adapter.Reset();
+        }
+        else
+        {
+            VipInfoAdapter adapter = holder.GetComponent<VipInfoAdapter>("playerinfo_01_vip");
+            adapter.Items = GameData.Instance.SelectAll<VipInfo>();
+            adapter.Reset();
+        }
+    }
+
+    public override void OnClick(GameObject go)
+    {
+        base.OnClick(go);
+        switch (go.name)
+        {
+            case "playerinfo_01_tabchallenge":
+                Reset(PageInfo.Challenge);
+                break;
+            case "playerinfo_01_tabvip":
+                Reset(PageInfo.Vip);
+                break;
+            case "achieve_goldbtn03":
+                DailyChallengeInfo dci = (DailyChallengeInfo)go.GetComponent<NGUIClick>().obj;
+                if (dci.IsDone() && !dci.is_rewarded)
+                {
+                    dci.is_rewarded = true;
+                    GameData.Instance.Update(dci);
+                    GameData.Instance.UpdateItemInfo(dci.reward_id, dci.reward_count, true);
+                    Reset();
+                }
+                break;
+        }
+    }
+
+    public override void OnShowAds()
+    {
+    }
+
+    public override void OnHideAds()
+    {
+    }
 }
