@@ -176,8 +176,7 @@ public class Global : SingletonScript<Global>
                         weaponInfo.PartLevelUpgrade(bgTimer.tag);
                         GameData.Instance.Update(weaponInfo);
                         if (NGUIManager.Instance.CurrentState is WeaponUpgradeState) { ((WeaponUpgradeState)NGUIManager.Instance.CurrentState).Reset(); }
-                        // The cast is to MissionState even when the check matched RecommendState.
-                        if (NGUIManager.Instance.CurrentState is MissionState || NGUIManager.Instance.CurrentState is RecommendState) { ((MissionState)NGUIManager.Instance.CurrentState).Reset(); }
+                        if (NGUIManager.Instance.CurrentState is MissionState || NGUIManager.Instance.CurrentState is RecommendState) { ((jalriNor.Legion.UI.AbsNGUIState)NGUIManager.Instance.CurrentState).Reset(); }
                         DoodlePlatform.ShowToast("Weapon upgrade complete.");
                     }
                     break;
