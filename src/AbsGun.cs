@@ -395,7 +395,7 @@ public abstract class AbsGun : AbsWeapon
             {
                 // Kill statistics are counted here before damage is applied; a failure in this
                 // check leaves isLastShot false and the shot still lands.
-                isLastShot = shotInfo.target.Handle<SWValue<bool>>(this, MessageType.IsLastShot, this.weaponInfo.GetDamageCurrent()).value;
+                isLastShot = shotInfo.target.Handle<SWValue<bool>>(this, MessageType.IsLastShot, sHeadName.Contains(shotInfo.target.name) ? (int)(this.weaponInfo.GetDamageCurrent() * this.GetHeadShotScale()) : this.weaponInfo.GetDamageCurrent()).value;
 
                 if (isLastShot)
                 {

@@ -30,6 +30,10 @@ public class GameManager : SingletonScript<GameManager>
         MissionInfo missionInfo = playingSceneParam.missionInfo;
         Singleton<GameContext>.Instance.og_headshot_count = 0;
         timeLeft = missionInfo.time;
+        // The HUD outlives the scene: it is made before the gun needs it, or bound again to this
+        // scene's player.
+        SingletonScript<NGUIManager>.Instance.GetState<PlayingState>();
+        SingletonScript<PlayerZoom>.Instance.Awake();
         WeaponInfo weaponInfo = GameData.Instance.GetEquipedWeaponInfo(missionInfo.weapon_type);
         playerController.LoadGun(weaponInfo);
         PaintInfo paintInfo = GameData.Instance.GetPaintInfoByWeapon(weaponInfo.ID);

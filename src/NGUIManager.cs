@@ -140,6 +140,7 @@ public class NGUIManager : SingletonScript<NGUIManager>
         {
             case "Main":
                 DoodleLegion.Instance.UINext<MainState>();
+                Global.Instance.GetSceneParam<MainSceneParam>("Main").OpenNextState();
                 break;
             case "Playing":
                 DoodleLegion.Instance.UINext<PlayingState>();

@@ -11,7 +11,7 @@ public class Pistol : AbsGunPlayer
 {
     public override float GetHeadShotScale()
     {
-        return 2.0f;
+        return 3.0f;
     }
 
     public override float GetSta()
