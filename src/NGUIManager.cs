@@ -28,6 +28,9 @@ public class NGUIManager : SingletonScript<NGUIManager>
         set { isLocked = value; }
     }
 
+    /// <summary>
+    /// The state the last transition ended on.
+    /// </summary>
     public IUIState CurrentState { get; private set; }
     public Camera uiCamera;
     public NGUIRootHolder nguiRootHolder;
@@ -91,8 +94,8 @@ public class NGUIManager : SingletonScript<NGUIManager>
         AbsNGUIState from = (AbsNGUIState)CurrentState;
         AbsNGUIState to = (AbsNGUIState)GetState(name);
         if (to != from) { to.LastState = from; }
-        CurrentState = to;
         yield return Together(from == null ? null : from.PushOut(to, messages), to.PushIn(from, messages));
+        CurrentState = to;
     }
 
     private IEnumerator LastC()
@@ -100,8 +103,8 @@ public class NGUIManager : SingletonScript<NGUIManager>
         AbsNGUIState from = (AbsNGUIState)CurrentState;
         AbsNGUIState to = from == null ? null : (AbsNGUIState)from.LastState;
         if (to == null) { yield break; }
-        CurrentState = to;
         yield return Together(from.PopOut(to), to.PopIn(from));
+        CurrentState = to;
     }
 
     /// <summary>

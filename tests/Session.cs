@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+/// <summary>
+/// The built player run as a child process on a data folder (a fresh one unless given, removed at
+/// the end): Send writes a command and returns what the game printed for it, up to the next prompt.
+/// </summary>
+public sealed class Session : IDisposable
+{
+    private const string Prompt = "> ";
+    private readonly Process process;
+    private readonly StringBuilder output = new StringBuilder();
+    private readonly bool ownsDataDir;
+    private bool exited;
+
+    public readonly string DataDir;
+    /// <summary>What the game printed while starting.</summary>
+    public readonly string Started;
+
+    public Session(string dataDir = null)
+    {
+        ownsDataDir = dataDir == null;
+        DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "sniper-session-" + Guid.NewGuid().ToString("N"));
+        ProcessStartInfo info = new ProcessStartInfo("dotnet")
+        {
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            UseShellExecute = false
+        };
+        info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Player.dll"));
+        info.ArgumentList.Add("--data");
+        info.ArgumentList.Add(DataDir);
+        process = Process.Start(info);
+        new Thread(Read) { IsBackground = true }.Start();
+        Started = Wait(0);
+    }
+
+    /// <summary>True once the player has ended (after quit, or when the game quits).</summary>
+    public bool Exited
+    {
+        get { lock (output) { return exited; } }
+    }
+
+    public string Send(string command)
+    {
+        int start;
+        lock (output) { start = output.Length; }
+        process.StandardInput.WriteLine(command);
+        return Wait(start);
+    }
+
+    public string Show()
+    {
+        return Send("show");
+    }
+
+    private void Read()
+    {
+        int c;
+        while ((c = process.StandardOutput.Read()) >= 0)
+        {
+            lock (output)
+            {
+                output.Append((char)c);
+                Monitor.PulseAll(output);
+            }
+        }
+        lock (output)
+        {
+            exited = true;
+            Monitor.PulseAll(output);
+        }
+    }
+
+    private string Wait(int start)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(120);
+        lock (output)
+        {
+            while (!exited && !(output.Length >= start + Prompt.Length && output.ToString(output.Length - Prompt.Length, Prompt.Length) == Prompt))
+            {
+                if (DateTime.UtcNow > end) { throw new TimeoutException("no prompt after: " + output.ToString(start, output.Length - start)); }
+                Monitor.Wait(output, 1000);
+            }
+            string text = output.ToString(start, output.Length - start);
+            return text.EndsWith(Prompt) ? text.Substring(0, text.Length - Prompt.Length) : text;
+        }
+    }
+
+    public void Dispose()
+    {
+        if (!Exited) { process.StandardInput.WriteLine("quit"); }
+        if (!process.WaitForExit(10000)) { process.Kill(); }
+        if (ownsDataDir && Directory.Exists(DataDir)) { Directory.Delete(DataDir, true); }
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+/// <summary>
+/// The start (issue 3), run in the player: loading to the main menu, its buttons, back, settings
+/// and the UI lock.
+/// </summary>
+public class StartTests
+{
+    static bool HasLine(string show, string line)
+    {
+        return show.Split('\n').Any(l => l.TrimEnd('\r') == line);
+    }
+
+    /// <summary>Waits on the loading screen until the main menu is the current state.</summary>
+    static string ToMain(Session s, Action<string> onLoading = null)
+    {
+        string show;
+        for (int i = 0; !(show = s.Show()).Contains("state: MainState"); i++)
+        {
+            Assert.True(i < 100, show);
+            if (onLoading != null && show.Contains("state: LoadingState")) { onLoading(show); }
+            s.Send("wait 0.2");
+        }
+        return show;
+    }
+
+    /// <summary>Taps, lets the transition end and returns the state shown.</summary>
+    static string Open(Session s, string tap)
+    {
+        s.Send("tap " + tap);
+        s.Send("wait 1.2");
+        return s.Show();
+    }
+
+    [Fact]
+    public void StartFillsTheRingShowsTheMainMenuAndAfterTheTutorialTheDaily()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "sniper-start-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            using (Session s = new Session(dir))
+            {
+                bool full = false;
+                string main = ToMain(s, show => full |= HasLine(show, "loadingpanel/loading_loadingring_01: loading_ring"));
+                Assert.True(full);
+                Assert.True(HasLine(main, "main_topbar/main_panelgold01/main_gold_num: 30"), main);
+                Assert.True(HasLine(main, "main_topbar/main_panelmoney01/main_cash_num: 2.00K"), main);
+                Assert.True(HasLine(main, "main_topbar/main_energy/main_energy: 30/30"), main);
+                Assert.True(HasLine(main, "main_topbar/main_level/main_levelpanel/main_levellabel: LV.1"), main);
+                Assert.True(HasLine(main, "main_topbar/main_level/main_progress: bar_level 0"), main);
+                Assert.True(HasLine(main, "main_topbar/main_vip_level: 0"), main);
+                // The tutorial's first step points at play; no daily dialog while it is not done.
+                Assert.Contains("main_playbutton/redpoint(Clone): redpoint", main);
+                s.Send("wait 2");
+                Assert.Contains("state: MainState", s.Show());
+                Assert.Contains("state: MissionState", Open(s, "main_playbutton"));
+            }
+            using (Session s = new Session(dir))
+            {
+                ToMain(s);
+                s.Send("wait 2");
+                Assert.Contains("state: DailyState", s.Show());
+            }
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void EveryMainMenuButtonOpensItsScreen()
+    {
+        using (Session s = new Session())
+        {
+            ToMain(s);
+            string[][] opens =
+            {
+                new[] { "main_playbutton", "state: MissionState", "" },
+                new[] { "main_weaponbutton", "state: WeaponTypeState", "" },
+                new[] { "main_shopbutton", "state: WeaponUpgradeState", "" },
+                new[] { "main_framebtn", "state: WeaponSelectState", "" },
+                new[] { "main_dailybutton", "state: DailyState", "" },
+                new[] { "main_recommendbutton", "state: PaymentState", "buckgoldshoptabpanel/buckgoldshop_btn06/buckgoldshop_btn06_on" },
+                new[] { "main_backbutton", "state: SettingState", "" },
+                new[] { "main_levelbutton", "state: PlayerInfoState", "playerinfo_01_tabchallenge_on" },
+                new[] { "main_framegold01", "state: PaymentState", "buckgoldshop_btn06_golds_on" },
+                new[] { "main_framemoney01", "state: PaymentState", "buckgoldshop_btn06_bucks_on" },
+                new[] { "main_vip_icon", "state: PlayerInfoState", "playerinfo_01_tabvip_on" },
+            };
+            foreach (string[] open in opens)
+            {
+                string show = Open(s, open[0]);
+                Assert.Contains(open[1], show);
+                Assert.Contains(open[2], show);
+                s.Send("back");
+                s.Send("wait 1.2");
+                Assert.Contains("state: MainState", s.Show());
+            }
+            // Energy is full at the start, so its button opens nothing.
+            Assert.Contains("state: MainState", Open(s, "main_energy01"));
+            Assert.Contains("[DoodlePlatform] MoreGames", s.Send("tap main_moregamesbutton"));
+        }
+    }
+
+    [Fact]
+    public void BackReturnsToThePreviousScreenAndFromTheMainMenuAsksToQuit()
+    {
+        using (Session s = new Session())
+        {
+            ToMain(s);
+            Open(s, "main_weaponbutton");
+            Assert.Contains("state: WeaponSelectState", Open(s, "weapontype_01_assault"));
+            Assert.Contains("state: WeaponTypeState", Open(s, "main_backbutton"));
+            s.Send("back");
+            s.Send("wait 1.2");
+            Assert.Contains("state: MainState", s.Show());
+            s.Send("back");
+            s.Send("wait 1.2");
+            Assert.Contains("state: QuitState", s.Show());
+            Assert.Contains("state: MainState", Open(s, "quit_no01"));
+            s.Send("back");
+            Assert.Contains("state: MainState", Open(s, "quit_close"));
+            s.Send("back");
+            s.Send("wait 1.2");
+            Assert.Contains("[DoodlePlatform] MoreGames", s.Send("tap quit_moregames01"));
+            s.Send("wait 1.2");
+            Assert.Contains("state: MainState", s.Show());
+            s.Send("back");
+            s.Send("wait 1.2");
+            Assert.Contains("[Application] Quit", s.Send("tap quit_yes01"));
+            Assert.True(s.Exited);
+        }
+    }
+
+    [Fact]
+    public void SettingsSwitchesFollowAndChangeTheSavedSettings()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "sniper-settings-" + Guid.NewGuid().ToString("N"));
+        string on = "setting_01panel/setting_01_ltpanel0{0}/setting_01_ononbtn1: ";
+        try
+        {
+            using (Session s = new Session(dir))
+            {
+                ToMain(s);
+                string show = Open(s, "main_backbutton");
+                for (int i = 1; i <= 4; i++) { Assert.True(HasLine(show, string.Format(on, i)), show); }
+                s.Send("tap setting_01_ltpanel01/setting_01_onoffbtn1");
+                s.Send("tap setting_01_ltpanel03/setting_01_onoffbtn1");
+                Assert.False(HasLine(s.Show(), string.Format(on, 1)));
+                Assert.Contains("state: CreditsState", Open(s, "setting_01_btncredits"));
+                Assert.Contains("state: SettingState", Open(s, "credits_close"));
+            }
+            using (Session s = new Session(dir))
+            {
+                ToMain(s);
+                string show = Open(s, "main_backbutton");
+                Assert.False(HasLine(show, string.Format(on, 1)), show);
+                Assert.True(HasLine(show, string.Format(on, 2)), show);
+                Assert.False(HasLine(show, string.Format(on, 3)), show);
+                Assert.True(HasLine(show, string.Format(on, 4)), show);
+                Assert.Contains("state: MainState", Open(s, "setting_01_close"));
+            }
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void TapsWhileTheUIIsLockedDoNothing()
+    {
+        using (Session s = new Session())
+        {
+            ToMain(s);
+            // During a transition.
+            s.Send("tap main_playbutton");
+            s.Send("tap main_weaponbutton");
+            s.Send("wait 1.2");
+            Assert.Contains("state: MissionState", s.Show());
+            Open(s, "main_backbutton");
+            // During the half second the VIP button keeps the UI locked, after its transition.
+            s.Send("tap main_vip_icon");
+            s.Send("wait 0.2");
+            s.Send("tap main_backbutton");
+            s.Send("wait 1.2");
+            Assert.Contains("state: PlayerInfoState", s.Show());
+        }
+    }
+}
