@@ -7,6 +7,7 @@ using jalriNor.Ai.BehaviorTree;
 using jalriNor.Ai.BehaviorTree.Evaluaters;
 using jalriNor.Ai.BehaviorTree.Nodes;
 using jalriNor.Ai.BehaviorTree.Tickers;
+using jalriNor.Excel;
 using jalriNor.FSM;
 using jalriNor.Legion;
 using jalriNor.Net;
@@ -31,25 +32,23 @@ public class ServicesTests
     [Fact]
     public void MissionBundleDownloadsFromTheAssetServerAndAWrongMd5Fails()
     {
-        Engine.Start(NewDataDir(), Res);
+        var mission = World.Data.GetMissionInfos(2, MissionInfo.TYPE_SNIPER)[0];
         var server = AssetServer.Start();
         Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, server.Urls.First());
         try
         {
-            var downloads = DownloadManager.Instance;
-            string url = "http://assets.example/v3/ResourcesBundles/mission_map.assetbundle";
-            Assert.False(AssetBundleLoader.Instance.Downloaded("mission_map"));
-            downloads.Download("bad", url, DownloadManager.DIR + "bad.assetbundle", "00000000000000000000000000000000", false);
-            downloads.Download("mission_map", url, DownloadManager.DIR + "mission_map.assetbundle",
-                AssetBundleLoader.Instance.GetAssetBundleData("mission_map").md5, false);
-            WaitWhile(() => downloads.GetDownloader("bad") != null || downloads.GetDownloader("mission_map").CurrentState != State.Completed);
+            Assert.Equal(new[] { "mission_map" }, mission.asNames);
+            Assert.False(mission.IsDownloaded());
+            mission.Download();
+            string bad = DownloadManager.DIR + "bad.assetbundle";
+            DownloadManager.Instance.Download("bad", "http://assets.example/v3/ResourcesBundles/mission_map.assetbundle", bad, "0123456789abcdef0123456789abcdef", false);
+            WaitWhile(() => mission.IsDownloading() || DownloadManager.Instance.GetDownloader("bad") != null);
 
-            Assert.Null(downloads.GetDownloader("bad"));
-            Assert.False(File.Exists(DownloadManager.DIR + "bad.assetbundle"));
-            IDownloader downloader = downloads.GetDownloader("mission_map");
-            Assert.Equal(State.Completed, downloader.CurrentState);
-            Assert.True(downloader.TotalSize > 0 && downloader.CurrentSize == downloader.TotalSize);
-            Assert.True(AssetBundleLoader.Instance.Downloaded("mission_map.assetbundle"));
+            Assert.True(mission.IsAllDownloaderCompleted());
+            Assert.Equal(1f, mission.GetDownloadProgress());
+            Assert.True(AssetBundleLoader.Instance.Downloaded("mission_map"));
+            Assert.True(mission.IsDownloaded());
+            Assert.False(File.Exists(bad));
         }
         finally
         {
