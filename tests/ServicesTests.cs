@@ -7,8 +7,10 @@ using jalriNor.Ai.BehaviorTree;
 using jalriNor.Ai.BehaviorTree.Evaluaters;
 using jalriNor.Ai.BehaviorTree.Nodes;
 using jalriNor.Ai.BehaviorTree.Tickers;
+using jalriNor.Excel;
 using jalriNor.FSM;
 using jalriNor.Legion;
+using jalriNor.Net;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +21,40 @@ public class ServicesTests
     static string NewDataDir()
     {
         return Path.Combine(Path.GetTempPath(), "sniper-services-" + Guid.NewGuid().ToString("N"));
+    }
+
+    static void WaitWhile(Func<bool> busy)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(20);
+        while (busy() && DateTime.UtcNow < end) { System.Threading.Thread.Sleep(20); }
+    }
+
+    [Fact]
+    public void MissionBundleDownloadsFromTheAssetServerAndAWrongMd5Fails()
+    {
+        var mission = World.Data.GetMissionInfos(2, MissionInfo.TYPE_SNIPER)[0];
+        var server = AssetServer.Start();
+        Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, server.Urls.First());
+        try
+        {
+            Assert.Equal(new[] { "mission_map" }, mission.asNames);
+            Assert.False(mission.IsDownloaded());
+            mission.Download();
+            string bad = DownloadManager.DIR + "bad.assetbundle";
+            DownloadManager.Instance.Download("bad", "http://assets.example/v3/ResourcesBundles/mission_map.assetbundle", bad, "0123456789abcdef0123456789abcdef", false);
+            WaitWhile(() => mission.IsDownloading() || DownloadManager.Instance.GetDownloader("bad") != null);
+
+            Assert.True(mission.IsAllDownloaderCompleted());
+            Assert.Equal(1f, mission.GetDownloadProgress());
+            Assert.True(AssetBundleLoader.Instance.Downloaded("mission_map"));
+            Assert.True(mission.IsDownloaded());
+            Assert.False(File.Exists(bad));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, null);
+            server.StopAsync().Wait();
+        }
     }
 
     [Fact]
