@@ -148,17 +148,23 @@ public class InputPlayerController : AbsFSMController<PlayerState>
     }
 
     /// <summary>
-    /// A shot goes to what the centre of the real camera shows; fire effects start at the gun's
-    /// fire point.
+    /// A shot goes to what the centre of the real camera shows, to a part of it when it passes
+    /// through one; fire effects start at the gun's fire point.
     /// </summary>
     public override void Handle<T>(IMessageHandler source, SwitchMessage<MessageType, T> switchMessage, params object[] messages)
     {
         switchMessage.Case(MessageType.GetShotInfo, () =>
         {
             RaycastHit hit;
-            if (Physics.Raycast(AimRay(), out hit))
+            Ray ray = AimRay();
+            if (Physics.Raycast(ray, out hit))
             {
-                switchMessage.result = new ShotInfo { target = hit.collider.GetComponent<AbsItem>(), raycastHit = hit } as T;
+                AbsItem target = hit.collider.GetComponent<AbsItem>();
+                foreach (BodyPart part in hit.collider.GetComponentsInChildren<BodyPart>())
+                {
+                    if (part.IsHit(ray)) { target = part; }
+                }
+                switchMessage.result = new ShotInfo { target = target, raycastHit = hit } as T;
             }
         });
         switchMessage.Case(MessageType.GetFirePosition, () => { switchMessage.result = ((AbsGunPlayer)gun).fireTrans as T; });

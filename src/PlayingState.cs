@@ -22,15 +22,9 @@ public class PlayingState : AbsSniperPanelState
     public override void Init()
     {
         AddCompHolder(new NGUICompHolder("play_01panel", new Vector2(0.5f, 0.5f), Vector2.one));
+        // Static handlers: registered once, they act on the manager's playing state.
         Singleton<DoodleLegion>.Instance.EventRegister<HidePlayingEvent>(OnHidePlaying);
         Singleton<DoodleLegion>.Instance.EventRegister<HeadShotEvent>(OnHeadShot);
-    }
-
-    public override void Destroy()
-    {
-        base.Destroy();
-        Singleton<DoodleLegion>.Instance.EventUnregister<HidePlayingEvent>(OnHidePlaying);
-        Singleton<DoodleLegion>.Instance.EventUnregister<HeadShotEvent>(OnHeadShot);
     }
 
     public override void Reset(params object[] messages)
@@ -48,14 +42,19 @@ public class PlayingState : AbsSniperPanelState
         holder.GetComponent<UIImageButton>(SKILL_EXPLODE).normalSprite = sprite;
     }
 
-    private void OnHidePlaying(HidePlayingEvent e)
+    private static NGUICompHolder GetPanel()
     {
-        GetCompHolder("play_01panel").go.active = false;
+        return SingletonScript<NGUIManager>.Instance.GetState<PlayingState>().GetCompHolder("play_01panel");
     }
 
-    private void OnHeadShot(HeadShotEvent e)
+    private static void OnHidePlaying(HidePlayingEvent e)
     {
-        UIWidget headshot = GetCompHolder("play_01panel").GetComponent<UIWidget>("play_01_headshot");
+        GetPanel().go.active = false;
+    }
+
+    private static void OnHeadShot(HeadShotEvent e)
+    {
+        UIWidget headshot = GetPanel().GetComponent<UIWidget>("play_01_headshot");
         headshot.enabled = true;
         SingletonScript<Handler>.Instance.HandleDelay(() =>
         {
