@@ -13,11 +13,11 @@ public class MainSceneParam : GameSceneParam
     public int gunType;
 
     /// <summary>
-    /// Opens the screen nextState names: 1 the missions, 2 the missions on missionInfo, 3 the
-    /// power-ups, 4 the weapons of gunType on the one equipped, 5 the shop, 6 the festival; any
-    /// other value leaves the main menu.
+    /// Opens the screen nextState names (back from it leads to the main menu): 1 the missions, 2
+    /// the missions on missionInfo, 3 the power-ups, 4 the weapons of gunType on the one equipped,
+    /// 5 the shop, 6 the festival. False for any other value.
     /// </summary>
-    public void OpenNextState()
+    public bool OpenNextState()
     {
         DoodleLegion legion = Singleton<DoodleLegion>.Instance;
         switch (nextState)
@@ -41,6 +41,9 @@ public class MainSceneParam : GameSceneParam
             case 6:
                 legion.UINext<FestivalState>(Singleton<FestivalManager>.Instance.GetAvailableFestival());
                 break;
+            default:
+                return false;
         }
+        return true;
     }
 }

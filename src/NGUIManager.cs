@@ -142,8 +142,10 @@ public class NGUIManager : SingletonScript<NGUIManager>
         switch (Application.loadedLevelName)
         {
             case "Main":
-                DoodleLegion.Instance.UINext<MainState>();
-                Global.Instance.GetSceneParam<MainSceneParam>("Main").OpenNextState();
+                if (!Global.Instance.GetSceneParam<MainSceneParam>("Main").OpenNextState())
+                {
+                    DoodleLegion.Instance.UINext<MainState>();
+                }
                 break;
             case "Playing":
                 DoodleLegion.Instance.UINext<PlayingState>();

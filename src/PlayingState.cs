@@ -27,11 +27,15 @@ public class PlayingState : AbsSniperPanelState
         Singleton<DoodleLegion>.Instance.EventRegister<HeadShotEvent>(OnHeadShot);
     }
 
+    /// <summary>
+    /// A mission starts with the HUD shown, zoomed out and the skill off.
+    /// </summary>
     public override void Reset(params object[] messages)
     {
         base.Reset(messages);
         NGUICompHolder holder = GetCompHolder("play_01panel");
         holder.go.active = true;
+        holder.go.GetComponent<PlayerZoom>().slider.value = 0;
         SetSkillSprite("bn_skill_01");
     }
 
