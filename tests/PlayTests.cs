@@ -177,6 +177,17 @@ public class PlayTests : IDisposable
     }
 
     [Fact]
+    public void AMissionWithAPaintOnUsesUpOneOfItsMissions()
+    {
+        Play("MissionInfo_01", () =>
+        {
+            GameData.Instance.UpdateItemInfo("PaintInfo_01", 5, true);
+            GameData.Instance.InstallPaintInfo("WeaponInfo_01", "PaintInfo_01");
+        });
+        Assert.Equal(4, GameData.Instance.GetItemInfo("PaintInfo_01").count);
+    }
+
+    [Fact]
     public void EachMissionArmsThePlayerWithTheGunOfItsWeaponType()
     {
         foreach (var mission in new[] { Tuple.Create("MissionInfo_01", typeof(SniperRifle)), Tuple.Create("MissionInfo_05", typeof(AssaultRifle)), Tuple.Create("MissionInfo_07", typeof(Pistol)) })
