@@ -5,8 +5,8 @@ using jalriNor.Legion.Routers.Common;
 using jalriNor.Legion.UI;
 
 /// <summary>
-/// The weapon's stats panel: name, rating and stat bars, the buttons to the weapon and paint
-/// screens, and the weapon's model with its camera rig for the preview. The last weapon shown and
+/// The weapon's stats panel: name, rating, stat bars and part levels, and the weapon's model with
+/// its camera rig for the preview. The last weapon shown and
 /// its model are kept for the screens that work on them.
 /// </summary>
 public class WeaponDetailHolder : NGUICompHolder
@@ -20,7 +20,7 @@ public class WeaponDetailHolder : NGUICompHolder
     }
 
     /// <summary>
-    /// With the weapon as the only message: its stats, the buttons and its model.
+    /// With the weapon as the only message: its stats, its part levels and its model.
     /// </summary>
     public override void Reset(params object[] messages)
     {
@@ -31,7 +31,7 @@ public class WeaponDetailHolder : NGUICompHolder
     /// <summary>
     /// showNext with a part also fills each bar's "next" bar to the part's next level.
     /// </summary>
-    public void Reset(WeaponInfo weaponInfo, string partName, bool showButtons, bool showNext, bool showModel)
+    public void Reset(WeaponInfo weaponInfo, string partName, bool showParts, bool showNext, bool showModel)
     {
         sWeaponInfo = GameData.Instance.WeaponInfoCalc(weaponInfo);
         bool next = showNext && !string.IsNullOrEmpty(partName);
@@ -42,8 +42,11 @@ public class WeaponDetailHolder : NGUICompHolder
         SetBar("main_zoom", weaponInfo.GetZoomProgress(), next ? weaponInfo.GetZoomProgressNext(partName) : 0f);
         SetBar("main_stability", weaponInfo.GetStabilityProgress(), next ? weaponInfo.GetStabilityProgressNext(partName) : 0f);
         SetBar("main_cart", weaponInfo.GetCartProgress(), next ? weaponInfo.GetCartProgressNext(partName) : 0f);
-        GetChild("main_framebtn").active = showButtons;
-        GetChild("main_paintbtn").active = showButtons;
+        GetChild("main_parts").active = showParts;
+        GetComponent<UILabel>("main_parts/main_muzzle").text = weaponInfo.PartMuzzleStr();
+        GetComponent<UILabel>("main_parts/main_body").text = weaponInfo.PartBodyStr();
+        GetComponent<UILabel>("main_parts/main_scope").text = weaponInfo.PartScopeStr();
+        GetComponent<UILabel>("main_parts/main_magazine").text = weaponInfo.PartMagazineStr();
         if (showModel) { LoadModel(weaponInfo, partName); }
     }
 

@@ -52,7 +52,7 @@ public class WeaponSelectState : AbsSniperPanelState
         adapter.Items = weaponInfos;
         adapter.Reset();
 
-        ((WeaponDetailHolder)GetCompHolder("main_weapon_detail")).Reset(weaponInfo, string.Empty, false, false, true);
+        ((WeaponDetailHolder)GetCompHolder("main_weapon_detail")).Reset(weaponInfo, string.Empty, true, false, true);
 
         bool owned = weaponInfo.IsOwned();
         holder.GetChild("weaponshop_01_equip").active = owned && !weaponInfo.IsEquiped();

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using jalriNor.Cs;
+using jalriNor.Excel;
+using UnityEngine;
 using Xunit;
 
 /// <summary>
@@ -31,7 +34,7 @@ public class StartTests
     static string Open(Session s, string tap)
     {
         s.Send("tap " + tap);
-        s.Send("wait 1.2");
+        s.Send("wait 1.5");
         return s.Show();
     }
 
@@ -74,7 +77,18 @@ public class StartTests
     [Fact]
     public void EveryMainMenuButtonOpensItsScreen()
     {
-        using (Session s = new Session())
+        // Mission 1 done unlocks the festival, which the seeded schedule has on; the guides it
+        // unlocks too are marked shown.
+        string dir = Path.Combine(Path.GetTempPath(), "sniper-buttons-" + Guid.NewGuid().ToString("N"));
+        Engine.Start(dir, AppContext.BaseDirectory + "/Resources");
+        Singleton<GameContext>.Instance.Prepare();
+        GameData.WorkaroundNewGenerator();
+        MissionInfo missionInfo = GameData.Instance.GetMissionInfo("MissionInfo_01");
+        missionInfo.is_done = true;
+        GameData.Instance.Update(missionInfo);
+        GameData.Instance.SelectAll<GuideInfo>().ForEach(GameData.Instance.TriggerGuideInfo);
+        GameData.WorkaroundNewGenerator();
+        using (Session s = new Session(dir))
         {
             ToMain(s);
             string[][] opens =
@@ -90,6 +104,7 @@ public class StartTests
                 new[] { "main_framegold01", "state: PaymentState", "buckgoldshop_btn06_golds_on" },
                 new[] { "main_framemoney01", "state: PaymentState", "buckgoldshop_btn06_bucks_on" },
                 new[] { "main_vip_icon", "state: PlayerInfoState", "playerinfo_01_tabvip_on" },
+                new[] { "main_festivalbutton", "state: FestivalState", "" },
             };
             foreach (string[] open in opens)
             {
@@ -97,13 +112,14 @@ public class StartTests
                 Assert.Contains(open[1], show);
                 Assert.Contains(open[2], show);
                 s.Send("back");
-                s.Send("wait 1.2");
+                s.Send("wait 1.5");
                 Assert.Contains("state: MainState", s.Show());
             }
             // Energy is full at the start, so its button opens nothing.
             Assert.Contains("state: MainState", Open(s, "main_energy01"));
             Assert.Contains("[DoodlePlatform] MoreGames", s.Send("tap main_moregamesbutton"));
         }
+        Directory.Delete(dir, true);
     }
 
     [Fact]
