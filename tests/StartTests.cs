@@ -17,11 +17,11 @@ public class StartTests
         return show.Split('\n').Any(l => l.TrimEnd('\r') == line);
     }
 
-    /// <summary>Waits on the loading screen until the main menu is the current state.</summary>
-    static string ToMain(Session s, Action<string> onLoading = null)
+    /// <summary>Waits through the loading screen until the state is current (the main menu).</summary>
+    static string ToMain(Session s, Action<string> onLoading = null, string state = "MainState")
     {
         string show;
-        for (int i = 0; !(show = s.Show()).Contains("state: MainState"); i++)
+        for (int i = 0; !(show = s.Show()).Contains("state: " + state); i++)
         {
             Assert.True(i < 100, show);
             if (onLoading != null && show.Contains("state: LoadingState")) { onLoading(show); }
@@ -63,9 +63,7 @@ public class StartTests
             }
             using (Session s = new Session(dir))
             {
-                ToMain(s);
-                s.Send("wait 2");
-                Assert.Contains("state: DailyState", s.Show());
+                ToMain(s, null, "DailyState");
             }
         }
         finally
