@@ -6,6 +6,5 @@ namespace jalriNor.Legion.Routers
     public interface IRouter
     {
         void RegisterProvider(string name, object provider);
-        T GetProvider<T>(string name);
     }
 }
