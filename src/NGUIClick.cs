@@ -4,7 +4,8 @@ using jalriNor.Legion.UI;
 
 /// <summary>
 /// Passes NGUI's events on this object to its listeners and to the holder of its panel, with a
-/// payload for list rows; nothing passes while the UI is locked.
+/// payload for list rows. Nothing passes while the UI is locked, nor from the panel of a state
+/// that is not the current one (a dialog over it covers it).
 /// </summary>
 public class NGUIClick : MonoBehaviour
 {
@@ -32,9 +33,14 @@ public class NGUIClick : MonoBehaviour
         holder = null;
     }
 
+    private bool Blocked()
+    {
+        return NGUIManager.Instance.IsLocked || (holder != null && holder.state != NGUIManager.Instance.CurrentState);
+    }
+
     void OnClick()
     {
-        if (NGUIManager.Instance.IsLocked) { return; }
+        if (Blocked()) { return; }
         if (onClick != null) { onClick(gameObject, obj); }
         if (onOriginClick != null) { onOriginClick(gameObject); }
         if (holder != null)
@@ -46,21 +52,21 @@ public class NGUIClick : MonoBehaviour
 
     void OnDrag(Vector2 delta)
     {
-        if (NGUIManager.Instance.IsLocked) { return; }
+        if (Blocked()) { return; }
         if (onDrag != null) { onDrag(gameObject, delta); }
         if (holder != null && holder.state != null) { holder.state.OnDrag(gameObject, delta); }
     }
 
     void OnPress(bool pressed)
     {
-        if (NGUIManager.Instance.IsLocked) { return; }
+        if (Blocked()) { return; }
         if (onPress != null) { onPress(gameObject, pressed); }
         if (holder != null && holder.state != null) { holder.state.OnPress(gameObject, pressed); }
     }
 
     void OnHover(bool isOver)
     {
-        if (NGUIManager.Instance.IsLocked) { return; }
+        if (Blocked()) { return; }
         if (onHover != null) { onHover(gameObject, isOver); }
         if (holder != null && holder.state != null) { holder.state.OnHover(gameObject, isOver); }
     }

@@ -197,6 +197,10 @@ public class StartTests
             s.Send("wait 1.2");
             Assert.Contains("state: MissionState", s.Show());
             Open(s, "main_backbutton");
+            // Under a dialog, the panel beneath takes no tap.
+            Open(s, "main_backbutton");
+            Assert.Contains("state: SettingState", Open(s, "main_playbutton"));
+            Open(s, "setting_01_close");
             // During the half second the VIP button keeps the UI locked, after its transition.
             s.Send("tap main_vip_icon");
             s.Send("wait 0.2");
