@@ -105,7 +105,7 @@ public static class Program
             StringBuilder line = new StringBuilder(PathOf(widget.transform, state.go.transform)).Append(": ");
             UILabel label = widget as UILabel;
             UISprite sprite = widget as UISprite;
-            if (label != null) { line.Append(label.text.Replace("\n", "\\n")); }
+            if (label != null) { line.Append(label.text); }
             else if (sprite != null)
             {
                 line.Append(sprite.spriteName);
@@ -113,7 +113,7 @@ public static class Program
             }
             else { line.Append(widget.GetType().Name); }
             if (!widget.enabled) { line.Append(" [off]"); }
-            Console.WriteLine(line);
+            Console.WriteLine(line.Replace("\n", "\\n"));
         }
     }
 
