@@ -11,7 +11,7 @@ public class SniperRifle : AbsGunPlayer
 {
     public override float GetHeadShotScale()
     {
-        return 5.0f;
+        return 10.0f;
     }
 
     public override float GetSta()
