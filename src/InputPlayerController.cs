@@ -97,20 +97,21 @@ public class InputPlayerController : AbsFSMController<PlayerState>
     }
 
     /// <summary>
-    /// Takes up the next owned gun of the same type.
+    /// Takes up the next owned gun of the same type, when there is another.
     /// </summary>
     public void ChangeWeapon()
     {
-        if (IsState(PlayerState.Idle) || IsState(PlayerState.Aim)) { ChangeState(PlayerState.Walk); }
+        if (!IsState(PlayerState.Idle) && !IsState(PlayerState.Aim)) { return; }
+        List<WeaponInfo> owned = GameData.Instance.SelectAll<WeaponInfo>().FindAll(w => w.type == gun.weaponInfo.type && w.IsOwned());
+        WeaponInfo next = owned[(owned.FindIndex(w => w.ID == gun.weaponInfo.ID) + 1) % owned.Count];
+        if (next.ID != gun.weaponInfo.ID) { ChangeState(PlayerState.Walk, next); }
     }
 
-    private IEnumerator ChangeWeaponC()
+    private IEnumerator ChangeWeaponC(WeaponInfo next)
     {
         IEnumerator coroutine = gun.WalkC(this);
         while (coroutine.MoveNext()) { yield return coroutine.Current; }
-        List<WeaponInfo> owned = GameData.Instance.SelectAll<WeaponInfo>().FindAll(w => w.type == gun.weaponInfo.type && w.IsOwned());
-        int index = owned.FindIndex(w => w.ID == gun.weaponInfo.ID);
-        LoadGun(owned[(index + 1) % owned.Count]);
+        LoadGun(next);
     }
 
     public float GetAimDistance()
@@ -180,7 +181,7 @@ public class InputPlayerController : AbsFSMController<PlayerState>
             case PlayerState.Aim: coroutine = gun.AimC(this); break;
             case PlayerState.Fire: coroutine = gun.UseC(this); break;
             case PlayerState.Reload: coroutine = gun.ReloadC(this); break;
-            case PlayerState.Walk: coroutine = ChangeWeaponC(); break;
+            case PlayerState.Walk: coroutine = ChangeWeaponC((WeaponInfo)state.messageParams[0]); break;
         }
         while (coroutine.MoveNext()) { yield return coroutine.Current; }
         if (state.enumValue == PlayerState.Reload && fsmMachine.waitForChangeStates.Count == 0)

@@ -22,12 +22,12 @@ public class UnityAdsAdapter : MonoBehaviour {
 	public string pressedSprite = "btn_unityads_P";
 
 	// Use this for initialization
-	void Start () {
+	void OnEnable () {
 		NGUIClick s = btn.GetComponent<NGUIClick> ();
 		s. ClearListener();
 		s.onClick += OnVideoClick;
 
-		// Builds the initial button look from the current ad state.
+		// Builds the button look from the current ad state each time the view shows.
 		OnVideoAds (UnityAds.Instance);
 	}
 

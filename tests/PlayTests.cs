@@ -188,27 +188,50 @@ public class PlayTests : IDisposable
     }
 
     [Fact]
-    public void EachMissionArmsThePlayerWithTheGunOfItsWeaponType()
+    public void EachMissionArmsTheGunOfItsWeaponTypeAndChangeTakesUpTheNextOwnedOne()
     {
         foreach (var mission in new[] { Tuple.Create("MissionInfo_01", typeof(SniperRifle)), Tuple.Create("MissionInfo_05", typeof(AssaultRifle)), Tuple.Create("MissionInfo_07", typeof(Pistol)) })
         {
             Play(mission.Item1);
             Assert.IsType(mission.Item2, GameManager.Instance.playerController.gun);
         }
+        // The change-weapon control takes up the next owned gun of the type, and only if there is one.
+        InputPlayerController player = GameManager.Instance.playerController;
+        Engine.Tap(Engine.Find("play_01_change01"));
+        Engine.Run(1f);
+        Assert.Equal("WeaponInfo_08", player.gun.weaponInfo.ID);
+        GameData.Instance.UpdateItemInfo("WeaponInfo_09", 1, true);
+        Engine.Tap(Engine.Find("play_01_change01"));
+        Engine.Run(1f);
+        Assert.Equal("WeaponInfo_09", player.gun.weaponInfo.ID);
+        Assert.Equal(PlayerState.Idle, player.fsmMachine.CurrentEnum);
     }
 
-    [Fact]
-    public void WithNoAdTheDoubleRewardToastsAndAFinishedAdPaysTheWinTotalAgainOnce()
+    /// <summary>From the win screen, plays the mission again as its start button does and wins it.</summary>
+    static void WinAgain(string missionId)
     {
-        Play("MissionInfo_01", () =>
-        {
-            MissionInfo training = GameData.Instance.GetMissionInfo("MissionInfo_itemtutorial_02");
-            training.is_done = true;
-            GameData.Instance.Update(training);
-        });
+        Time.timeScale = 1f;
+        DoodleLegion.Instance.UINext<LoadingState>();
+        DoodleLegion.Instance.SceneLoadAsync("Playing", "Loading", new PlayingSceneParam { missionInfo = GameData.Instance.GetMissionInfo(missionId) });
+        Until("PlayingState");
         foreach (AbsSpawnItem target in SpawnManager.Instance.GetTargets()) { target.Handle(target, MessageType.OnDamage, 1000); }
         Until("WinState");
         Engine.Run(3.5f);
+    }
+
+    [Fact]
+    public void TheDoubleRewardShowsOnceTheTrainingIsDoneWithNoAdItToastsAndAFinishedAdPaysTheTotalAgainOnce()
+    {
+        Play("MissionInfo_01");
+        foreach (AbsSpawnItem target in SpawnManager.Instance.GetTargets()) { target.Handle(target, MessageType.OnDamage, 1000); }
+        Until("WinState");
+        Engine.Run(3.5f);
+        Assert.False(Engine.Find("unityads_btn").GetComponent<BoxCollider>().enabled);
+        MissionInfo training = GameData.Instance.GetMissionInfo("MissionInfo_itemtutorial_02");
+        training.is_done = true;
+        GameData.Instance.Update(training);
+        WinAgain("MissionInfo_01");
+        Assert.True(Engine.Find("unityads_btn").GetComponent<BoxCollider>().enabled);
         TextWriter console = Console.Out;
         StringWriter printed = new StringWriter();
         Console.SetOut(printed);
@@ -219,8 +242,12 @@ public class PlayTests : IDisposable
         UnityAds.Instance.UnityAdsFinish("");
         Assert.Equal(cash + NGUIManager.Instance.GetState<WinState>().totalReward, GameData.Instance.GetItemInfo("item01").count);
         Assert.Null(Engine.Find("unityads_view"));
-        Assert.False(UnityAds.Instance.IsKeyAvailable(UnityAds.TYPE_DOUBLE));
         Until("RewardState");
+        Engine.Tap(Engine.Find("reward_01_close"));
+        Until("WinState");
+        // The day's one double reward is spent: the next win hides it.
+        WinAgain("MissionInfo_01");
+        Assert.False(Engine.Find("unityads_btn").GetComponent<UISprite>().enabled);
     }
 
     [Fact]
