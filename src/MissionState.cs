@@ -566,7 +566,7 @@ public class MissionState : AbsSniperPanelState
 
     /// <summary>
     /// Switches the start panel among three modes: downloaded shows start and energy, downloading
-    /// shows the progress bar, and anything else shows the start label only.
+    /// shows the progress bar, and anything else shows DOWNLOAD.
     /// </summary>
     private void SetDownload()
     {
@@ -601,8 +601,8 @@ public class MissionState : AbsSniperPanelState
         }
         else
         {
-            componentCheck.enabled = true;
-            componentCheck2.enabled = false;
+            componentCheck.enabled = false;
+            componentCheck2.enabled = true;
             componentCheck2.text = "DOWNLOAD";
             componentCheck3.enabled = false;
             componentCheck4.enabled = false;
