@@ -29,17 +29,22 @@ public class RecommendState : AbsSniperDialogState {
 
 	public override void Reset(params object[] messages) {
 		base.Reset (messages);
-        // Expects messages[0] as WeaponInfo and messages[1] as a non-empty recommendation list.
-        currentWeaponInfo = (WeaponInfo)messages[0];
-        recommendWeaponInfo = GameData.Instance.RandomRecommendWeaponInfo(currentWeaponInfo.type);
+        // Expects messages[0] as WeaponInfo and messages[1] as a non-empty recommendation list;
+        // without messages (an upgrade completed under it) the same ones are shown again.
+        if (messages.Length == 2)
+        {
+            currentWeaponInfo = (WeaponInfo)messages[0];
+            recommendWeaponInfo = GameData.Instance.RandomRecommendWeaponInfo(currentWeaponInfo.type);
 
-        recommendInfos = (List<MissionInfo.RecommendInfo>)messages[1];
+            recommendInfos = (List<MissionInfo.RecommendInfo>)messages[1];
+        }
         recommendPart = currentWeaponInfo.Check(recommendInfos);
 
-        // A trailing item04, item05 or item06 entry is dropped, and the caller's list is changed
-        // in place.
+        // A trailing item04, item05 or item06 entry is dropped from the slots, and the caller's
+        // list is changed in place; it is the power-up the button buys.
         if (recommendInfos[recommendInfos.Count - 1].key.Contains("item04") || recommendInfos[recommendInfos.Count - 1].key.Contains("item05") || recommendInfos[recommendInfos.Count - 1].key.Contains("item06"))
         {
+            powerUpInfo = GameData.Instance.GetItemInfo(recommendInfos[recommendInfos.Count - 1].key);
             recommendInfos.RemoveAt(recommendInfos.Count - 1);
         }
 
