@@ -174,6 +174,7 @@ public class Global : SingletonScript<Global>
                         WeaponInfo weaponInfo = GameData.Instance.GetWeaponInfo(weaponUp.weapon_id);
                         GameData.Instance.WeaponInfoCalc(weaponInfo);
                         weaponInfo.PartLevelUpgrade(bgTimer.tag);
+                        GameData.Instance.WeaponInfoCalc(weaponInfo);
                         GameData.Instance.Update(weaponInfo);
                         if (NGUIManager.Instance.CurrentState is WeaponUpgradeState) { ((WeaponUpgradeState)NGUIManager.Instance.CurrentState).Reset(); }
                         if (NGUIManager.Instance.CurrentState is MissionState || NGUIManager.Instance.CurrentState is RecommendState) { ((jalriNor.Legion.UI.AbsNGUIState)NGUIManager.Instance.CurrentState).Reset(); }
