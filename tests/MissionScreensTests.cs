@@ -376,7 +376,9 @@ public class MissionScreensTests
             Count(data, GameData.ITEM_ENERGY, 2);
         }), s =>
         {
-            string show = Open(s, "main_festivalbutton");
+            // The main menu's festival button is in the start's tests; this is the mission screen's.
+            Assert.Equal("SPRING FESTIVAL", Line(Open(s, "main_playbutton"), "missionpanel/extrapanel/mission_eventpanel/mission_eventlabel"));
+            string show = Open(s, "mission_eventbutton");
             Assert.Equal("HUNT(0/3)", Line(show, "event_01panel/event_detail01/mission_panelmission/mission_title"));
             Assert.Equal("RAID(0/5)", Line(show, "event_01panel/event_detail02/mission_panelmission/mission_title"));
             Assert.Equal("18", Line(show, "event_01panel/event_detail01/mission_panelmission/mission_recommend01count"));
