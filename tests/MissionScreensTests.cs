@@ -51,18 +51,14 @@ public class MissionScreensTests
     }
 
     /// <summary>
-    /// A data folder past the tutorials and today's daily reward, with the guides shown unless
-    /// asked, changed by change before the player starts on it.
+    /// A data folder past the mission screen's tutorial (not the main menu's, so no daily or offer
+    /// opens over it), with the guides shown unless asked, changed before the player starts on it.
     /// </summary>
     static string Prepare(Action<GameData> change, bool guidesShown = true)
     {
         string dir = Path.Combine(Path.GetTempPath(), "sniper-missions-" + Guid.NewGuid().ToString("N"));
         GameData data = Open(dir);
-        GameContext context = Singleton<GameContext>.Instance;
-        context.SetKvPref("DAILY_DATE", DateTime.Now.ToString("yyyyMMdd"));
-        context.SetKvPref("DAILY_DAY", 0);
-        context.SetKvPref("TUTORIAL_MainPlay", true);
-        context.SetKvPref("TUTORIAL_MissionStart1", true);
+        Singleton<GameContext>.Instance.SetKvPref("TUTORIAL_MissionStart1", true);
         if (guidesShown) { data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo); }
         change(data);
         GameData.WorkaroundNewGenerator();
@@ -424,7 +420,7 @@ public class MissionScreensTests
             Assert.Contains("state: PaymentState", show);
             Assert.Contains("Newbie Pack", show);
             // Back on the main menu within five seconds of the last guide: nothing yet.
-            Assert.DoesNotContain("redpoint(Clone)", Back(s));
+            Assert.Null(Line(Back(s), "mainpanel/main_framebtn/redpoint(Clone)"));
             s.Send("wait 5");
             Open(s, "main_playbutton");
             show = Back(s);
