@@ -146,7 +146,7 @@ public class Global : SingletonScript<Global>
                 default:
                     if (bgTimer.key.Contains("TIMER_LTO_"))
                     {
-                        LtoInfo ltoInfo = GameData.Instance.GetLtoInfoByKey(bgTimer.tag);
+                        LtoInfo ltoInfo = GameData.Instance.GetLtoInfoByKey(bgTimer.key.Substring("TIMER_LTO_".Length));
                         // Only the "48H" tag rotates the offer, retiring the current one and
                         // offering a random one. Other tags just post the looked-up LtoInfo and
                         // reset the payment screen.
