@@ -184,6 +184,8 @@ public class MainState : AbsSniperPanelState {
 				// Daily opens if flagged to show or at least one day reward is available.
 				if(Global.Instance.daily.show || Global.Instance.daily.GetAvailableDayCount() >= 1) {
 					ShowDaily();
+				} else {
+					ShowLto();
 				}
 			}
 		} else if(firstAd) {
