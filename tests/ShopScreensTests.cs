@@ -44,6 +44,7 @@ public class ShopScreensTests
 
     static void Play(string dir, Action<Session> job)
     {
+        dir = dir ?? Prep((data, context) => { });
         try
         {
             using (Session s = new Session(dir)) { job(s); }
@@ -116,6 +117,287 @@ public class ShopScreensTests
             s.Send("tap upgrade_01_goldbtn101");
             s.Send("wait 1.5");
             Assert.Contains("buckgoldshop_btn06_bucks_on", s.Show());
+        });
+    }
+    [Fact]
+    public void PaintsAreBrowsedBoughtInstalledAndSetToRefill()
+    {
+        string row = "paintshop_01panel/paintshop_01_panel01/scroll/table/paintshop_01_item";
+        string buy = "paintshop_01panel/paintshop_01_panelbtn01/paintshop_01_buy/";
+        string recharge = "paintshop_01panel/paintshop_01_panelbtn01/paintshop_01_recharge/";
+        Play(Prep((data, context) => SetCount(data, "item02", 100)), s =>
+        {
+            ToMain(s);
+            MainShows(s, "M4A1");
+            string show = Open(s, "main_paintbtn");
+            Assert.True(HasLine(show, row + "0/weaponshop_01_weapon01: bar_deepred"), show);
+            Assert.True(HasLine(show, buy + "paintshop_01_buy01: 1500"), show);
+            s.Send("tap paintshop_01_arrow01");
+            show = s.Show();
+            Assert.True(HasLine(show, row + "1/weaponshop_01_weapon01: bar_deepred"), show);
+            Assert.True(HasLine(show, buy + "paintshop_01_buy01: 60"), show);
+            Assert.True(HasLine(show, buy + "paintshop_01_price_icon: im_gold"), show);
+            s.Send("tap paintshop_01_buybtn01");
+            show = s.Show();
+            Assert.True(HasLine(show, row + "1/weaponshop_01_corner01/weaponshop_01_corner01name: INSTALLED"), show);
+            Assert.True(HasLine(show, recharge + "paintshop_01_recharge02: 5 MISSIONS LEFT"), show);
+            Assert.True(HasLine(show, recharge + "paintshop_01_rechargeoff: "), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 40"), show);
+            s.Send("tap paintshop_01_rechargebtn01");
+            Assert.True(HasLine(s.Show(), recharge + "paintshop_01_rechargeon: "));
+            s.Send("tap paintshop_01_arrow02");
+            s.Send("tap paintshop_01_buybtn01");
+            show = s.Show();
+            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: INSTALLED"), show);
+            Assert.True(HasLine(show, row + "1/weaponshop_01_corner01/weaponshop_01_corner01name: 5 LEFT"), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 500"), show);
+            s.Send("tap paintshop_01_arrow01");
+            s.Send("tap paintshop_01_installbtn01");
+            show = s.Show();
+            Assert.True(HasLine(show, row + "1/weaponshop_01_corner01/weaponshop_01_corner01name: INSTALLED"), show);
+            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: 5 LEFT"), show);
+            Assert.DoesNotContain("Exception", s.Send("wait 1.5"));
+        });
+    }
+
+    [Fact]
+    public void AWeaponOfATypeIsEquippedOrBoughtAndTheMainMenuShowsIt()
+    {
+        string row = "weaponshop_01panel/scroll/table/weaponshop_01_item";
+        Play(Prep((data, context) => SetCount(data, "item01", 10000)), s =>
+        {
+            ToMain(s);
+            Assert.Contains("state: WeaponTypeState", Open(s, "main_weaponbutton"));
+            string show = Open(s, "weapontype_01_sniper");
+            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
+            Assert.True(HasLine(show, "main_weapon_detail/main_rating: 500"), show);
+            s.Send("tap weaponshop_01_equip");
+            Assert.True(HasLine(s.Show(), row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"));
+            s.Send("tap weaponshop_01_item1/weaponshop_01_weapon01");
+            show = s.Show();
+            Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
+            Assert.True(HasLine(show, "weaponshop_01panel/weaponshop_01_buy/weaponshop_01_price: 6000"), show);
+            s.Send("tap weaponshop_01_buy");
+            show = s.Show();
+            Assert.True(HasLine(show, row + "1/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"), show);
+            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 4.00K"), show);
+            s.Send("tap weaponshop_01_item2/weaponshop_01_weapon01");
+            Assert.Contains("buckgoldshop_btn06_golds_on", Open(s, "weaponshop_01_buy"));
+            for (int i = 0; i < 3; i++) { s.Send("back"); s.Send("wait 1.5"); }
+            MainShows(s, "AWM");
+        });
+    }
+
+    [Fact]
+    public void TheWeaponOfferCountsDownAndOpensTheWeapon()
+    {
+        Play(Prep((data, context) =>
+        {
+            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
+            missionInfo.is_done = true;
+            data.Update(missionInfo);
+            data.SelectAll<GuideInfo>().FindAll(g => g.id != "Guide_03").ForEach(data.TriggerGuideInfo);
+        }), s =>
+        {
+            ToMain(s);
+            // A screen shows its guide only after the first five seconds.
+            s.Send("wait 5");
+            s.Send("tap main_playbutton");
+            string show = ToMain(s, "RecommendWeaponState");
+            Assert.Contains("AWM", Line(show, "recommendweapon_01panel/recommend_01_panel01/recommend_01_contents"));
+            Assert.StartsWith("recommendweapon_01panel/recommend_01_panel01/recommend_time: TIME LEFT:23:59:", Line(show, "recommendweapon_01panel/recommend_01_panel01/recommend_time"));
+            show = Open(s, "recommend_01_okbtn");
+            Assert.Contains("state: WeaponSelectState", show);
+            Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
+        });
+    }
+
+    [Fact]
+    public void PaymentTabsCallTheBillingThatNeverPaysAndOffersAreBoughtWhenAffordable()
+    {
+        string row = "buckgoldshoppanel/buckgoldshop_itempanel01/";
+        Play(null, s =>
+        {
+            ToMain(s);
+            string show = Open(s, "main_framemoney01");
+            Assert.Contains("buckgoldshop_btn06_bucks_on", show);
+            Assert.True(HasLine(show, row + "buckgoldshop_packgetitle03: 1.00K [ffa200]x 1.00[-]"), show);
+            Assert.True(HasLine(show, row + "buckgoldshop_nub03: $0.99"), show);
+            Assert.Contains("[DoodlePlatform] Purchase: ", s.Send("tap buckgoldshop_itempanel01/buckgoldshop_goldbtn03"));
+            s.Send("tap buckgoldshop_btn06_golds");
+            show = s.Show();
+            Assert.True(HasLine(show, row + "buckgoldshop_packgetitle01: =20"), show);
+            Assert.Contains("[DoodlePlatform] Purchase: ", s.Send("tap buckgoldshop_itempanel01/buckgoldshop_goldbtn03"));
+            s.Send("wait 1");
+            show = s.Show();
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 2.00K"), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 30"), show);
+            s.Send("tap buckgoldshop_btn06");
+            show = s.Show();
+            Assert.True(HasLine(show, "sale_01panel/scroll/table/shop_item1/shop_packgetitle01: Festival Pack"), show);
+            s.Send("tap shop_item1/shop_goldbtn03");
+            Assert.Contains("buckgoldshop_btn06_golds_on", s.Show());
+            s.Send("tap buckgoldshop_btn06");
+            show = Open(s, "shop_item0/shop_goldbtn03");
+            Assert.Contains("state: RewardState", show);
+            Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_01_title: Weekend Pack"), show);
+            Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_reward01count: x3.00K"), show);
+            show = Open(s, "reward_01_okbtn");
+            Assert.Contains("state: PaymentState", show);
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 5.00K"), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 5"), show);
+        });
+    }
+
+    [Fact]
+    public void TheOfferOpensOnTheFirstVisitAfterTheTutorialAndBuysOrCloses()
+    {
+        string dir = Prep((data, context) =>
+        {
+            context.SetKvPref("TUTORIAL_MainPlay", true);
+            context.SetKvPref("DAILY_DATE", DateTime.Now.ToString("yyyyMMdd"));
+        });
+        string item = "recommendpackage_01panel/recommend_01_panel01/shop_itempanel01/";
+        using (Session s = new Session(dir))
+        {
+            string show = ToMain(s, "RecommendPackageState");
+            Assert.True(HasLine(show, item + "shop_packgetitle01: Weekend Pack"), show);
+            Assert.StartsWith(item + "shop_time: 47:59:", Line(show, item + "shop_time"));
+            Assert.Contains("state: MainState", Open(s, "recommend_01_close"));
+        }
+        Play(dir, s =>
+        {
+            ToMain(s, "RecommendPackageState");
+            Assert.Contains("buckgoldshop_btn06/buckgoldshop_btn06_on", Open(s, "shop_goldbtn03"));
+        });
+    }
+
+    [Fact]
+    public void AWeaponRewardGoesOnToTheWeapon()
+    {
+        Play(Prep((data, context) => SetCount(data, "item02", 100)), s =>
+        {
+            ToMain(s);
+            Open(s, "main_recommendbutton");
+            string show = Open(s, "shop_item1/shop_goldbtn03");
+            Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_01_title: Festival Pack"), show);
+            Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_01_okbtn/reward_01_oklabel: VIEW"), show);
+            show = Open(s, "reward_01_okbtn");
+            Assert.Contains("state: WeaponUpgradeState", show);
+            Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: Phoenix"), show);
+        });
+    }
+
+    [Fact]
+    public void TheDayIsClaimedOnceAndWithoutVipTheVipPageOpens()
+    {
+        Play(null, s =>
+        {
+            ToMain(s);
+            Open(s, "main_dailybutton");
+            string show = Open(s, "DailyRewardInfo000/dailybonus_01_claimbtn91");
+            Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_reward01count: x500"), show);
+            // The claimed day turns into the VIP tile; without VIP points it leads to the VIP page.
+            show = Open(s, "reward_01_okbtn");
+            Assert.True(HasLine(show, "dailybonus_01panel/DailyRewardInfo000/dailybonus_01_claim: JOIN VIP"), show);
+            show = Open(s, "DailyRewardInfo000/dailybonus_01_claimbtn91");
+            Assert.Contains("playerinfo_01_tabvip_on", show);
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 2.50K"), show);
+        });
+    }
+
+    [Fact]
+    public void ANewDayBringsTheNextDayAWeaponDayOpensTheWeaponAndTheVipExtraIsClaimedOnce()
+    {
+        Play(Prep((data, context) =>
+        {
+            SetCount(data, "itemvip", 100);
+            context.SetKvPref("DAILY_DAY", 5);
+            context.SetKvPref("DAILY_DATE", DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
+        }), s =>
+        {
+            ToMain(s);
+            Open(s, "main_dailybutton");
+            string show = Open(s, "DailyRewardInfo006/dailybonus_01_claimbtn91");
+            Assert.Contains("state: WeaponSelectState", show);
+            Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: SVD"), show);
+            Assert.True(HasLine(show, "weaponshop_01panel/weaponshop_01_equip: bn_equip"), show);
+            s.Send("back");
+            s.Send("wait 1.5");
+            Open(s, "main_dailybutton");
+            show = Open(s, "dailybonus_01_claimbtn_vip");
+            Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_reward01count: x10"), show);
+            Open(s, "reward_01_okbtn");
+            Assert.Contains("state: DailyState", Open(s, "dailybonus_01_claimbtn_vip"));
+            show = Open(s, "dailybonus_01_close");
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 40"), show);
+        });
+    }
+
+    [Fact]
+    public void PlayerInfoShowsTheVipLevelAndChallengesAndTheRedPointWhenOneIsDue()
+    {
+        Play(null, s =>
+        {
+            ToMain(s);
+            string show = Open(s, "main_vip_icon");
+            Assert.True(HasLine(show, "playerinfo_01panel/playerinfo_01_vip/table/VIP_item0/VIP_frame01: frame_08"), show);
+            Assert.True(HasLine(show, "playerinfo_01panel/playerinfo_01_vip/table/VIP_item1/VIP_frame01: frame_11"), show);
+            s.Send("back");
+            s.Send("wait 1.5");
+            Assert.True(HasLine(s.Show(), "main_topbar/main_level/main_levelred: redpoint [off]"));
+            // One part upgrade is the GUNSMITH challenge.
+            Open(s, "main_shopbutton");
+            s.Send("tap upgrade_01_bg_muzzle");
+            s.Send("tap upgrade_01_goldbtn101");
+            s.Send("back");
+            s.Send("wait 1.5");
+            Assert.True(HasLine(s.Show(), "main_topbar/main_level/main_levelred: redpoint"));
+            Open(s, "main_levelbutton");
+            s.Send("tap playerinfo_01_tabchallenge");
+            show = s.Show();
+            string row = "playerinfo_01panel/playerinfo_01_challenge/table/achieve_item0/";
+            Assert.True(HasLine(show, row + "achieve_achievement1: GUNSMITH"), show);
+            Assert.True(HasLine(show, row + "achieve_levellabel: [c0c0c0]1[-]/1"), show);
+            s.Send("tap achieve_item0/achieve_goldbtn03");
+            s.Send("wait 0.5");
+            show = s.Show();
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 2.00K"), show);
+            Assert.Contains("achieve_item3/achieve_rewarded", show);
+            s.Send("tap achieve_item3/achieve_goldbtn03");
+            Assert.True(HasLine(s.Show(), "main_topbar/main_panelmoney01/main_cash_num: 2.00K"));
+        });
+    }
+
+    [Fact]
+    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnce()
+    {
+        GameData data = World.Data;
+        AchievementInfo achievement = data.SelectAll<AchievementInfo>().Find(a => a.ID == "Achievement_01");
+        Assert.False(data.IsAvailableAchievement() && achievement.IsDone());
+        Singleton<GameContext>.Instance.st_quick_killed++;
+        Assert.True(data.IsAvailableAchievement());
+        int gold = data.GetItemInfo("item02").count;
+        achievement.Reward();
+        achievement.Reward();
+        Assert.Equal(gold + achievement.reward_count, data.GetItemInfo("item02").count);
+        Assert.True(achievement.IsRewarded());
+    }
+
+    [Fact]
+    public void AnOffersTimerRetiresItAndStartsAnotherThatTheMainMenuCountsDown()
+    {
+        Play(Prep((data, context) => File.WriteAllText(Path.Combine(Application.persistentDataPath, "bgtimers.txt"), "TIMER_LTO_Pack_48H_01\t48H\t" + DateTime.UtcNow.AddSeconds(-1).Ticks + "\n")), s =>
+        {
+            string show = ToMain(s);
+            Assert.StartsWith("mainpanel/main_recommend/main_recommendlabel: 47:59:", Line(show, "mainpanel/main_recommend/main_recommendlabel"));
+            show = Open(s, "main_recommendbutton");
+            Assert.DoesNotContain("Weekend Pack", show);
+            Assert.Contains("shop_time: TIME LEFT:  47:59:", show);
+            string timers = File.ReadAllText(Path.Combine(s.DataDir, "bgtimers.txt"));
+            Assert.DoesNotContain("Pack_48H_01", timers);
+            Assert.Contains("TIMER_LTO_Pack_48H_0", timers);
         });
     }
 }
