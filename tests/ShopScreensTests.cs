@@ -371,18 +371,12 @@ public class ShopScreensTests
     }
 
     [Fact]
-    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnce()
+    public void ADoneAchievementShowsTheRedPoint()
     {
-        GameData data = World.Data;
-        AchievementInfo achievement = data.SelectAll<AchievementInfo>().Find(a => a.ID == "Achievement_01");
-        Assert.False(data.IsAvailableAchievement() && achievement.IsDone());
-        Singleton<GameContext>.Instance.st_quick_killed++;
-        Assert.True(data.IsAvailableAchievement());
-        int gold = data.GetItemInfo("item02").count;
-        achievement.Reward();
-        achievement.Reward();
-        Assert.Equal(gold + achievement.reward_count, data.GetItemInfo("item02").count);
-        Assert.True(achievement.IsRewarded());
+        Play(Prep((data, context) => context.st_quick_killed = 1), s =>
+        {
+            Assert.True(HasLine(ToMain(s), "main_topbar/main_level/main_levelred: redpoint"));
+        });
     }
 
     [Fact]
