@@ -380,18 +380,24 @@ public class ShopScreensTests
     }
 
     [Fact]
-    public void AnOffersTimerRetiresItAndStartsAnotherThatTheMainMenuCountsDown()
+    public void AnOffersTimerRetiresItAndStartsAnotherThatTheOpenPaymentAndTheMainMenuShow()
     {
-        Play(Prep((data, context) => File.WriteAllText(Path.Combine(Application.persistentDataPath, "bgtimers.txt"), "TIMER_LTO_Pack_48H_01\t48H\t" + DateTime.UtcNow.AddSeconds(-1).Ticks + "\n")), s =>
+        DateTime due = DateTime.UtcNow.AddSeconds(15);
+        Play(Prep((data, context) => File.WriteAllText(Path.Combine(Application.persistentDataPath, "bgtimers.txt"), "TIMER_LTO_Pack_48H_01\t48H\t" + due.Ticks + "\n")), s =>
         {
-            string show = ToMain(s);
-            Assert.StartsWith("mainpanel/main_recommend/main_recommendlabel: 47:59:", Line(show, "mainpanel/main_recommend/main_recommendlabel"));
-            show = Open(s, "main_recommendbutton");
+            ToMain(s);
+            Assert.Contains("shop_item0/shop_packgetitle01: Weekend Pack", Open(s, "main_recommendbutton"));
+            Thread.Sleep(due - DateTime.UtcNow + TimeSpan.FromSeconds(0.5));
+            s.Send("wait 0.5");
+            string show = s.Show();
             Assert.DoesNotContain("Weekend Pack", show);
-            Assert.Contains("shop_time: TIME LEFT:  47:59:", show);
+            Assert.Contains("shop_item0/shop_time: TIME LEFT:  47:59:", show);
             string timers = File.ReadAllText(Path.Combine(s.DataDir, "bgtimers.txt"));
             Assert.DoesNotContain("Pack_48H_01", timers);
             Assert.Contains("TIMER_LTO_Pack_48H_0", timers);
+            s.Send("back");
+            s.Send("wait 1.5");
+            Assert.StartsWith("mainpanel/main_recommend/main_recommendlabel: 47:59:", Line(s.Show(), "mainpanel/main_recommend/main_recommendlabel"));
         });
     }
 }
