@@ -21,8 +21,8 @@ public class GameManager : SingletonScript<GameManager>
     /// Game seconds from the end of a mission to its result screen.
     /// </summary>
     public float endDelay = 0.5f;
-    public float timeLeft;
-    public bool over;
+    private float timeLeft;
+    private bool over;
 
     void Start()
     {
