@@ -61,12 +61,11 @@ public class PlayTests : IDisposable
         return Until(s, "PlayingState");
     }
 
-    static string Fire(Session s)
+    static void Fire(Session s)
     {
         s.Send("press play_01_firebtn01 1");
-        string printed = s.Send("press play_01_firebtn01 0");
+        s.Send("press play_01_firebtn01 0");
         s.Send("wait 2");
-        return printed;
     }
 
     /// <summary>A mission's two guards: the first once he has walked to A2, then the second at B1, both in the head.</summary>
@@ -105,11 +104,173 @@ public class PlayTests : IDisposable
         Until("PlayingState");
     }
 
+    static void KillTheTargets()
+    {
+        foreach (AbsSpawnItem target in SpawnManager.Instance.GetTargets()) { target.Handle(target, MessageType.OnDamage, 1000); }
+    }
+
+    /// <summary>What the game prints during the tap.</summary>
+    static string Tap(string name)
+    {
+        TextWriter console = Console.Out;
+        StringWriter printed = new StringWriter();
+        Console.SetOut(printed);
+        try { Engine.Tap(Engine.Find(name)); } finally { Console.SetOut(console); }
+        return printed.ToString();
+    }
+
     static T Item<T>(string name) where T : AbsSpawnItem
     {
         return (T)SpawnManager.Instance.GetSpawnItem(name);
     }
 
+    [Fact]
+    public void AMissionPlaysItsShotsReloadsAndEndsOnTheLastKill()
+    {
+        using (Session s = new Session())
+        {
+            string hud = StartMission(s);
+            Assert.True(HasLine(hud, "play_01panel/play_01_cart/play_01_cartcurrent: 5") && HasLine(hud, "play_01panel/play_01_cart/play_01_cartmax: /5"), hud);
+            Assert.True(HasLine(hud, "play_01panel/playing_crossfire_sniper: playing_crossfire_01"), hud);
+            s.Send("wait 10");
+            s.Send("drag playing_rotateview -94.6 0");
+            s.Send("drag playing_zoomthumb 0 100");
+            s.Send("wait 1");
+            hud = s.Show();
+            Assert.True(HasLine(hud, "play_01panel/playing_scope: playing_scope") && HasLine(hud, "play_01panel/playing_distance: 60m"), hud);
+            s.Send("press play_01_firebtn01 1");
+            s.Send("press play_01_firebtn01 0");
+            hud = s.Show();
+            Assert.True(HasLine(hud, "play_01panel/play_01_cart/play_01_cartcurrent: 4") && HasLine(hud, "play_01panel/play_01_headshot: playing_headshot"), hud);
+            s.Send("wait 2");
+            // Four shots into the sky empty the rifle, which then reloads.
+            s.Send("drag playing_rotateview 0 1650");
+            for (int i = 0; i < 4; i++) { Fire(s); }
+            Assert.Contains("play_01panel/playing_reloading: playing_reloading ", s.Show());
+            s.Send("wait 3");
+            Assert.True(HasLine(s.Show(), "play_01panel/play_01_cart/play_01_cartcurrent: 5"));
+            s.Send("drag playing_rotateview 1651 -1650");
+            s.Send("wait 1");
+            s.Send("press play_01_firebtn01 1");
+            s.Send("press play_01_firebtn01 0");
+            // The last kill plays in slow motion without the HUD, then the mission is won.
+            Assert.DoesNotContain("play_01panel", s.Show());
+            Until(s, "WinState");
+            s.Send("wait 2.5");
+            Assert.True(HasLine(s.Show(), "win_01panel/win_01_panelwin01/win_01_panelnub03/win_01_nub201: 60"));
+        }
+    }
+
+    [Fact]
+    public void EachMissionArmsTheGunOfItsWeaponTypeAndChangeTakesUpTheNextOwnedOne()
+    {
+        foreach (var mission in new[] { Tuple.Create("MissionInfo_01", typeof(SniperRifle)), Tuple.Create("MissionInfo_05", typeof(AssaultRifle)), Tuple.Create("MissionInfo_07", typeof(Pistol)) })
+        {
+            Play(mission.Item1);
+            Assert.IsType(mission.Item2, GameManager.Instance.playerController.gun);
+        }
+        // The change-weapon control takes up the next owned gun of the type, and only if there is one.
+        InputPlayerController player = GameManager.Instance.playerController;
+        Engine.Tap(Engine.Find("play_01_change01"));
+        Engine.Run(1f);
+        Assert.Equal("WeaponInfo_08", player.gun.weaponInfo.ID);
+        GameData.Instance.UpdateItemInfo("WeaponInfo_09", 1, true);
+        Engine.Tap(Engine.Find("play_01_change01"));
+        Engine.Run(1f);
+        Assert.Equal("WeaponInfo_09", player.gun.weaponInfo.ID);
+        Assert.Equal(PlayerState.Idle, player.fsmMachine.CurrentEnum);
+    }
+
+    [Fact]
+    public void AWinPaysOnceAndQuitAndNextGoBackToMainThroughTheLoadingScreen()
+    {
+        using (Session s = new Session())
+        {
+            StartMission(s);
+            KillTheGuards(s);
+            Until(s, "WinState");
+            s.Send("wait 3.5");
+            string win = s.Show();
+            string[] counts = { "40", "150", "60", "0", "210" };
+            for (int i = 0; i < counts.Length; i++)
+            {
+                Assert.True(HasLine(win, "win_01panel/win_01_panelwin01/win_01_panelnub0" + (i + 1) + "/win_01_nub201: " + counts[i]), win);
+            }
+            s.Send("tap win_01_quit01");
+            Assert.Contains("state: LoadingState", s.Show());
+            Assert.True(HasLine(Until(s, "MainState"), "main_topbar/main_panelmoney01/main_cash_num: 2.21K"));
+            Until(s, "GuideState");
+            s.Send("tap guide_01_close");
+            s.Send("wait 1.5");
+            // A replay pays a third, and next opens the next mission.
+            s.Send("tap main_playbutton");
+            Until(s, "RecommendWeaponState");
+            s.Send("tap recommend_01_close");
+            StartMission(s);
+            KillTheGuards(s);
+            Until(s, "WinState");
+            s.Send("wait 3.5");
+            s.Send("tap win_01_next01");
+            string missions = Until(s, "MissionState");
+            Assert.True(HasLine(missions, "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 2"), missions);
+            Assert.True(HasLine(missions, "main_topbar/main_panelmoney01/main_cash_num: 2.28K"), missions);
+            s.Send("back");
+            Until(s, "MainState");
+        }
+    }
+
+    [Fact]
+    public void ClearingMission2LevelsUpAsksForARatingOnceAndJoinOpensTheShop()
+    {
+        Play("MissionInfo_02", () => GameData.Instance.UpdateItemInfo("itemexp", 60, true));
+        int cash = GameData.Instance.GetItemInfo("item01").count, gold = GameData.Instance.GetItemInfo("item02").count;
+        KillTheTargets();
+        Until("RewardState");
+        Assert.Equal("LEVEL UP TO 2!", Engine.Find("reward_01_title").GetComponent<UILabel>().text);
+        Until("RateState");
+        Assert.Contains("[DoodlePlatform] Rate: com.example.sniperkiller", Tap("rate_rate01"));
+        Until("RewardState");
+        Engine.Tap(Engine.Find("reward_01_close"));
+        Until("WinState");
+        Assert.Equal(cash + 200, GameData.Instance.GetItemInfo("item01").count);
+        Assert.Equal(gold + 10, GameData.Instance.GetItemInfo("item02").count);
+        Assert.Equal(110, GameData.Instance.GetItemInfo("itemexp").count);
+        Assert.True(GameData.Instance.GetMissionInfo("MissionInfo_02").is_done);
+        Assert.False(GameData.Instance.GetMissionInfo("MissionInfo_itemtutorial_01").is_locked);
+        Assert.True(jalriNor.Cs.Singleton<GameContext>.Instance.GetKvPref<bool>("RATE"));
+        Engine.Tap(Engine.Find("win_01_join01"));
+        Until("PaymentState");
+    }
+
+    [Fact]
+    public void ALostMissionShowsItsFailTextAndEachButtonOpensItsScreenOverMain()
+    {
+        using (Session s = new Session())
+        {
+            string[][] routes =
+            {
+                new[] { "lose_01_restart01", "MissionState", "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 1" },
+                new[] { "lose_01_back01", "MissionState", "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 1" },
+                new[] { "lose_01_goldbtn01", "PowerUpsState", "" },
+                new[] { "lose_01_goldbtn02", "WeaponSelectState", "weaponshop_01_item0/weaponshop_01_weaponname1: M24" },
+            };
+            foreach (string[] route in routes)
+            {
+                StartMission(s);
+                s.Send("wait 121");
+                Assert.True(HasLine(Until(s, "LoseState"), "lose_01panel/lose_01_wininfo: The enemies got away."));
+                s.Send("wait 1");
+                s.Send("tap " + route[0]);
+                string show = Until(s, route[1]);
+                Assert.Contains(route[2], show);
+                if (route[1] != "MissionState")
+                {
+                    s.Send("back");
+                    Until(s, "MainState");
+                }
+            }
+        }
+    }
     [Fact]
     public void TriggersMoveTheConvoyAndItsArrivalLosesTheMissionOnce()
     {
@@ -176,37 +337,6 @@ public class PlayTests : IDisposable
         Assert.Equal("bn_skill_01", Engine.Find("play_01_skilbtn01").GetComponent<UISprite>().spriteName);
     }
 
-    [Fact]
-    public void AMissionWithAPaintOnUsesUpOneOfItsMissions()
-    {
-        Play("MissionInfo_01", () =>
-        {
-            GameData.Instance.UpdateItemInfo("PaintInfo_01", 5, true);
-            GameData.Instance.InstallPaintInfo("WeaponInfo_01", "PaintInfo_01");
-        });
-        Assert.Equal(4, GameData.Instance.GetItemInfo("PaintInfo_01").count);
-    }
-
-    [Fact]
-    public void EachMissionArmsTheGunOfItsWeaponTypeAndChangeTakesUpTheNextOwnedOne()
-    {
-        foreach (var mission in new[] { Tuple.Create("MissionInfo_01", typeof(SniperRifle)), Tuple.Create("MissionInfo_05", typeof(AssaultRifle)), Tuple.Create("MissionInfo_07", typeof(Pistol)) })
-        {
-            Play(mission.Item1);
-            Assert.IsType(mission.Item2, GameManager.Instance.playerController.gun);
-        }
-        // The change-weapon control takes up the next owned gun of the type, and only if there is one.
-        InputPlayerController player = GameManager.Instance.playerController;
-        Engine.Tap(Engine.Find("play_01_change01"));
-        Engine.Run(1f);
-        Assert.Equal("WeaponInfo_08", player.gun.weaponInfo.ID);
-        GameData.Instance.UpdateItemInfo("WeaponInfo_09", 1, true);
-        Engine.Tap(Engine.Find("play_01_change01"));
-        Engine.Run(1f);
-        Assert.Equal("WeaponInfo_09", player.gun.weaponInfo.ID);
-        Assert.Equal(PlayerState.Idle, player.fsmMachine.CurrentEnum);
-    }
-
     /// <summary>From the win screen, plays the mission again as its start button does and wins it.</summary>
     static void WinAgain(string missionId)
     {
@@ -214,7 +344,7 @@ public class PlayTests : IDisposable
         DoodleLegion.Instance.UINext<LoadingState>();
         DoodleLegion.Instance.SceneLoadAsync("Playing", "Loading", new PlayingSceneParam { missionInfo = GameData.Instance.GetMissionInfo(missionId) });
         Until("PlayingState");
-        foreach (AbsSpawnItem target in SpawnManager.Instance.GetTargets()) { target.Handle(target, MessageType.OnDamage, 1000); }
+        KillTheTargets();
         Until("WinState");
         Engine.Run(3.5f);
     }
@@ -223,7 +353,7 @@ public class PlayTests : IDisposable
     public void TheDoubleRewardShowsOnceTheTrainingIsDoneWithNoAdItToastsAndAFinishedAdPaysTheTotalAgainOnce()
     {
         Play("MissionInfo_01");
-        foreach (AbsSpawnItem target in SpawnManager.Instance.GetTargets()) { target.Handle(target, MessageType.OnDamage, 1000); }
+        KillTheTargets();
         Until("WinState");
         Engine.Run(3.5f);
         Assert.False(Engine.Find("unityads_btn").GetComponent<BoxCollider>().enabled);
@@ -232,11 +362,7 @@ public class PlayTests : IDisposable
         GameData.Instance.Update(training);
         WinAgain("MissionInfo_01");
         Assert.True(Engine.Find("unityads_btn").GetComponent<BoxCollider>().enabled);
-        TextWriter console = Console.Out;
-        StringWriter printed = new StringWriter();
-        Console.SetOut(printed);
-        try { Engine.Tap(Engine.Find("unityads_btn")); } finally { Console.SetOut(console); }
-        Assert.Contains("[DoodlePlatform] ShowToast: No video clips available! Please try it later.", printed.ToString());
+        Assert.Contains("[DoodlePlatform] ShowToast: No video clips available! Please try it later.", Tap("unityads_btn"));
         int cash = GameData.Instance.GetItemInfo("item01").count;
         UnityAds.Instance.ShowUnityAds(UnityAds.TYPE_DOUBLE);
         UnityAds.Instance.UnityAdsFinish("");
@@ -251,134 +377,13 @@ public class PlayTests : IDisposable
     }
 
     [Fact]
-    public void AMissionPlaysItsShotsReloadsAndEndsOnTheLastKill()
+    public void AMissionWithAPaintOnUsesUpOneOfItsMissions()
     {
-        using (Session s = new Session())
+        Play("MissionInfo_01", () =>
         {
-            string hud = StartMission(s);
-            Assert.True(HasLine(hud, "play_01panel/play_01_cart/play_01_cartcurrent: 5") && HasLine(hud, "play_01panel/play_01_cart/play_01_cartmax: /5"), hud);
-            Assert.True(HasLine(hud, "play_01panel/playing_crossfire_sniper: playing_crossfire_01"), hud);
-            s.Send("wait 10");
-            s.Send("drag playing_rotateview -94.6 0");
-            s.Send("drag playing_zoomthumb 0 100");
-            s.Send("wait 1");
-            hud = s.Show();
-            Assert.True(HasLine(hud, "play_01panel/playing_scope: playing_scope") && HasLine(hud, "play_01panel/playing_distance: 60m"), hud);
-            s.Send("press play_01_firebtn01 1");
-            s.Send("press play_01_firebtn01 0");
-            hud = s.Show();
-            Assert.True(HasLine(hud, "play_01panel/play_01_cart/play_01_cartcurrent: 4") && HasLine(hud, "play_01panel/play_01_headshot: playing_headshot"), hud);
-            s.Send("wait 2");
-            // Four shots into the sky empty the rifle, which then reloads.
-            s.Send("drag playing_rotateview 0 1650");
-            for (int i = 0; i < 4; i++) { Fire(s); }
-            Assert.Contains("play_01panel/playing_reloading: playing_reloading ", s.Show());
-            s.Send("wait 3");
-            Assert.True(HasLine(s.Show(), "play_01panel/play_01_cart/play_01_cartcurrent: 5"));
-            s.Send("drag playing_rotateview 1651 -1650");
-            s.Send("wait 1");
-            s.Send("press play_01_firebtn01 1");
-            s.Send("press play_01_firebtn01 0");
-            // The last kill plays in slow motion without the HUD, then the mission is won.
-            Assert.DoesNotContain("play_01panel", s.Show());
-            Until(s, "WinState");
-            s.Send("wait 2.5");
-            Assert.True(HasLine(s.Show(), "win_01panel/win_01_panelwin01/win_01_panelnub03/win_01_nub201: 60"));
-        }
-    }
-
-    [Fact]
-    public void AWinPaysOnceAndQuitAndNextGoBackToMainThroughTheLoadingScreen()
-    {
-        using (Session s = new Session())
-        {
-            StartMission(s);
-            KillTheGuards(s);
-            Until(s, "WinState");
-            s.Send("wait 3.5");
-            string win = s.Show();
-            string[] counts = { "40", "150", "60", "0", "210" };
-            for (int i = 0; i < counts.Length; i++)
-            {
-                Assert.True(HasLine(win, "win_01panel/win_01_panelwin01/win_01_panelnub0" + (i + 1) + "/win_01_nub201: " + counts[i]), win);
-            }
-            s.Send("tap win_01_quit01");
-            Assert.Contains("state: LoadingState", s.Show());
-            Assert.True(HasLine(Until(s, "MainState"), "main_topbar/main_panelmoney01/main_cash_num: 2.21K"));
-            Until(s, "GuideState");
-            s.Send("tap guide_01_close");
-            s.Send("wait 1.5");
-            // A replay pays a third, and next opens the next mission.
-            s.Send("tap main_playbutton");
-            Until(s, "RecommendWeaponState");
-            s.Send("tap recommend_01_close");
-            StartMission(s);
-            KillTheGuards(s);
-            Until(s, "WinState");
-            s.Send("wait 3.5");
-            s.Send("tap win_01_next01");
-            string missions = Until(s, "MissionState");
-            Assert.True(HasLine(missions, "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 2"), missions);
-            Assert.True(HasLine(missions, "main_topbar/main_panelmoney01/main_cash_num: 2.28K"), missions);
-            s.Send("back");
-            Until(s, "MainState");
-        }
-    }
-
-    [Fact]
-    public void ClearingMission2LevelsUpAsksForARatingOnceAndJoinOpensTheShop()
-    {
-        Play("MissionInfo_02", () => GameData.Instance.UpdateItemInfo("itemexp", 60, true));
-        int cash = GameData.Instance.GetItemInfo("item01").count, gold = GameData.Instance.GetItemInfo("item02").count;
-        foreach (AbsSpawnItem target in SpawnManager.Instance.GetTargets()) { target.Handle(target, MessageType.OnDamage, 1000); }
-        Until("RewardState");
-        Assert.Equal("LEVEL UP TO 2!", Engine.Find("reward_01_title").GetComponent<UILabel>().text);
-        Until("RateState");
-        TextWriter console = Console.Out;
-        StringWriter printed = new StringWriter();
-        Console.SetOut(printed);
-        try { Engine.Tap(Engine.Find("rate_rate01")); } finally { Console.SetOut(console); }
-        Assert.Contains("[DoodlePlatform] Rate: com.example.sniperkiller", printed.ToString());
-        Until("RewardState");
-        Engine.Tap(Engine.Find("reward_01_close"));
-        Until("WinState");
-        Assert.Equal(cash + 200, GameData.Instance.GetItemInfo("item01").count);
-        Assert.Equal(gold + 10, GameData.Instance.GetItemInfo("item02").count);
-        Assert.Equal(110, GameData.Instance.GetItemInfo("itemexp").count);
-        Assert.True(GameData.Instance.GetMissionInfo("MissionInfo_02").is_done);
-        Assert.False(GameData.Instance.GetMissionInfo("MissionInfo_itemtutorial_01").is_locked);
-        Assert.True(jalriNor.Cs.Singleton<GameContext>.Instance.GetKvPref<bool>("RATE"));
-        Engine.Tap(Engine.Find("win_01_join01"));
-        Until("PaymentState");
-    }
-
-    [Fact]
-    public void ALostMissionShowsItsFailTextAndEachButtonOpensItsScreenOverMain()
-    {
-        using (Session s = new Session())
-        {
-            string[][] routes =
-            {
-                new[] { "lose_01_restart01", "MissionState", "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 1" },
-                new[] { "lose_01_back01", "MissionState", "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 1" },
-                new[] { "lose_01_goldbtn01", "PowerUpsState", "" },
-                new[] { "lose_01_goldbtn02", "WeaponSelectState", "weaponshop_01_item0/weaponshop_01_weaponname1: M24" },
-            };
-            foreach (string[] route in routes)
-            {
-                StartMission(s);
-                s.Send("wait 121");
-                Assert.True(HasLine(Until(s, "LoseState"), "lose_01panel/lose_01_wininfo: The enemies got away."));
-                s.Send("wait 1");
-                s.Send("tap " + route[0]);
-                string show = Until(s, route[1]);
-                Assert.Contains(route[2], show);
-                if (route[1] != "MissionState")
-                {
-                    s.Send("back");
-                    Until(s, "MainState");
-                }
-            }
-        }
+            GameData.Instance.UpdateItemInfo("PaintInfo_01", 5, true);
+            GameData.Instance.InstallPaintInfo("WeaponInfo_01", "PaintInfo_01");
+        });
+        Assert.Equal(4, GameData.Instance.GetItemInfo("PaintInfo_01").count);
     }
 }
