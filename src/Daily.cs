@@ -6,7 +6,7 @@ using jalriNor.Excel;
 /// <summary>
 /// The seven-day login reward: one day a calendar day, in order. Kept in GameContext prefs: the
 /// last rewarded day (DAILY_DAY, -1 for none) and the date it was claimed (DAILY_DATE). On a new
-/// day, once canReset is set, the VIP extra can be claimed again, and a missed day or a finished
+/// day, once canReset is set, the VIP extra and the video ads can be claimed again, and a missed day or a finished
 /// week starts the calendar over.
 /// </summary>
 public class Daily : AbsDaily
@@ -70,6 +70,7 @@ public class Daily : AbsDaily
         {
             context.SetKvPref("DAILY_RESET", GetDate(0));
             context.SetKvPref("VIP_REWARDED", false);
+            UnityAds.Instance.Reset();
             if (date != GetDate(-1) || GetLastRewardedDay() >= 6)
             {
                 context.SetKvPref("DAILY_DAY", -1);

@@ -272,10 +272,12 @@ public class DataTests
         Assert.Equal(0, daily.GetAvailableDayCount());
 
         context.SetKvPref("VIP_REWARDED", true);
+        UnityAds.Instance.SetCurrentCount(UnityAds.TYPE_DOUBLE, 1);
         context.SetKvPref("DAILY_DATE", DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
         Assert.Equal(AbsDaily.DailyState.Available, daily.GetDailyState(1));
         Assert.True(daily.show);
         Assert.False(context.GetKvPref<bool>("VIP_REWARDED"));
+        Assert.Equal(0, UnityAds.Instance.GetCurrentCount(UnityAds.TYPE_DOUBLE));
         Assert.True(daily.RewardOne(1));
 
         context.SetKvPref("DAILY_DATE", DateTime.Now.AddDays(-3).ToString("yyyyMMdd"));

@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// The in-process world of the data tests: one data folder for the test process, with its
-/// GameContext, GameData and a TimeProvider. When another test has started the engine elsewhere,
+/// GameContext, GameData, a TimeProvider and the video ads. When another test has started the engine elsewhere,
 /// the world is started again over the same folder.
 /// </summary>
 public static class World
@@ -20,6 +20,7 @@ public static class World
             {
                 Engine.Start(DataDir, AppContext.BaseDirectory + "/Resources");
                 new GameObject("TimeProvider").AddComponent<TimeProvider>();
+                new GameObject("UnityAds").AddComponent<UnityAds>();
                 Singleton<GameContext>.Instance.Prepare();
                 GameData.WorkaroundNewGenerator();
             }
