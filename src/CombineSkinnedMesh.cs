@@ -89,12 +89,16 @@ public class CombineSkinnedMesh : MonoBehaviour {
             uvs.Add(smr.sharedMesh.uv);
             // total sizes the remapped UV array; it must match the combined vertex count.
             total += smr.sharedMesh.uv.Length;
-            // Renderers without a texture add UVs but no texture, shifting rects[u] away from
-            // uvs[u] and possibly out of range.
+            // A renderer without a texture is drawn white, so it packs a white one and rects[u]
+            // stays with uvs[u].
             if (smr.material.mainTexture != null)
             {
                 //收集纹理
                 texs.Add(smr.renderer.material.mainTexture as Texture2D);
+            }
+            else
+            {
+                texs.Add(Texture2D.whiteTexture);
             }
             //获取骨骼节点
             for (var j = 0; j < smr.bones.Length; ++j)

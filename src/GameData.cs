@@ -600,6 +600,11 @@ public class GameData
         return SelectAll<PropertyInfo>().Find(p => p.ID == id);
     }
 
+    public CharacterInfo GetCharacterInfo(string id)
+    {
+        return SelectAll<CharacterInfo>().Find(c => c.ID == id);
+    }
+
     #endregion
 
     #region offers, festivals, rewards

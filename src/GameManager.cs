@@ -16,6 +16,8 @@ using jalriNor.Unity;
 public class GameManager : SingletonScript<GameManager>
 {
     public InputPlayerController playerController;
+    public PanoramicGo panoramicGo;
+    public PanoramicUv panoramicUv;
     public PlayingSceneParam playingSceneParam;
     /// <summary>
     /// Game seconds from the end of a mission to its result screen.
@@ -30,6 +32,8 @@ public class GameManager : SingletonScript<GameManager>
         MissionInfo missionInfo = playingSceneParam.missionInfo;
         Singleton<GameContext>.Instance.og_headshot_count = 0;
         timeLeft = missionInfo.time;
+        panoramicGo.Init();
+        panoramicUv.Init();
         // The HUD outlives the scene: it is made before the gun needs it, or bound again to this
         // scene's player.
         SingletonScript<NGUIManager>.Instance.GetState<PlayingState>();

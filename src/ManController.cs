@@ -4,6 +4,7 @@ using UnityEngine;
 using org.critterai.nav.u3d;
 using jalriNor.Cs;
 using jalriNor.Excel;
+using jalriNor.Legion.Routers.Common;
 using jalriNor.Sniper.Messages;
 using jalriNor.Unity.Scenes;
 
@@ -23,9 +24,26 @@ public class ManController : AbsSpawnController<ManState>
     {
         base.WakeUp();
         hp = propertyInfo != null ? propertyInfo.hp : 1;
+        if (characterInfo != null) { Dress(); }
         normalAgent.OnNavEvent += OnAgentNavEvent;
         fsmMachine = new ControllerFSMMachine(this);
         StartCoroutine("MainLoopC");
+    }
+
+    /// <summary>
+    /// Puts on the outfit parts his CharacterInfo row names and combines them into one skinned mesh.
+    /// </summary>
+    private void Dress()
+    {
+        var c = characterInfo;
+        foreach (string part in new[] { c.hat, c.clothes_in, c.clothes_out, c.pants_in, c.pants_out, c.shoes, c.beard, c.hair, c.hand, c.head, c.accessory, c.item, c.prop })
+        {
+            if (!string.IsNullOrEmpty(part))
+            {
+                ResourcesProvider.Instantiate<SkinnedMeshRenderer>("character/" + part).transform.parent = transform;
+            }
+        }
+        GetComponent<CombineSkinnedMesh>().Combine();
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using jalriNor.Legion.UI;
+using jalriNor.UI;
 
 /// <summary>
 /// Passes NGUI's events on this object to its listeners and to the holder of its panel, with a
@@ -38,9 +39,14 @@ public class NGUIClick : MonoBehaviour
         return NGUIManager.Instance.IsLocked || (holder != null && holder.state != NGUIManager.Instance.CurrentState);
     }
 
+    /// <summary>
+    /// A tap is also a UI action (the click sound hears it) and plays the button effect.
+    /// </summary>
     void OnClick()
     {
         if (Blocked()) { return; }
+        UIActionHandler.Instance.Handle(UIAction.Click, name, new UIEvent { gameObject = gameObject });
+        UIEffects.Instance.RunUITweener<TweenScale>("button", gameObject);
         if (onClick != null) { onClick(gameObject, obj); }
         if (onOriginClick != null) { onOriginClick(gameObject); }
         if (holder != null)

@@ -32,6 +32,10 @@ public class SpawnManager : SingletonScript<SpawnManager>
             {
                 item.propertyInfo = GameData.Instance.GetPropertyInfo(spawnInfo.property_id);
             }
+            if (!string.IsNullOrEmpty(spawnInfo.character_id))
+            {
+                item.characterInfo = GameData.Instance.GetCharacterInfo(spawnInfo.character_id);
+            }
             item.LoadFromSpawnInfo();
             items.Add(item);
         }

@@ -15,4 +15,17 @@ public class UIActionHandler
 
     public HandleAction onHandleAction;
     public delegate bool HandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent);
+
+    /// <summary>
+    /// Offers the action to each listener in turn until one handles it (returns true).
+    /// </summary>
+    public bool Handle(UIAction uiAction, string actionValue, UIEvent uiEvent)
+    {
+        if (onHandleAction == null) { return false; }
+        foreach (HandleAction handleAction in onHandleAction.GetInvocationList())
+        {
+            if (handleAction(uiAction, actionValue, uiEvent)) { return true; }
+        }
+        return false;
+    }
 }

@@ -57,7 +57,8 @@ public class WeaponDetailHolder : NGUICompHolder
     }
 
     /// <summary>
-    /// Replaces the model and rig shown before; the preview camera orbits the new rig.
+    /// Replaces the model and rig shown before; the preview camera orbits the new rig, and the
+    /// state's preview shows what it films.
     /// </summary>
     private void LoadModel(WeaponInfo weaponInfo, string partName)
     {
@@ -67,6 +68,7 @@ public class WeaponDetailHolder : NGUICompHolder
         sWeaponCameraGo = ResourcesProvider.Instantiate<GameObject>(WeaponInfo.DIR_WEAPON_CAMERA + weaponInfo.camera_id);
         GunCamera.Instance.target = sWeaponCameraGo.transform.Find("Rotate_Camera").GetChild(0);
         GunCamera.Instance.rotate = true;
+        state.GetCompHolder("weapontexturepanel").Reset();
         weaponInfo.LoadWeapon(delegate(AbsGun gun) {
             if (gun == null) { return; }
             gun.weaponInfo = weaponInfo;

@@ -6,7 +6,8 @@ using System.Threading;
 
 /// <summary>
 /// The built player run as a child process on a data folder (a fresh one unless given, removed at
-/// the end): Send writes a command and returns what the game printed for it, up to the next prompt.
+/// the end), in the Loading scene or the one given: Send writes a command and returns what the game
+/// printed for it, up to the next prompt.
 /// </summary>
 public sealed class Session : IDisposable
 {
@@ -20,7 +21,7 @@ public sealed class Session : IDisposable
     /// <summary>What the game printed while starting.</summary>
     public readonly string Started;
 
-    public Session(string dataDir = null)
+    public Session(string dataDir = null, string scene = null)
     {
         ownsDataDir = dataDir == null;
         DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "sniper-session-" + Guid.NewGuid().ToString("N"));
@@ -33,6 +34,11 @@ public sealed class Session : IDisposable
         info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Player.dll"));
         info.ArgumentList.Add("--data");
         info.ArgumentList.Add(DataDir);
+        if (scene != null)
+        {
+            info.ArgumentList.Add("--scene");
+            info.ArgumentList.Add(scene);
+        }
         process = Process.Start(info);
         new Thread(Read) { IsBackground = true }.Start();
         Started = Wait(0);

@@ -9,6 +9,9 @@ namespace UnityEngine
     {
         internal Texture2D() { }
 
+        /// <summary>Unity's built-in 4x4 white texture.</summary>
+        public static Texture2D whiteTexture { get; } = new Texture2D(4, 4, TextureFormat.ETC_RGB4, false) { name = "white" };
+
         public Texture2D(int width, int height, TextureFormat format, bool mipmap)
         {
             this.width = width;

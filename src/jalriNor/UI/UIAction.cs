@@ -5,6 +5,6 @@ namespace jalriNor.UI
 {
     public enum UIAction
     {
-        
+        Click
     }
 }
