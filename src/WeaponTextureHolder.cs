@@ -3,8 +3,9 @@ using UnityEngine;
 using jalriNor.Legion.UI;
 
 /// <summary>
-/// The weapon preview: the preview camera's picture in a texture; when the holder is made
-/// toggleable, a tap on the picture switches it between its place and the full screen.
+/// The weapon preview: the preview camera's picture in a texture, turned by drags on it; when
+/// the holder is made toggleable, a tap on the picture switches it between its place and the full
+/// screen.
 /// </summary>
 public class WeaponTextureHolder : NGUICompHolder
 {
@@ -18,6 +19,15 @@ public class WeaponTextureHolder : NGUICompHolder
         this.relativeOffset = relativeOffset;
         this.relativeSize = relativeSize;
         toggleable = flag;
+    }
+
+    /// <summary>
+    /// A drag on the picture turns the preview camera.
+    /// </summary>
+    public override void Init()
+    {
+        base.Init();
+        GetComponent<NGUIClick>("weapontexture").onDrag += (go, delta) => GunCamera.Instance.Rotate(delta);
     }
 
     public override void Reset(params object[] messages)

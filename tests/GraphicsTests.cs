@@ -59,10 +59,11 @@ public class GraphicsTests : IDisposable
         Assert.Same(preview, Engine.Find("weapontexture").GetComponent<UITexture>().mainTexture);
         Engine.Run(1f);
         Near(gun.target.position, gun.transform.position);
-        gun.Rotate(new Vector2(0, -200));
+        GameObject picture = Engine.Find("weapontexture");
+        Engine.Drag(picture, new Vector2(0, -200));
         Assert.Equal(30f, gun.target.parent.eulerAngles.x, 3);
         gun.rotate = false;
-        gun.Rotate(new Vector2(0, 200));
+        Engine.Drag(picture, new Vector2(0, 200));
         Assert.Equal(30f, gun.target.parent.eulerAngles.x, 3);
         ParticleRenderQueue sparks = Engine.Find("main_playfx").GetComponent<ParticleRenderQueue>();
         Assert.Equal(2999, sparks.renderer.sharedMaterial.renderQueue);
@@ -146,7 +147,7 @@ public class GraphicsTests : IDisposable
         StringWriter printed = new StringWriter();
         Console.SetOut(printed);
         try { Engine.Tap(play); } finally { Console.SetOut(console); }
-        Assert.Contains("main_playbutton" + Environment.NewLine, printed.ToString());
+        Assert.Contains("main_playbutton", printed.ToString().Split('\n').Select(l => l.TrimEnd('\r')));
         TweenScale effect = play.GetComponent<TweenScale>();
         Assert.Equal(new Vector3(0.9f, 0.9f, 1), effect.from);
         Engine.Run(0.1f);
