@@ -36,7 +36,8 @@ public class ManController : AbsSpawnController<ManState>
     private void Dress()
     {
         var c = characterInfo;
-        foreach (string part in new[] { c.hat, c.clothes_in, c.clothes_out, c.pants_in, c.pants_out, c.shoes, c.beard, c.hair, c.hand, c.head, c.accessory, c.item, c.prop })
+        string[] parts = { c.hat, c.clothes_in, c.clothes_out, c.pants_in, c.pants_out, c.shoes, c.beard, c.hair, c.hand, c.head, c.accessory, c.item, c.prop };
+        foreach (string part in parts)
         {
             if (!string.IsNullOrEmpty(part))
             {
