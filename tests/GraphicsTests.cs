@@ -56,10 +56,10 @@ public class GraphicsTests : IDisposable
         RenderTexture preview = gun.renderTexture;
         Assert.Equal(new[] { 1152, 648 }, new[] { preview.width, preview.height });
         Assert.Same(preview, gun.renderCamera.targetTexture);
-        Assert.Same(preview, Engine.Find("weapontexture").GetComponent<UITexture>().mainTexture);
+        GameObject picture = Engine.Find("weapontexture");
+        Assert.Same(preview, picture.GetComponent<UITexture>().mainTexture);
         Engine.Run(1f);
         Near(gun.target.position, gun.transform.position);
-        GameObject picture = Engine.Find("weapontexture");
         Engine.Drag(picture, new Vector2(0, -200));
         Assert.Equal(30f, gun.target.parent.eulerAngles.x, 3);
         gun.rotate = false;
