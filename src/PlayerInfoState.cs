@@ -5,15 +5,16 @@ using jalriNor.Excel;
 using jalriNor.Legion.UI;
 
 /// <summary>
-/// Player info on two pages: the daily challenges, whose rewards are claimed once done, and the
-/// VIP levels with the current one highlighted.
+/// Player info on three pages: the daily challenges and the achievements, whose rewards are claimed
+/// once done, and the VIP levels with the current one highlighted.
 /// </summary>
 public class PlayerInfoState : AbsSniperPanelState
 {
     public enum PageInfo
     {
         Challenge,
-        Vip
+        Vip,
+        Achievement
     }
 
     private PageInfo page;
@@ -37,11 +38,18 @@ public class PlayerInfoState : AbsSniperPanelState
         holder.GetComponent<UISwitcher>("_UI/Switch_Tab").Switch((int)page);
         holder.GetChild("playerinfo_01_challenge").active = page == PageInfo.Challenge;
         holder.GetChild("playerinfo_01_vip").active = page == PageInfo.Vip;
+        holder.GetChild("playerinfo_01_achievement").active = page == PageInfo.Achievement;
         if (page == PageInfo.Challenge)
         {
             DailyChallengeAdapter adapter = holder.GetComponent<DailyChallengeAdapter>("playerinfo_01_challenge");
             // A copy, as the adapter sorts its items.
             adapter.Items = new List<DailyChallengeInfo>(GameData.Instance.SelectAll<DailyChallengeInfo>());
+            adapter.Reset();
+        }
+        else if (page == PageInfo.Achievement)
+        {
+            AchievementAdapter adapter = holder.GetComponent<AchievementAdapter>("playerinfo_01_achievement");
+            adapter.Items = GameData.Instance.SelectAll<AchievementInfo>();
             adapter.Reset();
         }
         else
@@ -63,7 +71,17 @@ public class PlayerInfoState : AbsSniperPanelState
             case "playerinfo_01_tabvip":
                 Reset(PageInfo.Vip);
                 break;
+            case "playerinfo_01_tabachievement":
+                Reset(PageInfo.Achievement);
+                break;
             case "achieve_goldbtn03":
+                AchievementInfo ai = go.GetComponent<NGUIClick>().obj as AchievementInfo;
+                if (ai != null)
+                {
+                    ai.Reward();
+                    Reset();
+                    break;
+                }
                 DailyChallengeInfo dci = (DailyChallengeInfo)go.GetComponent<NGUIClick>().obj;
                 if (dci.IsDone() && !dci.is_rewarded)
                 {

@@ -371,11 +371,21 @@ public class ShopScreensTests
     }
 
     [Fact]
-    public void ADoneAchievementShowsTheRedPoint()
+    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnce()
     {
         Play(Prep((data, context) => context.st_quick_killed = 1), s =>
         {
             Assert.True(HasLine(ToMain(s), "main_topbar/main_level/main_levelred: redpoint"));
+            Open(s, "main_levelbutton");
+            s.Send("tap playerinfo_01_tabachievement");
+            string row = "playerinfo_01panel/playerinfo_01_achievement/table/achieve_item0/";
+            Assert.True(HasLine(s.Show(), row + "achieve_achievement1: FIRST BLOOD"));
+            s.Send("tap achieve_item0/achieve_goldbtn03");
+            s.Send("tap achieve_item0/achieve_goldbtn03");
+            string show = s.Show();
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 35"), show);
+            Assert.True(HasLine(show, row + "achieve_goldbtn03: bn_claim [off]"), show);
+            Assert.True(HasLine(show, "main_topbar/main_level/main_levelred: redpoint [off]"), show);
         });
     }
 
