@@ -12,35 +12,15 @@ using Xunit;
 /// </summary>
 public class GraphicsTests : IDisposable
 {
-    /// <summary>Each world starts and ends with a new framework, as a process does.</summary>
-    static void NewFramework()
-    {
-        typeof(Singleton<DoodleLegion>).GetField("sInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-    }
-
     public void Dispose()
     {
-        NewFramework();
-    }
-
-    static void Until(string state)
-    {
-        for (int i = 0; i < 3000 && (NGUIManager.Instance == null || NGUIManager.Instance.CurrentState == null || NGUIManager.Instance.CurrentState.GetType().Name != state); i++) { Engine.Frame(); }
-        Assert.Equal(state, NGUIManager.Instance.CurrentState.GetType().Name);
-    }
-
-    static void ToMain()
-    {
-        NewFramework();
-        Engine.Start(Path.Combine(Path.GetTempPath(), "sniper-gfx-" + Guid.NewGuid().ToString("N")), AppContext.BaseDirectory + "/Resources");
-        Engine.LoadScene("Loading");
-        Until("MainState");
+        World.NewFramework();
     }
 
     static void ToPlaying()
     {
         DoodleLegion.Instance.SceneLoadAsync("Playing", "Loading", new PlayingSceneParam { missionInfo = GameData.Instance.GetMissionInfo("MissionInfo_01") });
-        Until("PlayingState");
+        World.Until("PlayingState");
     }
 
     static void Near(Vector3 expected, Vector3 actual)
@@ -51,7 +31,7 @@ public class GraphicsTests : IDisposable
     [Fact]
     public void TheMenusPreviewsRenderAtTheScreensScaleAndTheGunCameraFollowsAndTurnsWithinItsRange()
     {
-        ToMain();
+        World.StartGame();
         GunCamera gun = GunCamera.Instance;
         RenderTexture preview = gun.renderTexture;
         Assert.Equal(new[] { 1152, 648 }, new[] { preview.width, preview.height });
@@ -70,7 +50,7 @@ public class GraphicsTests : IDisposable
         Assert.False(sparks.enabled);
 
         DoodleLegion.Instance.UINext<RecommendWeaponState>(GameData.Instance.GetWeaponInfo("WeaponInfo_02"), GameData.Instance.GetLtoInfoByKey("WeaponInfo_02"));
-        Until("RecommendWeaponState");
+        World.Until("RecommendWeaponState");
         UITextureCamera dialog = Engine.Find("recommendweapon_01panel/Camera").GetComponent<UITextureCamera>();
         Assert.Equal(new[] { 360, 216 }, new[] { dialog.renderTexture.width, dialog.renderTexture.height });
         Assert.Equal(RenderTextureFormat.RGB565, dialog.renderTexture.format);
@@ -84,7 +64,7 @@ public class GraphicsTests : IDisposable
     [Fact]
     public void ThePlayingSceneShowsItsCameraOnAPlaneFillingTheViewAndKeepsItsBackgroundAhead()
     {
-        ToMain();
+        World.StartGame();
         ToPlaying();
         RenderCamera real = Engine.Find("RealCamera").GetComponent<RenderCamera>();
         Assert.Equal(new[] { 1152, 648 }, new[] { real.renderTexture.width, real.renderTexture.height });
@@ -110,7 +90,7 @@ public class GraphicsTests : IDisposable
     [Fact]
     public void ASpawnedMansOutfitPartsAreCombinedIntoOneSkinnedMeshOnOneAtlas()
     {
-        ToMain();
+        World.StartGame();
         Transform headBone = Resources.Load<GameObject>("spawn/man").transform.Find("Bip001 Head");
         SkinnedMeshRenderer hand = Resources.Load<SkinnedMeshRenderer>("character/npc_M_hand_01"), head = Resources.Load<SkinnedMeshRenderer>("character/npc_M_head_01");
         hand.sharedMesh.vertices = new Vector3[2];
@@ -141,7 +121,7 @@ public class GraphicsTests : IDisposable
     [Fact]
     public void EveryTapIsAUIActionHeardByTheClickSoundAndPlaysTheButtonEffect()
     {
-        ToMain();
+        World.StartGame();
         GameObject play = Engine.Find("main_playbutton");
         TextWriter console = Console.Out;
         StringWriter printed = new StringWriter();

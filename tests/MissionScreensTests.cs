@@ -7,6 +7,7 @@ using jalriNor.Excel;
 using jalriNor.Net;
 using UnityEngine;
 using Xunit;
+using static Session;
 
 /// <summary>
 /// Mission select, energy, power-ups, recommendations, recharge, festival and guides (issue 4), run
@@ -16,32 +17,6 @@ public class MissionScreensTests
 {
     const string Start = "missionpanel/mission_detail/mission_startpanel/";
     const string Panel = "missionpanel/mission_detail/mission_panelmission/";
-
-    /// <summary>The text of the widget line of that path, or null when it is not shown.</summary>
-    static string Line(string show, string path)
-    {
-        string line = show.Split('\n').Select(l => l.TrimEnd('\r')).FirstOrDefault(l => l.StartsWith(path + ": "));
-        return line == null ? null : line.Substring(path.Length + 2);
-    }
-
-    /// <summary>Waits through the loading screen (its data is read on a thread) to the main menu.</summary>
-    static void ToMain(Session s)
-    {
-        for (int i = 0; !s.Show().Contains("state: MainState"); i++)
-        {
-            Assert.True(i < 100);
-            Thread.Sleep(50);
-            s.Send("wait 0.2");
-        }
-        s.Send("wait 1");
-    }
-
-    static string Open(Session s, string tap, double wait = 1.5)
-    {
-        s.Send("tap " + tap);
-        s.Send("wait " + wait);
-        return s.Show();
-    }
 
     static string Back(Session s)
     {
@@ -56,13 +31,12 @@ public class MissionScreensTests
     /// </summary>
     static string Prepare(Action<GameData> change, bool guidesShown = true)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "sniper-missions-" + Guid.NewGuid().ToString("N"));
-        GameData data = Open(dir);
-        Singleton<GameContext>.Instance.SetKvPref("TUTORIAL_MissionStart1", true);
-        if (guidesShown) { data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo); }
-        change(data);
-        GameData.WorkaroundNewGenerator();
-        return dir;
+        return World.Prepare(data =>
+        {
+            Singleton<GameContext>.Instance.SetKvPref("TUTORIAL_MissionStart1", true);
+            if (guidesShown) { data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo); }
+            change(data);
+        });
     }
 
     static GameData Open(string dir)
@@ -98,7 +72,8 @@ public class MissionScreensTests
         {
             using (Session s = new Session(dir))
             {
-                ToMain(s);
+                s.Until("MainState");
+                s.Send("wait 1");
                 play(s);
             }
             if (after != null) { after(Open(dir)); }
@@ -114,7 +89,7 @@ public class MissionScreensTests
     {
         Run(Prepare(data => { }), s =>
         {
-            string show = Open(s, "main_playbutton");
+            string show = s.Open("main_playbutton");
             Assert.Equal("DOWNTOWN", Line(show, "missionpanel/mission_region"));
             Assert.Equal("1/6", Line(show, "missionpanel/mission_sniperpanel/mission_snipercount"));
             Assert.Equal("1/6", Line(show, "missionpanel/mission_detail/mission_selectmission/mission_missionnub"));
@@ -128,19 +103,19 @@ public class MissionScreensTests
             Assert.Equal("20", Line(show, Panel + "mission_recommend02count"));
             Assert.Equal(" [off]", Line(show, Panel + "mission_recommend04"));
             // Mission 2 is locked, so right stays; left stops at the first.
-            Assert.Equal("MISSION 1", Line(Open(s, "mission_missionright", 0.1), Panel + "mission_title"));
-            Assert.Equal("MISSION 1", Line(Open(s, "mission_missionleft", 0.1), Panel + "mission_title"));
-            Assert.Equal("DOWNTOWN", Line(Open(s, "mission_arrowleft", 0.1), "missionpanel/mission_region"));
-            Open(s, "mission_arrowright", 0.1);
-            Open(s, "mission_arrowright", 0.1);
-            show = Open(s, "mission_arrowright", 0.1);
+            Assert.Equal("MISSION 1", Line(s.Open("mission_missionright", 0.1), Panel + "mission_title"));
+            Assert.Equal("MISSION 1", Line(s.Open("mission_missionleft", 0.1), Panel + "mission_title"));
+            Assert.Equal("DOWNTOWN", Line(s.Open("mission_arrowleft", 0.1), "missionpanel/mission_region"));
+            s.Open("mission_arrowright", 0.1);
+            s.Open("mission_arrowright", 0.1);
+            show = s.Open("mission_arrowright", 0.1);
             Assert.Equal("DESERT BASE", Line(show, "missionpanel/mission_region"));
             Assert.Equal("Complete MISSION 12 to unlock the DESERT BASE.", Line(show, "missionpanel/lockpanel/mission_lock"));
             Assert.Null(Line(show, Start + "mission_startbutton"));
             // Damage 34 is past the M24.
             Assert.Equal("MISSION 16", Line(show, Panel + "mission_title"));
             Assert.Equal(" [off]", Line(show, Panel + "mission_recommend01ok"));
-            show = Open(s, "mission_pistolbutton", 0.1);
+            show = s.Open("mission_pistolbutton", 0.1);
             Assert.Equal("MISSION 19", Line(show, Panel + "mission_title"));
             Assert.Equal("1/1", Line(show, "missionpanel/mission_pistolpanel/mission_pistolcount"));
             Assert.Equal("frame_mission_02", Line(show, "missionpanel/mission_pistolpanel/mission_pistolbutton"));
@@ -160,17 +135,17 @@ public class MissionScreensTests
             Count(data, GameData.ITEM_ENERGY, 2);
         }), s =>
         {
-            Open(s, "main_playbutton");
-            Assert.Equal("MISSION 2", Line(Open(s, "mission_sniperbutton", 0.1), Panel + "mission_title"));
+            s.Open("main_playbutton");
+            Assert.Equal("MISSION 2", Line(s.Open("mission_sniperbutton", 0.1), Panel + "mission_title"));
             // Damage 22 against the M24's 20.
-            string show = Open(s, "mission_startbutton");
+            string show = s.Open("mission_startbutton");
             Assert.Contains("state: RecommendState", show);
             Assert.Equal("20/22", Line(show, "recommend_01panel/recommend_01_panel01/recommend_recommend01count"));
-            Open(s, "recommend_01_close");
-            Open(s, "mission_missionleft", 0.1);
-            Assert.Contains("state: EnergyState", Open(s, "mission_startbutton"));
+            s.Open("recommend_01_close");
+            s.Open("mission_missionleft", 0.1);
+            Assert.Contains("state: EnergyState", s.Open("mission_startbutton"));
             // Refilling for 10 of the 30 gold.
-            Assert.Contains("main_energy: 30/30", Open(s, "energy_01_goldbtn02"));
+            Assert.Contains("main_energy: 30/30", s.Open("energy_01_goldbtn02"));
             Assert.Contains("[Flurry] Mission_Retry_Start: MissionInfo_01", s.Send("tap mission_startbutton"));
             s.Send("wait 3");
             Assert.Contains("state: PlayingState", s.Show());
@@ -196,8 +171,8 @@ public class MissionScreensTests
                 data.Update(m24);
             }), s =>
             {
-                Open(s, "main_playbutton");
-                string show = Open(s, "mission_sniperbutton", 0.1);
+                s.Open("main_playbutton");
+                string show = s.Open("mission_sniperbutton", 0.1);
                 Assert.Equal("HARBOR", Line(show, "missionpanel/mission_region"));
                 Assert.Equal("DOWNLOAD", Line(show, Start + "mission_downloadlabel"));
                 Assert.Equal("START [off]", Line(show, Start + "mission_startlabel"));
@@ -231,7 +206,8 @@ public class MissionScreensTests
         File.WriteAllText(Path.Combine(dir, "bgtimers.txt"), "TIMER_ENERGY\t\t" + DateTime.UtcNow.AddMinutes(-25).Ticks + "\n");
         using (Session s = new Session(dir))
         {
-            ToMain(s);
+            s.Until("MainState");
+            s.Send("wait 1");
             Assert.Contains("main_energy: 30/30", s.Show());
         }
         Assert.DoesNotContain("TIMER_ENERGY", File.ReadAllText(Path.Combine(dir, "bgtimers.txt")));
@@ -241,7 +217,7 @@ public class MissionScreensTests
         GameData.WorkaroundNewGenerator();
         Run(dir, s =>
         {
-            string show = Open(s, "main_energy01");
+            string show = s.Open("main_energy01");
             Assert.Contains("state: EnergyState", show);
             Assert.Equal("2/30", Line(show, "energy_01panel/energy_01_panel01/energy_01_itemtxt2"));
             Assert.Equal("10", Line(show, "energy_01panel/energy_01_panel01/energy_01_nub02"));
@@ -250,7 +226,7 @@ public class MissionScreensTests
             Thread.Sleep(1100);
             s.Send("wait 0.1");
             Assert.NotEqual(left, Line(s.Show(), "energy_01panel/energy_01_panel01/energy_01_itemtxt1"));
-            show = Open(s, "energy_01_goldbtn02");
+            show = s.Open("energy_01_goldbtn02");
             Assert.Contains("state: PaymentState", show);
             Assert.Contains("buckgoldshop_btn06_golds_on", show);
         });
@@ -261,16 +237,16 @@ public class MissionScreensTests
     {
         Run(Prepare(data => Count(data, "item02", 100)), s =>
         {
-            Open(s, "main_playbutton");
-            string show = Open(s, "mission_frame103");
+            s.Open("main_playbutton");
+            string show = s.Open("mission_frame103");
             Assert.Equal("BULLET TIME[00FF00] x1[-]", Line(show, "powerupshoppanel/powerupshop_itempanel01/powerupshop_packgetitle01"));
             Assert.Equal("EXPLOSIVE SHOT[00FF00] x1[-]", Line(show, "powerupshoppanel/powerupshop_itempanel03/powerupshop_packgetitle01"));
-            show = Open(s, "powerupshop_itempanel02/powerupshop_goldbtn03");
+            show = s.Open("powerupshop_itempanel02/powerupshop_goldbtn03");
             Assert.Equal("Steady Aim", Line(show, "buyitem_01panel/buyitem_01_panel01/buyitem_01_itemtxt1"));
             Assert.Equal("64", Line(show, "buyitem_01panel/buyitem_01_panel01/buyitem_01_nub02"));
             // Ten for 64 of 100 gold; fifty for 240 is too dear.
-            Open(s, "buyitem_01_goldbtn02");
-            show = Open(s, "buyitem_01_goldbtn03");
+            s.Open("buyitem_01_goldbtn02");
+            show = s.Open("buyitem_01_goldbtn03");
             Assert.Contains("state: PaymentState", show);
             Assert.Contains("main_gold_num: 36", show);
             Assert.Contains("buckgoldshop_btn06_golds_on", show);
@@ -283,25 +259,25 @@ public class MissionScreensTests
     {
         Run(Prepare(data => Done(data, "MissionInfo_01", "MissionInfo_02", "MissionInfo_itemtutorial_01", "MissionInfo_03", "MissionInfo_itemtutorial_02", "MissionInfo_04")), s =>
         {
-            Open(s, "main_playbutton");
-            Open(s, "mission_blackopsbutton", 0.1);
-            Assert.Equal("MISSION 9", Line(Open(s, "mission_arrowleft", 0.1), Panel + "mission_title"));
-            string show = Open(s, "mission_startbutton");
+            s.Open("main_playbutton");
+            s.Open("mission_blackopsbutton", 0.1);
+            Assert.Equal("MISSION 9", Line(s.Open("mission_arrowleft", 0.1), Panel + "mission_title"));
+            string show = s.Open("mission_startbutton");
             Assert.Equal("20/24", Line(show, "recommend_01panel/recommend_01_panel01/recommend_recommend01count"));
             Assert.Equal("30/30", Line(show, "recommend_01panel/recommend_01_panel01/recommend_recommend02count"));
             Assert.Equal("gunstyle_02", Line(show, "recommend_01panel/recommend_01_panel01/recommend_recommend03"));
             // The mission's Steady Aim.
-            show = Open(s, "recommend_01_powerupbtn");
+            show = s.Open("recommend_01_powerupbtn");
             Assert.Contains("state: PowerUpsBuyState", show);
             Assert.Equal("Steady Aim", Line(show, "buyitem_01panel/buyitem_01_panel01/buyitem_01_itemtxt1"));
-            Open(s, "buyitem_01_close");
-            Open(s, "mission_startbutton");
-            show = Open(s, "recommend_01_upgradebtn");
+            s.Open("buyitem_01_close");
+            s.Open("mission_startbutton");
+            show = s.Open("recommend_01_upgradebtn");
             Assert.Contains("state: WeaponUpgradeState", show);
             Assert.Equal("M24", Line(show, "main_weapon_detail/main_weaponname"));
             Back(s);
-            Open(s, "mission_startbutton");
-            Assert.Contains("state: WeaponSelectState", Open(s, "recommend_01_weaponbtn"));
+            s.Open("mission_startbutton");
+            Assert.Contains("state: WeaponSelectState", s.Open("recommend_01_weaponbtn"));
         });
     }
 
@@ -317,9 +293,9 @@ public class MissionScreensTests
         File.WriteAllText(Path.Combine(dir, "bgtimers.txt"), "WeaponUpgrade_01_muzzle_1\tmuzzle\t" + DateTime.UtcNow.AddSeconds(8).Ticks + "\n");
         Run(dir, s =>
         {
-            Open(s, "main_playbutton");
-            Open(s, "mission_sniperbutton", 0.1);
-            Assert.Equal("20/22", Line(Open(s, "mission_startbutton"), "recommend_01panel/recommend_01_panel01/recommend_recommend01count"));
+            s.Open("main_playbutton");
+            s.Open("mission_sniperbutton", 0.1);
+            Assert.Equal("20/22", Line(s.Open("mission_startbutton"), "recommend_01panel/recommend_01_panel01/recommend_recommend01count"));
             string said = "";
             for (int i = 0; !said.Contains("ShowToast: Weapon upgrade complete."); i++)
             {
@@ -328,7 +304,7 @@ public class MissionScreensTests
                 said = s.Send("wait 0.1");
             }
             Assert.Equal("22/22", Line(s.Show(), "recommend_01panel/recommend_01_panel01/recommend_recommend01count"));
-            Open(s, "recommend_01_close");
+            s.Open("recommend_01_close");
             Assert.Contains("Mission_First_Start: MissionInfo_02", s.Send("tap mission_startbutton"));
         });
     }
@@ -344,20 +320,20 @@ public class MissionScreensTests
             data.Update(paintInfo);
         }), s =>
         {
-            Open(s, "main_playbutton");
+            s.Open("main_playbutton");
             // The spent paint costs 20 gold of the 10.
-            string show = Open(s, "mission_startbutton");
+            string show = s.Open("mission_startbutton");
             Assert.Contains("state: RechargeState", show);
             Assert.Equal("paint_01_2", Line(show, "recharge_01panel/recharge_01_panel01/recharge_recommend02"));
-            show = Open(s, "recharge_01_rechargebtn", 3);
+            show = s.Open("recharge_01_rechargebtn", 3);
             Assert.Contains("state: PaintSelectState", show);
             Assert.Equal("Urban Camo", Line(show, "paintshop_01panel/paintshop_01_panelbtn01/paintshop_01_info/main_title0"));
             Assert.Equal("20", Line(show, "paintshop_01panel/paintshop_01_panelbtn01/paintshop_01_buy/paintshop_01_buy01"));
-            Assert.Contains("state: PaymentState", Open(s, "paintshop_01_buybtn01"));
+            Assert.Contains("state: PaymentState", s.Open("paintshop_01_buybtn01"));
             Back(s);
             Assert.Contains("state: MissionState", Back(s));
-            Open(s, "mission_startbutton");
-            Assert.Contains("state: MissionState", Open(s, "recharge_01_laterbtn"));
+            s.Open("mission_startbutton");
+            Assert.Contains("state: MissionState", s.Open("recharge_01_laterbtn"));
             Assert.Contains("Mission_First_Start: MissionInfo_01", s.Send("tap mission_startbutton"));
         });
     }
@@ -373,26 +349,26 @@ public class MissionScreensTests
         }), s =>
         {
             // The main menu's festival button is in the start's tests; this is the mission screen's.
-            Assert.Equal("SPRING FESTIVAL", Line(Open(s, "main_playbutton"), "missionpanel/extrapanel/mission_eventpanel/mission_eventlabel"));
-            string show = Open(s, "mission_eventbutton");
+            Assert.Equal("SPRING FESTIVAL", Line(s.Open("main_playbutton"), "missionpanel/extrapanel/mission_eventpanel/mission_eventlabel"));
+            string show = s.Open("mission_eventbutton");
             Assert.Equal("HUNT(0/3)", Line(show, "event_01panel/event_detail01/mission_panelmission/mission_title"));
             Assert.Equal("RAID(0/5)", Line(show, "event_01panel/event_detail02/mission_panelmission/mission_title"));
             Assert.Equal("18", Line(show, "event_01panel/event_detail01/mission_panelmission/mission_recommend01count"));
             Assert.Equal("Festival Pack", Line(show, "event_01panel/event_package01/shop_packgetitle01"));
             Assert.Equal("80", Line(show, "event_01panel/event_package01/shop_nub03"));
             Assert.Matches("^71:59:[0-5][0-9]$", Line(show, "event_01panel/event_package01/shop_time"));
-            show = Open(s, "shop_goldbtn03");
+            show = s.Open("shop_goldbtn03");
             Assert.Contains("state: RewardState", show);
             Assert.Equal("ic_weapon_11", Line(show, "reward_01panel/reward_01_panel01/reward_reward01"));
             show = Back(s);
             // The offer's weapon is owned now.
             Assert.Null(Line(show, "event_01panel/event_package01/shop_packgetitle01"));
-            show = Open(s, "event_detail01/mission_panelmission/event_icon");
+            show = s.Open("event_detail01/mission_panelmission/event_icon");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.Equal("Falcon", Line(show, "main_weapon_detail/main_weaponname"));
             Back(s);
-            Assert.Contains("state: EnergyState", Open(s, "event_detail02/mission_startpanel/mission_startbutton"));
-            Open(s, "energy_01_goldbtn02");
+            Assert.Contains("state: EnergyState", s.Open("event_detail02/mission_startpanel/mission_startbutton"));
+            s.Open("energy_01_goldbtn02");
             Assert.Contains("[Flurry] Mission_First_Start: MissionInfo_event_04", s.Send("tap event_detail02/mission_startpanel/mission_startbutton"));
             s.Send("wait 3");
             Assert.Contains("state: PlayingState", s.Show());
@@ -408,24 +384,24 @@ public class MissionScreensTests
             Assert.Contains("state: MainState", s.Show());
             s.Send("wait 4");
             // Type 3 on the mission screen: the AWM offer.
-            string show = Open(s, "main_playbutton");
+            string show = s.Open("main_playbutton");
             Assert.Contains("state: RecommendWeaponState", show);
             Assert.Equal("Get the AWM now with 35% OFF!", Line(show, "recommendweapon_01panel/recommend_01_panel01/recommend_01_contents"));
-            Open(s, "recommend_01_close");
+            s.Open("recommend_01_close");
             // Type 1 on the main menu: the guide dialog, whose action opens the offers.
-            show = Open(s, "main_backbutton");
+            show = s.Open("main_backbutton");
             Assert.Contains("state: GuideState", show);
             Assert.Equal("Newbie Pack", Line(show, "guide_01panel/guide_01_panel01/guide_01_title01"));
-            show = Open(s, "guide_01_action01");
+            show = s.Open("guide_01_action01");
             Assert.Contains("state: PaymentState", show);
             Assert.Contains("Newbie Pack", show);
             // Back on the main menu within five seconds of the last guide: nothing yet.
             Assert.Null(Line(Back(s), "mainpanel/main_framebtn/redpoint(Clone)"));
             s.Send("wait 5");
-            Open(s, "main_playbutton");
+            s.Open("main_playbutton");
             show = Back(s);
             Assert.Equal("redpoint", Line(show, "mainpanel/main_framebtn/redpoint(Clone)"));
-            show = Open(s, "main_framebtn");
+            show = s.Open("main_framebtn");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.Equal("SVD", Line(show, "main_weapon_detail/main_weaponname"));
             Assert.Equal("redpoint [off]", Line(Back(s), "mainpanel/main_framebtn/redpoint(Clone)"));

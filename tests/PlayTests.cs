@@ -8,6 +8,7 @@ using jalriNor.Sniper.Core;
 using jalriNor.Sniper.Messages;
 using UnityEngine;
 using Xunit;
+using static Session;
 
 /// <summary>
 /// Playing a mission (issue 6): in the player for the screens, in process for the rules of the
@@ -15,35 +16,9 @@ using Xunit;
 /// </summary>
 public class PlayTests : IDisposable
 {
-    /// <summary>
-    /// The framework's event handlers outlive an in-process world: each world starts and ends with
-    /// a new framework, as a process does.
-    /// </summary>
-    static void NewFramework()
-    {
-        typeof(jalriNor.Cs.Singleton<DoodleLegion>).GetField("sInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-    }
-
     public void Dispose()
     {
-        NewFramework();
-    }
-
-    static bool HasLine(string show, string line)
-    {
-        return show.Split('\n').Any(l => l.TrimEnd('\r') == line);
-    }
-
-    /// <summary>Shows until the state is current; returns the show.</summary>
-    static string Until(Session s, string state)
-    {
-        string show;
-        for (int i = 0; !(show = s.Show()).Contains("state: " + state + "\n"); i++)
-        {
-            Assert.True(i < 300, show);
-            s.Send("wait 0.2");
-        }
-        return show;
+        World.NewFramework();
     }
 
     /// <summary>From the main menu (or the mission screen) starts the mission shown.</summary>
@@ -51,14 +26,14 @@ public class PlayTests : IDisposable
     {
         if (!s.Show().Contains("state: MissionState"))
         {
-            Until(s, "MainState");
+            s.Until("MainState");
             s.Send("wait 1");
             s.Send("tap main_playbutton");
         }
-        Until(s, "MissionState");
+        s.Until("MissionState");
         s.Send("wait 1.5");
         s.Send("tap mission_startbutton");
-        return Until(s, "PlayingState");
+        return s.Until("PlayingState");
     }
 
     static void Fire(Session s)
@@ -81,27 +56,13 @@ public class PlayTests : IDisposable
         Fire(s);
     }
 
-    static string State()
-    {
-        return NGUIManager.Instance == null || NGUIManager.Instance.CurrentState == null ? "" : NGUIManager.Instance.CurrentState.GetType().Name;
-    }
-
-    static void Until(string state)
-    {
-        for (int i = 0; i < 3000 && State() != state; i++) { Engine.Frame(); }
-        Assert.Equal(state, State());
-    }
-
     /// <summary>Starts the game in process and loads the mission as its start button does.</summary>
     static void Play(string missionId, Action before = null)
     {
-        NewFramework();
-        Engine.Start(Path.Combine(Path.GetTempPath(), "sniper-play-" + Guid.NewGuid().ToString("N")), AppContext.BaseDirectory + "/Resources");
-        Engine.LoadScene("Loading");
-        Until("MainState");
+        World.StartGame();
         if (before != null) { before(); }
         DoodleLegion.Instance.SceneLoadAsync("Playing", "Loading", new PlayingSceneParam { missionInfo = GameData.Instance.GetMissionInfo(missionId) });
-        Until("PlayingState");
+        World.Until("PlayingState");
     }
 
     static void KillTheTargets()
@@ -155,7 +116,7 @@ public class PlayTests : IDisposable
             s.Send("press play_01_firebtn01 0");
             // The last kill plays in slow motion without the HUD, then the mission is won.
             Assert.DoesNotContain("play_01panel", s.Show());
-            Until(s, "WinState");
+            s.Until("WinState");
             s.Send("wait 2.5");
             Assert.True(HasLine(s.Show(), "win_01panel/win_01_panelwin01/win_01_panelnub03/win_01_nub201: 60"));
         }
@@ -188,7 +149,7 @@ public class PlayTests : IDisposable
         {
             StartMission(s);
             KillTheGuards(s);
-            Until(s, "WinState");
+            s.Until("WinState");
             s.Send("wait 3.5");
             string win = s.Show();
             string[] counts = { "40", "150", "60", "0", "210" };
@@ -198,24 +159,24 @@ public class PlayTests : IDisposable
             }
             s.Send("tap win_01_quit01");
             Assert.Contains("state: LoadingState", s.Show());
-            Assert.True(HasLine(Until(s, "MainState"), "main_topbar/main_panelmoney01/main_cash_num: 2.21K"));
-            Until(s, "GuideState");
+            Assert.True(HasLine(s.Until("MainState"), "main_topbar/main_panelmoney01/main_cash_num: 2.21K"));
+            s.Until("GuideState");
             s.Send("tap guide_01_close");
             s.Send("wait 1.5");
             // A replay pays a third, and next opens the next mission.
             s.Send("tap main_playbutton");
-            Until(s, "RecommendWeaponState");
+            s.Until("RecommendWeaponState");
             s.Send("tap recommend_01_close");
             StartMission(s);
             KillTheGuards(s);
-            Until(s, "WinState");
+            s.Until("WinState");
             s.Send("wait 3.5");
             s.Send("tap win_01_next01");
-            string missions = Until(s, "MissionState");
+            string missions = s.Until("MissionState");
             Assert.True(HasLine(missions, "missionpanel/mission_detail/mission_panelmission/mission_title: MISSION 2"), missions);
             Assert.True(HasLine(missions, "main_topbar/main_panelmoney01/main_cash_num: 2.28K"), missions);
             s.Send("back");
-            Until(s, "MainState");
+            s.Until("MainState");
         }
     }
 
@@ -225,13 +186,13 @@ public class PlayTests : IDisposable
         Play("MissionInfo_02", () => GameData.Instance.UpdateItemInfo("itemexp", 60, true));
         int cash = GameData.Instance.GetItemInfo("item01").count, gold = GameData.Instance.GetItemInfo("item02").count;
         KillTheTargets();
-        Until("RewardState");
+        World.Until("RewardState");
         Assert.Equal("LEVEL UP TO 2!", Engine.Find("reward_01_title").GetComponent<UILabel>().text);
-        Until("RateState");
+        World.Until("RateState");
         Assert.Contains("[DoodlePlatform] Rate: com.example.sniperkiller", Tap("rate_rate01"));
-        Until("RewardState");
+        World.Until("RewardState");
         Engine.Tap(Engine.Find("reward_01_close"));
-        Until("WinState");
+        World.Until("WinState");
         Assert.Equal(cash + 200, GameData.Instance.GetItemInfo("item01").count);
         Assert.Equal(gold + 10, GameData.Instance.GetItemInfo("item02").count);
         Assert.Equal(110, GameData.Instance.GetItemInfo("itemexp").count);
@@ -239,7 +200,7 @@ public class PlayTests : IDisposable
         Assert.False(GameData.Instance.GetMissionInfo("MissionInfo_itemtutorial_01").is_locked);
         Assert.True(jalriNor.Cs.Singleton<GameContext>.Instance.GetKvPref<bool>("RATE"));
         Engine.Tap(Engine.Find("win_01_join01"));
-        Until("PaymentState");
+        World.Until("PaymentState");
     }
 
     [Fact]
@@ -258,15 +219,15 @@ public class PlayTests : IDisposable
             {
                 StartMission(s);
                 s.Send("wait 121");
-                Assert.True(HasLine(Until(s, "LoseState"), "lose_01panel/lose_01_wininfo: The enemies got away."));
+                Assert.True(HasLine(s.Until("LoseState"), "lose_01panel/lose_01_wininfo: The enemies got away."));
                 s.Send("wait 1");
                 s.Send("tap " + route[0]);
-                string show = Until(s, route[1]);
+                string show = s.Until(route[1]);
                 Assert.Contains(route[2], show);
                 if (route[1] != "MissionState")
                 {
                     s.Send("back");
-                    Until(s, "MainState");
+                    s.Until("MainState");
                 }
             }
         }
@@ -289,7 +250,7 @@ public class PlayTests : IDisposable
         Assert.Equal(CarState.Idle, car.fsmMachine.CurrentEnum);
         Assert.Equal(new[] { "E_alarm" }, events);
         Assert.Equal(ManState.RunTo, man02.fsmMachine.CurrentEnum);
-        Assert.Equal("LoseState", State());
+        Assert.Equal("LoseState", World.State());
         car.Handle(car, MessageType.OnEventTrigger, "E_EXIT");
         Assert.Equal(new[] { "E_alarm" }, events);
     }
@@ -343,9 +304,9 @@ public class PlayTests : IDisposable
         Time.timeScale = 1f;
         DoodleLegion.Instance.UINext<LoadingState>();
         DoodleLegion.Instance.SceneLoadAsync("Playing", "Loading", new PlayingSceneParam { missionInfo = GameData.Instance.GetMissionInfo(missionId) });
-        Until("PlayingState");
+        World.Until("PlayingState");
         KillTheTargets();
-        Until("WinState");
+        World.Until("WinState");
         Engine.Run(3.5f);
     }
 
@@ -354,7 +315,7 @@ public class PlayTests : IDisposable
     {
         Play("MissionInfo_01");
         KillTheTargets();
-        Until("WinState");
+        World.Until("WinState");
         Engine.Run(3.5f);
         Assert.False(Engine.Find("unityads_btn").GetComponent<BoxCollider>().enabled);
         MissionInfo training = GameData.Instance.GetMissionInfo("MissionInfo_itemtutorial_02");
@@ -368,9 +329,9 @@ public class PlayTests : IDisposable
         UnityAds.Instance.UnityAdsFinish("");
         Assert.Equal(cash + NGUIManager.Instance.GetState<WinState>().totalReward, GameData.Instance.GetItemInfo("item01").count);
         Assert.Null(Engine.Find("unityads_view"));
-        Until("RewardState");
+        World.Until("RewardState");
         Engine.Tap(Engine.Find("reward_01_close"));
-        Until("WinState");
+        World.Until("WinState");
         // The day's one double reward is spent: the next win hides it.
         WinAgain("MissionInfo_01");
         Assert.False(Engine.Find("unityads_btn").GetComponent<UISprite>().enabled);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 
@@ -61,6 +62,39 @@ public sealed class Session : IDisposable
     public string Show()
     {
         return Send("show");
+    }
+
+    /// <summary>Shows until the state is current, running 0.2 s between; returns that show.</summary>
+    public string Until(string state, Action<string> onShow = null)
+    {
+        string show;
+        for (int i = 0; !(show = Show()).Contains("state: " + state + "\n"); i++)
+        {
+            Xunit.Assert.True(i < 300, show);
+            if (onShow != null) { onShow(show); }
+            Send("wait 0.2");
+        }
+        return show;
+    }
+
+    /// <summary>Taps, lets the transition end and returns the show.</summary>
+    public string Open(string tap, double wait = 1.5)
+    {
+        Send("tap " + tap);
+        Send("wait " + wait.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        return Show();
+    }
+
+    public static bool HasLine(string show, string line)
+    {
+        return show.Split('\n').Any(l => l.TrimEnd('\r') == line);
+    }
+
+    /// <summary>The text of the widget line of that path, or null when it is not shown.</summary>
+    public static string Line(string show, string path)
+    {
+        string line = show.Split('\n').Select(l => l.TrimEnd('\r')).FirstOrDefault(l => l.StartsWith(path + ": "));
+        return line == null ? null : line.Substring(path.Length + 2);
     }
 
     private void Read()

@@ -6,6 +6,7 @@ using jalriNor.Cs;
 using jalriNor.Excel;
 using UnityEngine;
 using Xunit;
+using static Session;
 
 /// <summary>
 /// Weapons, paints, store, offers, rewards, daily rewards, player info and timers (issue 5), run
@@ -13,28 +14,6 @@ using Xunit;
 /// </summary>
 public class ShopScreensTests
 {
-    static bool HasLine(string show, string line)
-    {
-        return show.Split('\n').Any(l => l.TrimEnd('\r') == line);
-    }
-
-    static string Line(string show, string path)
-    {
-        return show.Split('\n').Select(l => l.TrimEnd('\r')).FirstOrDefault(l => l.StartsWith(path + ": "));
-    }
-
-    /// <summary>A data folder made in-process, with what the job starts from.</summary>
-    static string Prep(Action<GameData, GameContext> prep)
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "sniper-shop-" + Guid.NewGuid().ToString("N"));
-        Engine.Start(dir, AppContext.BaseDirectory + "/Resources");
-        Singleton<GameContext>.Instance.Prepare();
-        GameData.WorkaroundNewGenerator();
-        prep(GameData.Instance, Singleton<GameContext>.Instance);
-        GameData.WorkaroundNewGenerator();
-        return dir;
-    }
-
     static void SetCount(GameData data, string id, int count)
     {
         ItemInfo itemInfo = data.GetItemInfo(id);
@@ -44,7 +23,7 @@ public class ShopScreensTests
 
     static void Play(string dir, Action<Session> job)
     {
-        dir = dir ?? Prep((data, context) => { });
+        dir = dir ?? World.Prepare(data => { });
         try
         {
             using (Session s = new Session(dir)) { job(s); }
@@ -55,31 +34,13 @@ public class ShopScreensTests
         }
     }
 
-    static string ToMain(Session s, string state = "MainState")
-    {
-        string show;
-        for (int i = 0; !(show = s.Show()).Contains("state: " + state); i++)
-        {
-            Assert.True(i < 100, show);
-            s.Send("wait 0.2");
-        }
-        return show;
-    }
-
-    static string Open(Session s, string tap)
-    {
-        s.Send("tap " + tap);
-        s.Send("wait 1.5");
-        return s.Show();
-    }
-
     /// <summary>Leaves the main menu and comes back until it shows the weapon (it shows a random type's).</summary>
     static void MainShows(Session s, string weapon)
     {
         for (int i = 0; !HasLine(s.Show(), "main_weapon_detail/main_weaponname: " + weapon); i++)
         {
             Assert.True(i < 30);
-            Open(s, "main_weaponbutton");
+            s.Open("main_weaponbutton");
             s.Send("back");
             s.Send("wait 1.5");
         }
@@ -87,10 +48,10 @@ public class ShopScreensTests
     [Fact]
     public void UpgradeShowsEachPartsNextLevelRunsItsTimerAndWithoutMoneyOpensThePayment()
     {
-        Play(Prep((data, context) => SetCount(data, "item01", 200)), s =>
+        Play(World.Prepare(data => SetCount(data, "item01", 200)), s =>
         {
-            ToMain(s);
-            Assert.Contains("main_weapon_detail/main_weaponname: Glock 17", Open(s, "main_shopbutton"));
+            s.Until("MainState");
+            Assert.Contains("main_weapon_detail/main_weaponname: Glock 17", s.Open("main_shopbutton"));
             string panel = "upgrade_01panel/upgrade_01_panelbtn01/";
             string[] parts = { "body", "scope", "magazine", "muzzle" };
             for (int i = 0; i < parts.Length; i++)
@@ -125,11 +86,11 @@ public class ShopScreensTests
         string row = "paintshop_01panel/paintshop_01_panel01/scroll/table/paintshop_01_item";
         string buy = "paintshop_01panel/paintshop_01_panelbtn01/paintshop_01_buy/";
         string recharge = "paintshop_01panel/paintshop_01_panelbtn01/paintshop_01_recharge/";
-        Play(Prep((data, context) => SetCount(data, "item02", 100)), s =>
+        Play(World.Prepare(data => SetCount(data, "item02", 100)), s =>
         {
-            ToMain(s);
+            s.Until("MainState");
             MainShows(s, "M4A1");
-            string show = Open(s, "main_paintbtn");
+            string show = s.Open("main_paintbtn");
             Assert.True(HasLine(show, row + "0/weaponshop_01_weapon01: bar_deepred"), show);
             Assert.True(HasLine(show, buy + "paintshop_01_buy01: 1500"), show);
             s.Send("tap paintshop_01_arrow01");
@@ -164,11 +125,11 @@ public class ShopScreensTests
     public void AWeaponOfATypeIsEquippedOrBoughtAndTheMainMenuShowsIt()
     {
         string row = "weaponshop_01panel/scroll/table/weaponshop_01_item";
-        Play(Prep((data, context) => SetCount(data, "item01", 10000)), s =>
+        Play(World.Prepare(data => SetCount(data, "item01", 10000)), s =>
         {
-            ToMain(s);
-            Assert.Contains("state: WeaponTypeState", Open(s, "main_weaponbutton"));
-            string show = Open(s, "weapontype_01_sniper");
+            s.Until("MainState");
+            Assert.Contains("state: WeaponTypeState", s.Open("main_weaponbutton"));
+            string show = s.Open("weapontype_01_sniper");
             Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
             Assert.True(HasLine(show, "main_weapon_detail/main_rating: 500"), show);
             s.Send("tap weaponshop_01_equip");
@@ -183,7 +144,7 @@ public class ShopScreensTests
             Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
             Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 4.00K"), show);
             s.Send("tap weaponshop_01_item2/weaponshop_01_weapon01");
-            Assert.Contains("buckgoldshop_btn06_golds_on", Open(s, "weaponshop_01_buy"));
+            Assert.Contains("buckgoldshop_btn06_golds_on", s.Open("weaponshop_01_buy"));
             for (int i = 0; i < 3; i++) { s.Send("back"); s.Send("wait 1.5"); }
             MainShows(s, "AWM");
         });
@@ -192,7 +153,7 @@ public class ShopScreensTests
     [Fact]
     public void TheWeaponOfferCountsDownAndOpensTheWeapon()
     {
-        Play(Prep((data, context) =>
+        Play(World.Prepare(data =>
         {
             MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
             missionInfo.is_done = true;
@@ -200,14 +161,14 @@ public class ShopScreensTests
             data.SelectAll<GuideInfo>().FindAll(g => g.id != "Guide_03").ForEach(data.TriggerGuideInfo);
         }), s =>
         {
-            ToMain(s);
+            s.Until("MainState");
             // A screen shows its guide only after the first five seconds.
             s.Send("wait 5");
             s.Send("tap main_playbutton");
-            string show = ToMain(s, "RecommendWeaponState");
+            string show = s.Until("RecommendWeaponState");
             Assert.Contains("AWM", Line(show, "recommendweapon_01panel/recommend_01_panel01/recommend_01_contents"));
-            Assert.StartsWith("recommendweapon_01panel/recommend_01_panel01/recommend_time: TIME LEFT:23:59:", Line(show, "recommendweapon_01panel/recommend_01_panel01/recommend_time"));
-            show = Open(s, "recommend_01_okbtn");
+            Assert.StartsWith("TIME LEFT:23:59:", Line(show, "recommendweapon_01panel/recommend_01_panel01/recommend_time"));
+            show = s.Open("recommend_01_okbtn");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
         });
@@ -219,8 +180,8 @@ public class ShopScreensTests
         string row = "buckgoldshoppanel/buckgoldshop_itempanel01/";
         Play(null, s =>
         {
-            ToMain(s);
-            string show = Open(s, "main_framemoney01");
+            s.Until("MainState");
+            string show = s.Open("main_framemoney01");
             Assert.Contains("buckgoldshop_btn06_bucks_on", show);
             Assert.True(HasLine(show, row + "buckgoldshop_packgetitle03: 1.00K [ffa200]x 1.00[-]"), show);
             Assert.True(HasLine(show, row + "buckgoldshop_nub03: $0.99"), show);
@@ -239,11 +200,11 @@ public class ShopScreensTests
             s.Send("tap shop_item1/shop_goldbtn03");
             Assert.Contains("buckgoldshop_btn06_golds_on", s.Show());
             s.Send("tap buckgoldshop_btn06");
-            show = Open(s, "shop_item0/shop_goldbtn03");
+            show = s.Open("shop_item0/shop_goldbtn03");
             Assert.Contains("state: RewardState", show);
             Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_01_title: Weekend Pack"), show);
             Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_reward01count: x3.00K"), show);
-            show = Open(s, "reward_01_okbtn");
+            show = s.Open("reward_01_okbtn");
             Assert.Contains("state: PaymentState", show);
             Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 5.00K"), show);
             Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 5"), show);
@@ -253,37 +214,37 @@ public class ShopScreensTests
     [Fact]
     public void TheOfferOpensOnTheFirstVisitAfterTheTutorialAndBuysOrCloses()
     {
-        string dir = Prep((data, context) =>
+        string dir = World.Prepare(data =>
         {
-            context.SetKvPref("TUTORIAL_MainPlay", true);
-            context.SetKvPref("DAILY_DATE", DateTime.Now.ToString("yyyyMMdd"));
+            GameContext.Instance.SetKvPref("TUTORIAL_MainPlay", true);
+            GameContext.Instance.SetKvPref("DAILY_DATE", DateTime.Now.ToString("yyyyMMdd"));
         });
         string item = "recommendpackage_01panel/recommend_01_panel01/shop_itempanel01/";
         using (Session s = new Session(dir))
         {
-            string show = ToMain(s, "RecommendPackageState");
+            string show = s.Until("RecommendPackageState");
             Assert.True(HasLine(show, item + "shop_packgetitle01: Weekend Pack"), show);
-            Assert.StartsWith(item + "shop_time: 47:59:", Line(show, item + "shop_time"));
-            Assert.Contains("state: MainState", Open(s, "recommend_01_close"));
+            Assert.StartsWith("47:59:", Line(show, item + "shop_time"));
+            Assert.Contains("state: MainState", s.Open("recommend_01_close"));
         }
         Play(dir, s =>
         {
-            ToMain(s, "RecommendPackageState");
-            Assert.Contains("buckgoldshop_btn06/buckgoldshop_btn06_on", Open(s, "shop_goldbtn03"));
+            s.Until("RecommendPackageState");
+            Assert.Contains("buckgoldshop_btn06/buckgoldshop_btn06_on", s.Open("shop_goldbtn03"));
         });
     }
 
     [Fact]
     public void AWeaponRewardGoesOnToTheWeapon()
     {
-        Play(Prep((data, context) => SetCount(data, "item02", 100)), s =>
+        Play(World.Prepare(data => SetCount(data, "item02", 100)), s =>
         {
-            ToMain(s);
-            Open(s, "main_recommendbutton");
-            string show = Open(s, "shop_item1/shop_goldbtn03");
+            s.Until("MainState");
+            s.Open("main_recommendbutton");
+            string show = s.Open("shop_item1/shop_goldbtn03");
             Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_01_title: Festival Pack"), show);
             Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_01_okbtn/reward_01_oklabel: VIEW"), show);
-            show = Open(s, "reward_01_okbtn");
+            show = s.Open("reward_01_okbtn");
             Assert.Contains("state: WeaponUpgradeState", show);
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: Phoenix"), show);
         });
@@ -294,14 +255,14 @@ public class ShopScreensTests
     {
         Play(null, s =>
         {
-            ToMain(s);
-            Open(s, "main_dailybutton");
-            string show = Open(s, "DailyRewardInfo000/dailybonus_01_claimbtn91");
+            s.Until("MainState");
+            s.Open("main_dailybutton");
+            string show = s.Open("DailyRewardInfo000/dailybonus_01_claimbtn91");
             Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_reward01count: x500"), show);
             // The claimed day turns into the VIP tile; without VIP points it leads to the VIP page.
-            show = Open(s, "reward_01_okbtn");
+            show = s.Open("reward_01_okbtn");
             Assert.True(HasLine(show, "dailybonus_01panel/DailyRewardInfo000/dailybonus_01_claim: JOIN VIP"), show);
-            show = Open(s, "DailyRewardInfo000/dailybonus_01_claimbtn91");
+            show = s.Open("DailyRewardInfo000/dailybonus_01_claimbtn91");
             Assert.Contains("playerinfo_01_tabvip_on", show);
             Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 2.50K"), show);
         });
@@ -310,27 +271,27 @@ public class ShopScreensTests
     [Fact]
     public void ANewDayBringsTheNextDayAWeaponDayOpensTheWeaponAndTheVipExtraIsClaimedOnce()
     {
-        Play(Prep((data, context) =>
+        Play(World.Prepare(data =>
         {
             SetCount(data, "itemvip", 100);
-            context.SetKvPref("DAILY_DAY", 5);
-            context.SetKvPref("DAILY_DATE", DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
+            GameContext.Instance.SetKvPref("DAILY_DAY", 5);
+            GameContext.Instance.SetKvPref("DAILY_DATE", DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
         }), s =>
         {
-            ToMain(s);
-            Open(s, "main_dailybutton");
-            string show = Open(s, "DailyRewardInfo006/dailybonus_01_claimbtn91");
+            s.Until("MainState");
+            s.Open("main_dailybutton");
+            string show = s.Open("DailyRewardInfo006/dailybonus_01_claimbtn91");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: SVD"), show);
             Assert.True(HasLine(show, "weaponshop_01panel/weaponshop_01_equip: bn_equip"), show);
             s.Send("back");
             s.Send("wait 1.5");
-            Open(s, "main_dailybutton");
-            show = Open(s, "dailybonus_01_claimbtn_vip");
+            s.Open("main_dailybutton");
+            show = s.Open("dailybonus_01_claimbtn_vip");
             Assert.True(HasLine(show, "reward_01panel/reward_01_panel01/reward_reward01count: x10"), show);
-            Open(s, "reward_01_okbtn");
-            Assert.Contains("state: DailyState", Open(s, "dailybonus_01_claimbtn_vip"));
-            show = Open(s, "dailybonus_01_close");
+            s.Open("reward_01_okbtn");
+            Assert.Contains("state: DailyState", s.Open("dailybonus_01_claimbtn_vip"));
+            show = s.Open("dailybonus_01_close");
             Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 40"), show);
         });
     }
@@ -340,21 +301,21 @@ public class ShopScreensTests
     {
         Play(null, s =>
         {
-            ToMain(s);
-            string show = Open(s, "main_vip_icon");
+            s.Until("MainState");
+            string show = s.Open("main_vip_icon");
             Assert.True(HasLine(show, "playerinfo_01panel/playerinfo_01_vip/table/VIP_item0/VIP_frame01: frame_08"), show);
             Assert.True(HasLine(show, "playerinfo_01panel/playerinfo_01_vip/table/VIP_item1/VIP_frame01: frame_11"), show);
             s.Send("back");
             s.Send("wait 1.5");
             Assert.True(HasLine(s.Show(), "main_topbar/main_level/main_levelred: redpoint [off]"));
             // One part upgrade is the GUNSMITH challenge.
-            Open(s, "main_shopbutton");
+            s.Open("main_shopbutton");
             s.Send("tap upgrade_01_bg_muzzle");
             s.Send("tap upgrade_01_goldbtn101");
             s.Send("back");
             s.Send("wait 1.5");
             Assert.True(HasLine(s.Show(), "main_topbar/main_level/main_levelred: redpoint"));
-            Open(s, "main_levelbutton");
+            s.Open("main_levelbutton");
             s.Send("tap playerinfo_01_tabchallenge");
             show = s.Show();
             string row = "playerinfo_01panel/playerinfo_01_challenge/table/achieve_item0/";
@@ -373,10 +334,10 @@ public class ShopScreensTests
     [Fact]
     public void ADoneAchievementShowsTheRedPointAndIsRewardedOnce()
     {
-        Play(Prep((data, context) => context.st_quick_killed = 1), s =>
+        Play(World.Prepare(data => GameContext.Instance.st_quick_killed = 1), s =>
         {
-            Assert.True(HasLine(ToMain(s), "main_topbar/main_level/main_levelred: redpoint"));
-            Open(s, "main_levelbutton");
+            Assert.True(HasLine(s.Until("MainState"), "main_topbar/main_level/main_levelred: redpoint"));
+            s.Open("main_levelbutton");
             s.Send("tap playerinfo_01_tabachievement");
             string row = "playerinfo_01panel/playerinfo_01_achievement/table/achieve_item0/";
             Assert.True(HasLine(s.Show(), row + "achieve_achievement1: FIRST BLOOD"));
@@ -393,10 +354,10 @@ public class ShopScreensTests
     public void AnOffersTimerRetiresItAndStartsAnotherThatTheOpenPaymentAndTheMainMenuShow()
     {
         DateTime due = DateTime.UtcNow.AddSeconds(15);
-        Play(Prep((data, context) => File.WriteAllText(Path.Combine(Application.persistentDataPath, "bgtimers.txt"), "TIMER_LTO_Pack_48H_01\t48H\t" + due.Ticks + "\n")), s =>
+        Play(World.Prepare(data => File.WriteAllText(Path.Combine(Application.persistentDataPath, "bgtimers.txt"), "TIMER_LTO_Pack_48H_01\t48H\t" + due.Ticks + "\n")), s =>
         {
-            ToMain(s);
-            Assert.Contains("shop_item0/shop_packgetitle01: Weekend Pack", Open(s, "main_recommendbutton"));
+            s.Until("MainState");
+            Assert.Contains("shop_item0/shop_packgetitle01: Weekend Pack", s.Open("main_recommendbutton"));
             Thread.Sleep(due - DateTime.UtcNow + TimeSpan.FromSeconds(0.5));
             s.Send("wait 0.5");
             string show = s.Show();
@@ -407,7 +368,7 @@ public class ShopScreensTests
             Assert.Contains("TIMER_LTO_Pack_48H_0", timers);
             s.Send("back");
             s.Send("wait 1.5");
-            Assert.StartsWith("mainpanel/main_recommend/main_recommendlabel: 47:59:", Line(s.Show(), "mainpanel/main_recommend/main_recommendlabel"));
+            Assert.StartsWith("47:59:", Line(s.Show(), "mainpanel/main_recommend/main_recommendlabel"));
         });
     }
 }

@@ -5,6 +5,7 @@ using jalriNor.Cs;
 using jalriNor.Excel;
 using UnityEngine;
 using Xunit;
+using static Session;
 
 /// <summary>
 /// The start (issue 3), run in the player: loading to the main menu, its buttons, back, settings
@@ -12,32 +13,6 @@ using Xunit;
 /// </summary>
 public class StartTests
 {
-    static bool HasLine(string show, string line)
-    {
-        return show.Split('\n').Any(l => l.TrimEnd('\r') == line);
-    }
-
-    /// <summary>Waits through the loading screen until the state is current (the main menu).</summary>
-    static string ToMain(Session s, Action<string> onLoading = null, string state = "MainState")
-    {
-        string show;
-        for (int i = 0; !(show = s.Show()).Contains("state: " + state); i++)
-        {
-            Assert.True(i < 100, show);
-            if (onLoading != null && show.Contains("state: LoadingState")) { onLoading(show); }
-            s.Send("wait 0.2");
-        }
-        return show;
-    }
-
-    /// <summary>Taps, lets the transition end and returns the state shown.</summary>
-    static string Open(Session s, string tap)
-    {
-        s.Send("tap " + tap);
-        s.Send("wait 1.5");
-        return s.Show();
-    }
-
     [Fact]
     public void StartFillsTheRingShowsTheMainMenuAndAfterTheTutorialTheDaily()
     {
@@ -47,7 +22,7 @@ public class StartTests
             using (Session s = new Session(dir))
             {
                 bool full = false;
-                string main = ToMain(s, show => full |= HasLine(show, "loadingpanel/loading_loadingring_01: loading_ring"));
+                string main = s.Until("MainState", show => full |= HasLine(show, "loadingpanel/loading_loadingring_01: loading_ring"));
                 Assert.True(full);
                 Assert.True(HasLine(main, "main_topbar/main_panelgold01/main_gold_num: 30"), main);
                 Assert.True(HasLine(main, "main_topbar/main_panelmoney01/main_cash_num: 2.00K"), main);
@@ -59,11 +34,11 @@ public class StartTests
                 Assert.Contains("main_playbutton/redpoint(Clone): redpoint", main);
                 s.Send("wait 2");
                 Assert.Contains("state: MainState", s.Show());
-                Assert.Contains("state: MissionState", Open(s, "main_playbutton"));
+                Assert.Contains("state: MissionState", s.Open("main_playbutton"));
             }
             using (Session s = new Session(dir))
             {
-                ToMain(s, null, "DailyState");
+                s.Until("DailyState");
             }
         }
         finally
@@ -88,7 +63,7 @@ public class StartTests
         GameData.WorkaroundNewGenerator();
         using (Session s = new Session(dir))
         {
-            ToMain(s);
+            s.Until("MainState");
             string[][] opens =
             {
                 new[] { "main_playbutton", "state: MissionState", "" },
@@ -106,7 +81,7 @@ public class StartTests
             };
             foreach (string[] open in opens)
             {
-                string show = Open(s, open[0]);
+                string show = s.Open(open[0]);
                 Assert.Contains(open[1], show);
                 Assert.Contains(open[2], show);
                 s.Send("back");
@@ -114,7 +89,7 @@ public class StartTests
                 Assert.Contains("state: MainState", s.Show());
             }
             // Energy is full at the start, so its button opens nothing.
-            Assert.Contains("state: MainState", Open(s, "main_energy01"));
+            Assert.Contains("state: MainState", s.Open("main_energy01"));
             Assert.Contains("[DoodlePlatform] MoreGames", s.Send("tap main_moregamesbutton"));
         }
         Directory.Delete(dir, true);
@@ -125,19 +100,19 @@ public class StartTests
     {
         using (Session s = new Session())
         {
-            ToMain(s);
-            Open(s, "main_weaponbutton");
-            Assert.Contains("state: WeaponSelectState", Open(s, "weapontype_01_assault"));
-            Assert.Contains("state: WeaponTypeState", Open(s, "main_backbutton"));
+            s.Until("MainState");
+            s.Open("main_weaponbutton");
+            Assert.Contains("state: WeaponSelectState", s.Open("weapontype_01_assault"));
+            Assert.Contains("state: WeaponTypeState", s.Open("main_backbutton"));
             s.Send("back");
             s.Send("wait 1.2");
             Assert.Contains("state: MainState", s.Show());
             s.Send("back");
             s.Send("wait 1.2");
             Assert.Contains("state: QuitState", s.Show());
-            Assert.Contains("state: MainState", Open(s, "quit_no01"));
+            Assert.Contains("state: MainState", s.Open("quit_no01"));
             s.Send("back");
-            Assert.Contains("state: MainState", Open(s, "quit_close"));
+            Assert.Contains("state: MainState", s.Open("quit_close"));
             s.Send("back");
             s.Send("wait 1.2");
             Assert.Contains("[DoodlePlatform] MoreGames", s.Send("tap quit_moregames01"));
@@ -159,24 +134,24 @@ public class StartTests
         {
             using (Session s = new Session(dir))
             {
-                ToMain(s);
-                string show = Open(s, "main_backbutton");
+                s.Until("MainState");
+                string show = s.Open("main_backbutton");
                 for (int i = 1; i <= 4; i++) { Assert.True(HasLine(show, string.Format(on, i)), show); }
                 s.Send("tap setting_01_ltpanel01/setting_01_onoffbtn1");
                 s.Send("tap setting_01_ltpanel03/setting_01_onoffbtn1");
                 Assert.False(HasLine(s.Show(), string.Format(on, 1)));
-                Assert.Contains("state: CreditsState", Open(s, "setting_01_btncredits"));
-                Assert.Contains("state: SettingState", Open(s, "credits_close"));
+                Assert.Contains("state: CreditsState", s.Open("setting_01_btncredits"));
+                Assert.Contains("state: SettingState", s.Open("credits_close"));
             }
             using (Session s = new Session(dir))
             {
-                ToMain(s);
-                string show = Open(s, "main_backbutton");
+                s.Until("MainState");
+                string show = s.Open("main_backbutton");
                 Assert.False(HasLine(show, string.Format(on, 1)), show);
                 Assert.True(HasLine(show, string.Format(on, 2)), show);
                 Assert.False(HasLine(show, string.Format(on, 3)), show);
                 Assert.True(HasLine(show, string.Format(on, 4)), show);
-                Assert.Contains("state: MainState", Open(s, "setting_01_close"));
+                Assert.Contains("state: MainState", s.Open("setting_01_close"));
             }
         }
         finally
@@ -190,17 +165,17 @@ public class StartTests
     {
         using (Session s = new Session())
         {
-            ToMain(s);
+            s.Until("MainState");
             // During a transition.
             s.Send("tap main_playbutton");
             s.Send("tap main_weaponbutton");
             s.Send("wait 1.2");
             Assert.Contains("state: MissionState", s.Show());
-            Open(s, "main_backbutton");
+            s.Open("main_backbutton");
             // Under a dialog, the panel beneath takes no tap.
-            Open(s, "main_backbutton");
-            Assert.Contains("state: SettingState", Open(s, "main_playbutton"));
-            Open(s, "setting_01_close");
+            s.Open("main_backbutton");
+            Assert.Contains("state: SettingState", s.Open("main_playbutton"));
+            s.Open("setting_01_close");
             // During the half second the VIP button keeps the UI locked, after its transition.
             s.Send("tap main_vip_icon");
             s.Send("wait 0.2");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using jalriNor.Cs;
+using jalriNor.Legion;
 using UnityEngine;
 
 /// <summary>
@@ -28,4 +29,47 @@ public static class World
         }
     }
 
+    /// <summary>
+    /// A new data folder made in process and changed before a player starts on it.
+    /// </summary>
+    public static string Prepare(Action<GameData> change)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "sniper-prep-" + Guid.NewGuid().ToString("N"));
+        Engine.Start(dir, AppContext.BaseDirectory + "/Resources");
+        Singleton<GameContext>.Instance.Prepare();
+        GameData.WorkaroundNewGenerator();
+        change(GameData.Instance);
+        GameData.WorkaroundNewGenerator();
+        return dir;
+    }
+
+    /// <summary>
+    /// The game started in process on a new data folder, from the Loading scene to the state. The
+    /// framework's event handlers outlive a world, so each game starts with a new framework, as a
+    /// process does.
+    /// </summary>
+    public static void StartGame(string state = "MainState")
+    {
+        NewFramework();
+        Engine.Start(Path.Combine(Path.GetTempPath(), "sniper-game-" + Guid.NewGuid().ToString("N")), AppContext.BaseDirectory + "/Resources");
+        Engine.LoadScene("Loading");
+        Until(state);
+    }
+
+    public static void NewFramework()
+    {
+        typeof(Singleton<DoodleLegion>).GetField("sInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+    }
+
+    public static string State()
+    {
+        return NGUIManager.Instance == null || NGUIManager.Instance.CurrentState == null ? "" : NGUIManager.Instance.CurrentState.GetType().Name;
+    }
+
+    /// <summary>Runs frames until the state is current.</summary>
+    public static void Until(string state)
+    {
+        for (int i = 0; i < 3000 && State() != state; i++) { Engine.Frame(); }
+        Xunit.Assert.Equal(state, State());
+    }
 }
