@@ -40,10 +40,10 @@ public class GraphicsTests : IDisposable
         Assert.Same(preview, picture.GetComponent<UITexture>().mainTexture);
         Engine.Run(1f);
         Near(gun.target.position, gun.transform.position);
-        Engine.Drag(picture, new Vector2(0, -200));
+        Engine.Drag(picture, new Vector2(0, -400));
         Assert.Equal(30f, gun.target.parent.eulerAngles.x, 3);
         gun.rotate = false;
-        Engine.Drag(picture, new Vector2(0, 200));
+        Engine.Drag(picture, new Vector2(0, 400));
         Assert.Equal(30f, gun.target.parent.eulerAngles.x, 3);
         ParticleRenderQueue sparks = Engine.Find("main_playfx").GetComponent<ParticleRenderQueue>();
         Assert.Equal(2999, sparks.renderer.sharedMaterial.renderQueue);

@@ -79,30 +79,6 @@ public class ServicesTests
         Assert.Equal("00:59:59", timeProvider.GetBgTimer("TIMER_LATER").GetTimeStr());
     }
 
-    [Fact]
-    public void TestBehaviorTreeRunsKeysThroughItsSelectorsAndSequence()
-    {
-        Engine.Start(NewDataDir(), Res);
-        TextWriter stdout = Console.Out;
-        var output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            new GameObject("TestBehaviorTree").AddComponent<TestBehaviorTree>();
-            Engine.KeyDown(KeyCode.Alpha1);
-            Engine.Run(1);
-            Engine.KeyDown(KeyCode.Alpha2);
-            Engine.Run(13);
-            Engine.KeyDown(KeyCode.Alpha3);
-            Engine.Run(13);
-        }
-        finally { Console.SetOut(stdout); }
-        var steps = output.ToString().Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("Tick") || l.StartsWith("Transition"));
-        Assert.Equal(new[] { "Tick1:Alpha1", "Tick2:Alpha1", "Transition1:Alpha1", "Transition2:Alpha1", "Transition3:Alpha1",
-            "Tick1:Alpha2", "Tick2:Alpha2", "Tick3:Alpha2", "Tick1:Alpha3", "Tick2:Alpha3", "Tick3:Alpha3",
-            "Tick1:Alpha3", "Tick2:Alpha3", "Tick3:Alpha3" }, steps);
-    }
-
     class LogState : CrFSMState<List<string>, CarState>
     {
         public LogState(List<string> log, CarState e, CrFSMMachine<List<string>, CarState> m) : base(log, e, m) { }

@@ -1,11 +1,10 @@
-// Stand-in for CritterAI's org.critterai.nav.NavmeshPoint: a polygon reference and a point on it.
+// Stand-in for CritterAI's org.critterai.nav.NavmeshPoint: a point on the navmesh.
 using UnityEngine;
 
 namespace org.critterai.nav
 {
     public struct NavmeshPoint
     {
-        public uint polyRef;
         public Vector3 point;
     }
 }

@@ -12,7 +12,6 @@ public class UIImageButton : MonoBehaviour
     public string normalSprite;
     public string hoverSprite;
     public string pressedSprite;
-    public string disabledSprite;
 
     /// <summary>Enabled while its collider is.</summary>
     private bool isEnabled { get { Collider c = collider; return c != null && c.enabled; } }
@@ -31,7 +30,7 @@ public class UIImageButton : MonoBehaviour
         if (isEnabled) { SetSprite(isOver ? hoverSprite : normalSprite); }
     }
 
-    private void UpdateImage() { SetSprite(isEnabled ? normalSprite : disabledSprite); }
+    private void UpdateImage() { if (isEnabled) { SetSprite(normalSprite); } }
 
     private void SetSprite(string sprite)
     {

@@ -13,15 +13,12 @@ public abstract class UITweener : MonoBehaviour
         Once, Loop, PingPong
     }
 
-    public delegate void OnFinished(UITweener tween);
-
     public AnimationCurve animationCurve = new AnimationCurve(new Keyframe(0f, 0f, 0f, 1f), new Keyframe(1f, 1f, 1f, 0f));
     public Style style = Style.Once;
     public bool ignoreTimeScale = true;
     public float delay;
     public float duration = 1f;
     public int tweenGroup;
-    public OnFinished onFinished;
 
     private bool mStarted;
     private float mStartTime;
@@ -83,7 +80,6 @@ public abstract class UITweener : MonoBehaviour
             mFactor = Mathf.Clamp01(mFactor);
             Sample(mFactor, true);
             enabled = false;
-            if (onFinished != null) { onFinished(this); }
         }
         else
         {
@@ -99,14 +95,6 @@ public abstract class UITweener : MonoBehaviour
 
     /// <summary>Applies the (curved) factor; each tween type overrides it.</summary>
     protected virtual void OnUpdate(float factor, bool isFinished) { }
-
-    /// <summary>Plays forwards or backwards from where it is.</summary>
-    public void Play(bool forward)
-    {
-        mAmountPerDelta = Mathf.Abs(amountPerDelta) * (forward ? 1f : -1f);
-        enabled = true;
-        Update();
-    }
 
     public void ResetToBeginning()
     {

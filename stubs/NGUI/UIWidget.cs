@@ -15,12 +15,6 @@ public class UIWidget : MonoBehaviour
     public Color color { get; set; } = Color.white;
     public int depth { get; set; }
 
-    public float alpha
-    {
-        get { return color.a; }
-        set { Color c = color; c.a = value; color = c; }
-    }
-
     /// <summary>The draw call the widget would be drawn in (made on first use).</summary>
     public UIDrawCall drawCall
     {

@@ -34,13 +34,11 @@ namespace UnityEngine
 
         public void Stop(string name) { if (IsPlaying(name)) { current = null; } }
 
-        /// <summary>Advances the playing clip; a clip that does not loop stops at its end.</summary>
+        /// <summary>Advances the playing clip; the clip stops at its end.</summary>
         private void Update()
         {
             if (current == null) { return; }
             current.time += Time.deltaTime * current.speed;
-            WrapMode mode = current.wrapMode;
-            if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever) { return; }
             if (current.time > current.length || current.time < 0f) { current = null; }
         }
     }

@@ -14,6 +14,5 @@ namespace UnityEngine
         public float length { get; set; } = 1f;
         public float time { get; set; }
         public int layer { get; set; }
-        public WrapMode wrapMode { get; set; }
     }
 }

@@ -12,32 +12,12 @@ namespace UnityEngine
         public float depth { get; set; }
         public RenderTexture targetTexture { get; set; }
 
-        /// <summary>The first enabled camera on an active object tagged MainCamera.</summary>
-        public static Camera main
-        {
-            get
-            {
-                foreach (Object o in FindObjectsOfType(typeof(Camera)))
-                {
-                    Camera c = (Camera)o;
-                    if (c.enabled && c.gameObject.tag == "MainCamera") { return c; }
-                }
-                return null;
-            }
-        }
-
         public Ray ViewportPointToRay(Vector3 position)
         {
             float h = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
             float aspect = targetTexture != null ? (float)targetTexture.width / targetTexture.height : (float)Screen.width / Screen.height;
             Vector3 local = new Vector3((2f * position.x - 1f) * h * aspect, (2f * position.y - 1f) * h, 1f);
             return new Ray(transform.position, transform.rotation * local);
-        }
-
-        public Ray ScreenPointToRay(Vector3 position)
-        {
-            float w = targetTexture != null ? targetTexture.width : Screen.width, h = targetTexture != null ? targetTexture.height : Screen.height;
-            return ViewportPointToRay(new Vector3(position.x / w, position.y / h, position.z));
         }
     }
 }

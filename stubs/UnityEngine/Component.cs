@@ -19,16 +19,10 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public T[] GetComponents<T>() where T : Component { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
         public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
         public T[] GetComponentsInChildren<T>() where T : Component { return gameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return gameObject.GetComponentsInChildren<T>(includeInactive); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return gameObject.GetComponentsInChildren(type, includeInactive); }
-
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            gameObject.SendMessage(methodName, value, options);
-        }
     }
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
     public class Debug
     {
         public static void Log(object message) { Console.WriteLine(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Log(message); }
         public static void LogError(object message) { Log(message); }
         public static void LogException(Exception exception) { Log(exception); }
     }

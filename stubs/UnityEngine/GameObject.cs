@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.GameObject (Unity 4.x API): components, activation, finds and messages.
+// Stand-in for UnityEngine.GameObject (Unity 4.x API): components, activation and finds.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -73,8 +73,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
         public Component GetComponent(Type type) { return components.Find(c => type.IsInstanceOfType(c)); }
-        public T[] GetComponents<T>() where T : Component { return Engine.Cast<T>(GetComponents(typeof(T))); }
-        public Component[] GetComponents(Type type) { return components.FindAll(c => type.IsInstanceOfType(c)).ToArray(); }
 
         public T GetComponentInChildren<T>() where T : Component { return (T)GetComponentInChildren(typeof(T)); }
         public Component GetComponentInChildren(Type type)
@@ -103,28 +101,6 @@ namespace UnityEngine
             if (!includeInactive && !activeInHierarchy) { return; }
             foreach (Component c in components) { if (type.IsInstanceOfType(c)) { found.Add(c); } }
             foreach (Transform child in transform) { child.gameObject.Collect(type, includeInactive, found); }
-        }
-
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool received = Engine.Send(this, methodName, value == null ? new object[0] : new[] { value });
-            if (!received && options == SendMessageOptions.RequireReceiver)
-            {
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-            }
-        }
-
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool received = false;
-            foreach (Transform t in GetComponentsInChildren<Transform>())
-            {
-                received |= Engine.Send(t.gameObject, methodName, value == null ? new object[0] : new[] { value });
-            }
-            if (!received && options == SendMessageOptions.RequireReceiver)
-            {
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-            }
         }
     }
 }

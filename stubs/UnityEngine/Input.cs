@@ -9,27 +9,21 @@ namespace UnityEngine
     {
         internal static readonly HashSet<KeyCode> pending = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
 
         internal static void Reset()
         {
             pending.Clear();
             down.Clear();
-            up.Clear();
         }
 
-        /// <summary>Keys given last frame come up; keys given since go down for this frame.</summary>
+        /// <summary>Keys given since last frame go down for this frame.</summary>
         internal static void Advance()
         {
-            up.Clear();
-            up.UnionWith(down);
             down.Clear();
             down.UnionWith(pending);
             pending.Clear();
         }
 
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-        public static bool GetKey(KeyCode key) { return down.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
     }
 }

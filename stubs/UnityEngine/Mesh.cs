@@ -27,6 +27,5 @@ namespace UnityEngine
         }
 
         public void Optimize() { }
-        public void RecalculateBounds() { }
     }
 }

@@ -18,7 +18,6 @@ namespace UnityEngine
         }
 
         public static void Destroy(Object obj) { if (obj != null) { Engine.destroyQueue.Add(obj); } }
-        public static void DestroyImmediate(Object obj) { if (obj != null) { Engine.DestroyNow(obj); } }
 
         public static Object Instantiate(Object original)
         {
@@ -75,12 +74,6 @@ namespace UnityEngine
                 foreach (Component c in go.components) { if (type.IsInstanceOfType(c)) { found.Add(c); } }
             }
             return found.ToArray();
-        }
-
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null) { go.transform.root.gameObject.dontDestroyOnLoad = true; }
         }
 
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }

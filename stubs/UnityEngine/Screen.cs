@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Screen: a 1280x720 screen.
+// Stand-in for UnityEngine.Screen: a 1280x720 screen of 320 dpi.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,5 +9,6 @@ namespace UnityEngine
     {
         public static int width { get { return 1280; } }
         public static int height { get { return 720; } }
+        public static float dpi { get { return 320f; } }
     }
 }

@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float timeScale { get; set; }
         public static float fixedDeltaTime { get; set; }
         public static float realtimeSinceStartup { get { return (float)(Engine.frameCount * (double)Engine.Step); } }
-        public static int frameCount { get { return Engine.frameCount; } }
 
         internal static void Reset()
         {

@@ -43,10 +43,6 @@ namespace UnityEngine
             get { return parentValue == null ? localScale : Vector3.Scale(parentValue.lossyScale, localScale); }
         }
 
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-
         /// <summary>Re-parents keeping the world position, rotation and scale, as Unity does.</summary>
         public Transform parent
         {
@@ -105,9 +101,6 @@ namespace UnityEngine
         }
 
         public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
-
-        public void Rotate(Vector3 eulerAngles) { localRotation = localRotation * Quaternion.Euler(eulerAngles); }
-        public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle)); }
 
         private static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
     }

@@ -12,11 +12,11 @@ namespace jalriNor.Unity.Screens
         public const float DEFAULT_DPI = 160f;
 
         /// <summary>
-        /// The screen's density in dots per inch, taken as the baseline.
+        /// The screen's density in dots per inch; the baseline where the screen reports none.
         /// </summary>
         public static float GetDpi()
         {
-            return DEFAULT_DPI;
+            return Screen.dpi == 0f ? DEFAULT_DPI : Screen.dpi;
         }
     }
 }

@@ -1,8 +1,0 @@
-// Stand-in for UnityEngine.SendMessageOptions.
-namespace UnityEngine
-{
-    public enum SendMessageOptions
-    {
-        RequireReceiver, DontRequireReceiver
-    }
-}

@@ -1,8 +1,0 @@
-// Stand-in for UnityEngine.WrapMode.
-namespace UnityEngine
-{
-    public enum WrapMode
-    {
-        Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8
-    }
-}
