@@ -5,20 +5,44 @@ using jalriNor.Cs;
 using jalriNor.Unity;
 
 /// <summary>
-/// Plays the named sound effects while the sound setting is on; a looped one runs until stopped.
-/// Nothing is heard in this build, so playing keeps only the looped effects' names.
+/// Plays the named sound effects, clips loaded from Resources by name, while the sound setting is on:
+/// a one-shot on the manager's own AudioSource, a looped one on an AudioSource of its own until stopped.
 /// </summary>
 public class SoundManager : SingletonScript<SoundManager>
 {
-    private readonly List<string> looping = new List<string>();
+    private readonly Dictionary<string, AudioSource> looping = new Dictionary<string, AudioSource>();
+    private AudioSource source;
+
+    public override void Awake()
+    {
+        base.Awake();
+        source = gameObject.AddComponent<AudioSource>();
+    }
 
     public void PlayEffect(string name, bool loop = false)
     {
-        if (loop && Singleton<GameContext>.Instance.setting_sound && !looping.Contains(name)) { looping.Add(name); }
+        if (!Singleton<GameContext>.Instance.setting_sound) { return; }
+        AudioClip clip = (AudioClip)Resources.Load(name, typeof(AudioClip));
+        if (!loop)
+        {
+            source.PlayOneShot(clip);
+        }
+        else if (!looping.ContainsKey(name))
+        {
+            AudioSource loopSource = gameObject.AddComponent<AudioSource>();
+            loopSource.clip = clip;
+            loopSource.loop = true;
+            loopSource.Play();
+            looping.Add(name, loopSource);
+        }
     }
 
     public void StopEffect(string name)
     {
+        AudioSource loopSource;
+        if (!looping.TryGetValue(name, out loopSource)) { return; }
+        loopSource.Stop();
+        Destroy(loopSource);
         looping.Remove(name);
     }
 }

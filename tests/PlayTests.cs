@@ -99,7 +99,7 @@ public class PlayTests : IDisposable
             s.Send("wait 1");
             hud = s.Show();
             Assert.True(HasLine(hud, "play_01panel/playing_scope: playing_scope") && HasLine(hud, "play_01panel/playing_distance: 60m"), hud);
-            s.Send("press play_01_firebtn01 1");
+            Assert.Contains("[Audio] PlayOneShot: sniper_fire", s.Send("press play_01_firebtn01 1"));
             s.Send("press play_01_firebtn01 0");
             hud = s.Show();
             Assert.True(HasLine(hud, "play_01panel/play_01_cart/play_01_cartcurrent: 4") && HasLine(hud, "play_01panel/play_01_headshot: playing_headshot"), hud);
@@ -119,6 +119,23 @@ public class PlayTests : IDisposable
             s.Until("WinState");
             s.Send("wait 2.5");
             Assert.True(HasLine(s.Show(), "win_01panel/win_01_panelwin01/win_01_panelnub03/win_01_nub201: 60"));
+        }
+    }
+
+    [Fact]
+    public void TapsAndShotsPlayTheirSoundsOnlyWhileTheSoundSettingIsOn()
+    {
+        using (Session s = new Session())
+        {
+            s.Until("MainState");
+            s.Send("wait 1");
+            Assert.Contains("[Audio] PlayOneShot: button", s.Send("tap main_backbutton"));
+            s.Send("wait 1");
+            s.Send("tap setting_01_ltpanel02/setting_01_ononbtn1");
+            string said = s.Send("tap setting_01_close") + s.Send("tap main_playbutton");
+            StartMission(s);
+            said += s.Send("press play_01_firebtn01 1") + s.Send("press play_01_firebtn01 0");
+            Assert.DoesNotContain("[Audio]", said);
         }
     }
 
