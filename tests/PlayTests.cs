@@ -140,6 +140,20 @@ public class PlayTests : IDisposable
     }
 
     [Fact]
+    public void AnAssaultMissionShowsOnlyTheAssaultCrosshair()
+    {
+        using (Session s = new Session())
+        {
+            s.Until("MainState");
+            s.Send("wait 1");
+            s.Open("main_playbutton");
+            s.Send("tap mission_assaultbutton");
+            string hud = StartMission(s);
+            Assert.True(HasLine(hud, "play_01panel/playing_crossfire_sniper: playing_crossfire_01 [off]") && HasLine(hud, "play_01panel/playing_crossfire_assault: playing_crossfire_02"), hud);
+        }
+    }
+
+    [Fact]
     public void EachMissionArmsTheGunOfItsWeaponTypeAndChangeTakesUpTheNextOwnedOne()
     {
         foreach (var mission in new[] { Tuple.Create("MissionInfo_01", typeof(SniperRifle)), Tuple.Create("MissionInfo_05", typeof(AssaultRifle)), Tuple.Create("MissionInfo_07", typeof(Pistol)) })
