@@ -88,8 +88,6 @@ public class LoseState : AbsSniperPanelState
             case "lose_01_restart01":
                 Time.timeScale = 1.0f;
                 Singleton<DoodleLegion>.Instance.UINext<LoadingState>();
-                // Group 1000 retries through main state 6 with no mission set, so the
-                // Mission_Retry_Start call below reads a null missionInfo for it.
                 if (playingSceneParam.missionInfo.mission_group == 1000)
                 {
                     sceneParam.nextState = 6;
@@ -102,7 +100,7 @@ public class LoseState : AbsSniperPanelState
                 Singleton<DoodleLegion>.Instance.SceneLoadAsync("Main", "Loading", sceneParam);
                 SingletonScript<NGUIManager>.Instance.IsLocked = true;
 
-                Singleton<FlurryLogger>.Instance.Mission_Retry_Start(sceneParam.missionInfo.ID);
+                Singleton<FlurryLogger>.Instance.Mission_Retry_Start(playingSceneParam.missionInfo.ID);
                 break;
             //restock weapon
             case "lose_01_goldbtn01":

@@ -264,6 +264,30 @@ public class PlayTests : IDisposable
         }
     }
     [Fact]
+    public void ALostFestivalMissionRestartsOnTheFestivalScreenAndLogsTheRetry()
+    {
+        string dir = World.Prepare(data =>
+        {
+            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
+            missionInfo.is_done = true;
+            data.Update(missionInfo);
+            data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
+        });
+        using (Session s = new Session(dir))
+        {
+            s.Until("MainState");
+            s.Open("main_festivalbutton");
+            s.Send("tap event_detail01/mission_startpanel/mission_startbutton");
+            s.Send("wait 124");
+            s.Until("LoseState");
+            s.Send("wait 1");
+            Assert.Contains("[Flurry] Mission_Retry_Start: MissionInfo_event_01", s.Send("tap lose_01_restart01"));
+            s.Until("FestivalState");
+        }
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
     public void TriggersMoveTheConvoyAndItsArrivalLosesTheMissionOnce()
     {
         Play("MissionInfo_04");
