@@ -99,7 +99,7 @@ public class PlayTests : IDisposable
             s.Send("wait 1");
             hud = s.Show();
             Assert.True(HasLine(hud, "play_01panel/playing_scope: playing_scope") && HasLine(hud, "play_01panel/playing_distance: 60m"), hud);
-            s.Send("press play_01_firebtn01 1");
+            Assert.Contains("[Audio] PlayOneShot: sniper_fire", s.Send("press play_01_firebtn01 1"));
             s.Send("press play_01_firebtn01 0");
             hud = s.Show();
             Assert.True(HasLine(hud, "play_01panel/play_01_cart/play_01_cartcurrent: 4") && HasLine(hud, "play_01panel/play_01_headshot: playing_headshot"), hud);
@@ -119,6 +119,37 @@ public class PlayTests : IDisposable
             s.Until("WinState");
             s.Send("wait 2.5");
             Assert.True(HasLine(s.Show(), "win_01panel/win_01_panelwin01/win_01_panelnub03/win_01_nub201: 60"));
+        }
+    }
+
+    [Fact]
+    public void TapsAndShotsPlayTheirSoundsOnlyWhileTheSoundSettingIsOn()
+    {
+        using (Session s = new Session())
+        {
+            s.Until("MainState");
+            s.Send("wait 1");
+            Assert.Contains("[Audio] PlayOneShot: button", s.Send("tap main_backbutton"));
+            s.Send("wait 1");
+            s.Send("tap setting_01_ltpanel02/setting_01_ononbtn1");
+            string said = s.Send("tap setting_01_close") + s.Send("tap main_playbutton");
+            StartMission(s);
+            said += s.Send("press play_01_firebtn01 1") + s.Send("press play_01_firebtn01 0");
+            Assert.DoesNotContain("[Audio]", said);
+        }
+    }
+
+    [Fact]
+    public void AnAssaultMissionShowsOnlyTheAssaultCrosshair()
+    {
+        using (Session s = new Session())
+        {
+            s.Until("MainState");
+            s.Send("wait 1");
+            s.Open("main_playbutton");
+            s.Send("tap mission_assaultbutton");
+            string hud = StartMission(s);
+            Assert.True(HasLine(hud, "play_01panel/playing_crossfire_sniper: playing_crossfire_01 [off]") && HasLine(hud, "play_01panel/playing_crossfire_assault: playing_crossfire_02"), hud);
         }
     }
 
@@ -232,6 +263,30 @@ public class PlayTests : IDisposable
             }
         }
     }
+    [Fact]
+    public void ALostFestivalMissionRestartsOnTheFestivalScreenAndLogsTheRetry()
+    {
+        string dir = World.Prepare(data =>
+        {
+            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
+            missionInfo.is_done = true;
+            data.Update(missionInfo);
+            data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
+        });
+        using (Session s = new Session(dir))
+        {
+            s.Until("MainState");
+            s.Open("main_festivalbutton");
+            s.Send("tap event_detail01/mission_startpanel/mission_startbutton");
+            s.Send("wait 124");
+            s.Until("LoseState");
+            s.Send("wait 1");
+            Assert.Contains("[Flurry] Mission_Retry_Start: MissionInfo_event_01", s.Send("tap lose_01_restart01"));
+            s.Until("FestivalState");
+        }
+        Directory.Delete(dir, true);
+    }
+
     [Fact]
     public void TriggersMoveTheConvoyAndItsArrivalLosesTheMissionOnce()
     {
