@@ -78,8 +78,11 @@ public class PlayerInfoState : AbsSniperPanelState
                 AchievementInfo ai = go.GetComponent<NGUIClick>().obj as AchievementInfo;
                 if (ai != null)
                 {
-                    ai.Reward();
-                    Reset();
+                    if (ai.IsDone() && !ai.IsRewarded())
+                    {
+                        ai.Reward();
+                        Reset();
+                    }
                     break;
                 }
                 DailyChallengeInfo dci = (DailyChallengeInfo)go.GetComponent<NGUIClick>().obj;

@@ -332,7 +332,7 @@ public class ShopScreensTests
     }
 
     [Fact]
-    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnce()
+    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnceAndOneNotDoneIsNot()
     {
         Play(World.Prepare(data => GameContext.Instance.st_quick_killed = 1), s =>
         {
@@ -343,8 +343,11 @@ public class ShopScreensTests
             Assert.True(HasLine(s.Show(), row + "achieve_achievement1: FIRST BLOOD"));
             s.Send("tap achieve_item0/achieve_goldbtn03");
             s.Send("tap achieve_item0/achieve_goldbtn03");
+            // VETERAN, not done, pays nothing.
+            s.Send("tap achieve_item2/achieve_goldbtn03");
             string show = s.Show();
             Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 35"), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 2.00K"), show);
             Assert.True(HasLine(show, row + "achieve_goldbtn03: bn_claim [off]"), show);
             Assert.True(HasLine(show, "main_topbar/main_level/main_levelred: redpoint [off]"), show);
         });
