@@ -60,9 +60,11 @@ public class WeaponSelectState : AbsSniperPanelState
         holder.GetChild("weaponshop_01_buy").active = !owned;
         if (!owned)
         {
+            // A weapon on offer shows the offer's price.
             ItemInfo itemInfo = GameData.Instance.GetItemInfo(weaponInfo.ID);
-            holder.GetComponent<UILabel>("weaponshop_01_buy/weaponshop_01_price").text = itemInfo.price_count.ToString();
-            NGUIRes.SetSprite(holder.GetComponent<UISprite>("weaponshop_01_buy/weaponshop_01_price_icon"), GameData.Instance.GetItemInfo(itemInfo.price).icon);
+            LtoInfo ltoInfo = weaponInfo.IsLto() ? GameData.Instance.GetLtoInfoByKey(weaponInfo.ID) : null;
+            holder.GetComponent<UILabel>("weaponshop_01_buy/weaponshop_01_price").text = ltoInfo != null ? ltoInfo.price_count.ToString() : itemInfo.price_count.ToString();
+            NGUIRes.SetSprite(holder.GetComponent<UISprite>("weaponshop_01_buy/weaponshop_01_price_icon"), GameData.Instance.GetItemInfo(ltoInfo != null ? ltoInfo.price : itemInfo.price).icon);
         }
     }
 
@@ -76,15 +78,22 @@ public class WeaponSelectState : AbsSniperPanelState
                 Reset();
                 break;
             case "weaponshop_01_buy":
-                // Without enough of the price item the payment screen opens on its tab.
-                if (GameData.Instance.BuyItemInfoPack(weaponInfo.ID, 1))
+                // A weapon still locked by VIP opens the VIP page instead; one on offer is bought
+                // through the offer. Without enough of the price item the payment screen opens on
+                // its tab.
+                LtoInfo ltoInfo = weaponInfo.IsLto() ? GameData.Instance.GetLtoInfoByKey(weaponInfo.ID) : null;
+                if (weaponInfo.IsVIPInavailable())
+                {
+                    DoodleLegion.Instance.UINext<PlayerInfoState>(PlayerInfoState.PageInfo.Vip);
+                }
+                else if (ltoInfo != null ? GameData.Instance.BuyLtoInfo(ltoInfo) : GameData.Instance.BuyItemInfoPack(weaponInfo.ID, 1))
                 {
                     GameData.Instance.SetEquipedWeaponInfo(weaponInfo);
                     Reset();
                 }
                 else
                 {
-                    DoodleLegion.Instance.UINext<PaymentState>(GameData.Instance.GetItemInfo(weaponInfo.ID).price);
+                    DoodleLegion.Instance.UINext<PaymentState>(ltoInfo != null ? ltoInfo.price : GameData.Instance.GetItemInfo(weaponInfo.ID).price);
                 }
                 break;
         }

@@ -151,10 +151,11 @@ public class ShopScreensTests
     }
 
     [Fact]
-    public void TheWeaponOfferCountsDownAndOpensTheWeapon()
+    public void TheWeaponOfferCountsDownAndOpensTheWeaponSoldAtTheOffersPrice()
     {
         Play(World.Prepare(data =>
         {
+            SetCount(data, "item02", 100);
             MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
             missionInfo.is_done = true;
             data.Update(missionInfo);
@@ -171,6 +172,26 @@ public class ShopScreensTests
             show = s.Open("recommend_01_okbtn");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
+            Assert.True(HasLine(show, "weaponshop_01panel/weaponshop_01_buy/weaponshop_01_price: 60"), show);
+            s.Send("tap weaponshop_01_buy");
+            show = s.Show();
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 40"), show);
+            Assert.DoesNotContain("weaponshop_01_panelsale01", show);
+        });
+    }
+
+    [Fact]
+    public void AWeaponLockedByVipOpensTheVipPage()
+    {
+        Play(World.Prepare(data => SetCount(data, "item02", 1000)), s =>
+        {
+            s.Until("MainState");
+            s.Open("main_weaponbutton");
+            s.Open("weapontype_01_sniper");
+            s.Send("tap weaponshop_01_item3/weaponshop_01_weapon01");
+            string show = s.Open("weaponshop_01_buy");
+            Assert.Contains("playerinfo_01_tabvip_on", show);
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 1.00K"), show);
         });
     }
 
