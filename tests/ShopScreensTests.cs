@@ -130,10 +130,9 @@ public class ShopScreensTests
             s.Until("MainState");
             Assert.Contains("state: WeaponTypeState", s.Open("main_weaponbutton"));
             string show = s.Open("weapontype_01_sniper");
-            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
+            // On a new game the first owned weapon of the type is the one in use.
+            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"), show);
             Assert.True(HasLine(show, "main_weapon_detail/main_rating: 500"), show);
-            s.Send("tap weaponshop_01_equip");
-            Assert.True(HasLine(s.Show(), row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"));
             s.Send("tap weaponshop_01_item1/weaponshop_01_weapon01");
             show = s.Show();
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
@@ -143,10 +142,13 @@ public class ShopScreensTests
             Assert.True(HasLine(show, row + "1/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"), show);
             Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
             Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 4.00K"), show);
+            s.Send("tap weaponshop_01_item0/weaponshop_01_weapon01");
+            s.Send("tap weaponshop_01_equip");
+            Assert.True(HasLine(s.Show(), row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"));
             s.Send("tap weaponshop_01_item2/weaponshop_01_weapon01");
             Assert.Contains("buckgoldshop_btn06_golds_on", s.Open("weaponshop_01_buy"));
             for (int i = 0; i < 3; i++) { s.Send("back"); s.Send("wait 1.5"); }
-            MainShows(s, "AWM");
+            MainShows(s, "M24");
         });
     }
 

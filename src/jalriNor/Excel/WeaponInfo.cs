@@ -559,7 +559,8 @@ namespace jalriNor.Excel{
 
         public bool IsEquiped() {
             // The weapon counts as equipped if its ID is stored under any of the three slot keys,
-            // whatever its own type.
+            // whatever its own type, or if it is the one in use for its type (the first owned while
+            // its key is not set).
             if (ID.Equals(GameContext.Instance.GetKvPref<string>("PLAYER_EQUIPED_SNIPER"))) {
                 return true;
             }
@@ -569,7 +570,7 @@ namespace jalriNor.Excel{
             if (ID.Equals(GameContext.Instance.GetKvPref<string>("PLAYER_EQUIPED_PISTOL"))) {
                 return true;
             }
-            return false;
+            return ID.Equals(GameData.Instance.GetEquipedWeaponInfo(type).ID);
         }
         /// <summary>
         /// The return value is false only when a known bundle is not yet downloaded. In that case a
