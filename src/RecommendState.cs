@@ -37,6 +37,7 @@ public class RecommendState : AbsSniperDialogState {
             recommendWeaponInfo = GameData.Instance.RandomRecommendWeaponInfo(currentWeaponInfo.type);
 
             recommendInfos = (List<MissionInfo.RecommendInfo>)messages[1];
+            powerUpInfo = null;
         }
         recommendPart = currentWeaponInfo.Check(recommendInfos);
 

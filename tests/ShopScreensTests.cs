@@ -198,6 +198,29 @@ public class ShopScreensTests
     }
 
     [Fact]
+    public void AMissionsRecommendWithoutAPowerUpKeepsNoneOfTheLastOnes()
+    {
+        Play(World.Prepare(data =>
+        {
+            GameContext.Instance.SetKvPref("TUTORIAL_MissionStart1", true);
+            data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
+            data.SelectAll<MissionInfo>().FindAll(m => m.mission_group == 1 && m.type == 1).ForEach(m => { m.is_done = true; m.is_locked = false; data.Update(m); });
+        }), s =>
+        {
+            s.Until("MainState");
+            s.Open("main_playbutton");
+            s.Open("mission_blackopsbutton", 0.1);
+            s.Open("mission_arrowleft", 0.1);
+            // MISSION 9's dialog with its Steady Aim, then MISSION 4's with no power-up.
+            s.Open("mission_startbutton");
+            s.Open("recommend_01_close");
+            s.Open("mission_sniperbutton", 0.1);
+            Assert.Contains("state: RecommendState", s.Open("mission_startbutton"));
+            Assert.Contains("state: MissionState", s.Open("recommend_01_powerupbtn"));
+        });
+    }
+
+    [Fact]
     public void PaymentTabsCallTheBillingThatNeverPaysAndOffersAreBoughtWhenAffordable()
     {
         string row = "buckgoldshoppanel/buckgoldshop_itempanel01/";
