@@ -130,10 +130,9 @@ public class ShopScreensTests
             s.Until("MainState");
             Assert.Contains("state: WeaponTypeState", s.Open("main_weaponbutton"));
             string show = s.Open("weapontype_01_sniper");
-            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
+            // On a new game the first owned weapon of the type is the one in use.
+            Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"), show);
             Assert.True(HasLine(show, "main_weapon_detail/main_rating: 500"), show);
-            s.Send("tap weaponshop_01_equip");
-            Assert.True(HasLine(s.Show(), row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"));
             s.Send("tap weaponshop_01_item1/weaponshop_01_weapon01");
             show = s.Show();
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
@@ -143,18 +142,22 @@ public class ShopScreensTests
             Assert.True(HasLine(show, row + "1/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"), show);
             Assert.True(HasLine(show, row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: OWNED"), show);
             Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 4.00K"), show);
+            s.Send("tap weaponshop_01_item0/weaponshop_01_weapon01");
+            s.Send("tap weaponshop_01_equip");
+            Assert.True(HasLine(s.Show(), row + "0/weaponshop_01_corner01/weaponshop_01_corner01name: EQUIPED"));
             s.Send("tap weaponshop_01_item2/weaponshop_01_weapon01");
             Assert.Contains("buckgoldshop_btn06_golds_on", s.Open("weaponshop_01_buy"));
             for (int i = 0; i < 3; i++) { s.Send("back"); s.Send("wait 1.5"); }
-            MainShows(s, "AWM");
+            MainShows(s, "M24");
         });
     }
 
     [Fact]
-    public void TheWeaponOfferCountsDownAndOpensTheWeapon()
+    public void TheWeaponOfferCountsDownAndOpensTheWeaponSoldAtTheOffersPrice()
     {
         Play(World.Prepare(data =>
         {
+            SetCount(data, "item02", 100);
             MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
             missionInfo.is_done = true;
             data.Update(missionInfo);
@@ -171,6 +174,49 @@ public class ShopScreensTests
             show = s.Open("recommend_01_okbtn");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.True(HasLine(show, "main_weapon_detail/main_weaponname: AWM"), show);
+            Assert.True(HasLine(show, "weaponshop_01panel/weaponshop_01_buy/weaponshop_01_price: 60"), show);
+            s.Send("tap weaponshop_01_buy");
+            show = s.Show();
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 40"), show);
+            Assert.DoesNotContain("weaponshop_01_panelsale01", show);
+        });
+    }
+
+    [Fact]
+    public void AWeaponLockedByVipOpensTheVipPage()
+    {
+        Play(World.Prepare(data => SetCount(data, "item02", 1000)), s =>
+        {
+            s.Until("MainState");
+            s.Open("main_weaponbutton");
+            s.Open("weapontype_01_sniper");
+            s.Send("tap weaponshop_01_item3/weaponshop_01_weapon01");
+            string show = s.Open("weaponshop_01_buy");
+            Assert.Contains("playerinfo_01_tabvip_on", show);
+            Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 1.00K"), show);
+        });
+    }
+
+    [Fact]
+    public void AMissionsRecommendWithoutAPowerUpKeepsNoneOfTheLastOnes()
+    {
+        Play(World.Prepare(data =>
+        {
+            GameContext.Instance.SetKvPref("TUTORIAL_MissionStart1", true);
+            data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
+            data.SelectAll<MissionInfo>().FindAll(m => m.mission_group == 1 && m.type == 1).ForEach(m => { m.is_done = true; m.is_locked = false; data.Update(m); });
+        }), s =>
+        {
+            s.Until("MainState");
+            s.Open("main_playbutton");
+            s.Open("mission_blackopsbutton", 0.1);
+            s.Open("mission_arrowleft", 0.1);
+            // MISSION 9's dialog with its Steady Aim, then MISSION 4's with no power-up.
+            s.Open("mission_startbutton");
+            s.Open("recommend_01_close");
+            s.Open("mission_sniperbutton", 0.1);
+            Assert.Contains("state: RecommendState", s.Open("mission_startbutton"));
+            Assert.Contains("state: MissionState", s.Open("recommend_01_powerupbtn"));
         });
     }
 
@@ -332,7 +378,7 @@ public class ShopScreensTests
     }
 
     [Fact]
-    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnce()
+    public void ADoneAchievementShowsTheRedPointAndIsRewardedOnceAndOneNotDoneIsNot()
     {
         Play(World.Prepare(data => GameContext.Instance.st_quick_killed = 1), s =>
         {
@@ -343,8 +389,11 @@ public class ShopScreensTests
             Assert.True(HasLine(s.Show(), row + "achieve_achievement1: FIRST BLOOD"));
             s.Send("tap achieve_item0/achieve_goldbtn03");
             s.Send("tap achieve_item0/achieve_goldbtn03");
+            // VETERAN, not done, pays nothing.
+            s.Send("tap achieve_item2/achieve_goldbtn03");
             string show = s.Show();
             Assert.True(HasLine(show, "main_topbar/main_panelgold01/main_gold_num: 35"), show);
+            Assert.True(HasLine(show, "main_topbar/main_panelmoney01/main_cash_num: 2.00K"), show);
             Assert.True(HasLine(show, row + "achieve_goldbtn03: bn_claim [off]"), show);
             Assert.True(HasLine(show, "main_topbar/main_level/main_levelred: redpoint [off]"), show);
         });
