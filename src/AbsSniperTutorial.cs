@@ -5,7 +5,8 @@ using jalriNor.Legion.UI;
 
 /// <summary>
 /// A tutorial step: a red point on one button of one state until the player taps that button.
-/// A step once done stays done (kept in the prefs).
+/// A step once done stays done (kept in the prefs). The tap is heard through the button's NGUIClick,
+/// ahead of the button's own handler and not while the UI is locked.
 /// </summary>
 public abstract class AbsSniperTutorial
 {
@@ -35,7 +36,7 @@ public abstract class AbsSniperTutorial
         }
         red = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UIPrefab/redpoint"));
         red.transform.parent = button.transform;
-        UIEventListener.Get(button).onClick += OnButtonClick;
+        button.GetComponent<NGUIClick>().onOriginClick += OnButtonClick;
     }
 
     public void Stop()
@@ -43,7 +44,7 @@ public abstract class AbsSniperTutorial
         if (red == null) { return; }
         UnityEngine.Object.Destroy(red);
         red = null;
-        UIEventListener.Get(button).onClick -= OnButtonClick;
+        button.GetComponent<NGUIClick>().onOriginClick -= OnButtonClick;
     }
 
     private void OnButtonClick(GameObject go)

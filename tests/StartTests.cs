@@ -184,4 +184,46 @@ public class StartTests
             Assert.Contains("state: PlayerInfoState", s.Show());
         }
     }
+
+    [Fact]
+    public void ATutorialStepIsDoneOnItsTapWhateverItsButtonThenDoes()
+    {
+        // Mission 1 done: mission 2's start asks for an upgrade first.
+        string dir = World.Prepare(data =>
+        {
+            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
+            missionInfo.is_done = true;
+            data.Update(missionInfo);
+            data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
+        });
+        using (Session s = new Session(dir))
+        {
+            s.Until("MainState");
+            s.Open("main_playbutton");
+            s.Open("mission_sniperbutton");
+            // The dialog's upgrade button closes it before the upgrade screen opens; the part's tap
+            // starts the next step.
+            foreach (string[] step in new[] { new[] { "mission_startbutton", "recommend_01_upgradebtn", "recommend_01_close" }, new[] { "main_shopbutton", "upgrade_01_bg_muzzle", "main_backbutton" } })
+            {
+                Assert.Contains(step[1] + "/redpoint(Clone)", s.Open(step[0]));
+                s.Open(step[1]);
+                s.Open("main_backbutton");
+                Assert.DoesNotContain(step[1] + "/redpoint(Clone)", s.Open(step[0]));
+                s.Open(step[2]);
+                s.Open("main_backbutton");
+            }
+        }
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void APlayTapIgnoredWhileTheMainMenuComesInDoesNoStep()
+    {
+        using (Session s = new Session())
+        {
+            for (int i = 0; s.Send("tap main_playbutton").Contains("error:"); i++) { Assert.True(i < 300); }
+            Assert.Contains("main_playbutton/redpoint(Clone)", s.Until("MainState"));
+        }
+    }
+
 }
