@@ -134,6 +134,10 @@ public class TopBarHolder : NGUICompHolder {
         case "item03":
             GetComponent<UILabel>("main_energy/main_energy").text = itemInfo.count +"/"+ itemInfo.count_limit;
             break;
+        case "itemexp":
+            GetComponent<UILabel>("main_level/main_levelpanel/main_levellabel").text = "LV."+GameData.Instance.GetCurrentLevelup().level;
+            GetComponent<UISprite>("main_level/main_progress").fillAmount = GameData.Instance.GetLevelupProgress();
+            break;
         }
     }
 

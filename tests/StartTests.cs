@@ -226,4 +226,22 @@ public class StartTests
         }
     }
 
+    [Fact]
+    public void AfterAWonMissionTheTopBarShowsTheNewExp()
+    {
+        using (Session s = new Session())
+        {
+            s.Until("MainState");
+            s.Open("main_playbutton");
+            s.Send("tap mission_startbutton");
+            s.Until("PlayingState");
+            // Mission 1's two guards in the head.
+            foreach (string c in new[] { "wait 10", "drag playing_rotateview -94.6 0", "drag playing_zoomthumb 0 100", "wait 1", "press play_01_firebtn01 1", "press play_01_firebtn01 0", "wait 2", "drag playing_rotateview 1651 0", "wait 1", "press play_01_firebtn01 1", "press play_01_firebtn01 0" }) { s.Send(c); }
+            s.Until("WinState");
+            s.Send("wait 3.5");
+            s.Send("tap win_01_quit01");
+            string main = s.Until("MainState");
+            Assert.True(HasLine(main, "main_topbar/main_level/main_progress: bar_level 0.4"), main);
+        }
+    }
 }
