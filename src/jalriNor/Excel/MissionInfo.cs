@@ -265,6 +265,8 @@ namespace jalriNor.Excel
                         jalriNor.Net.IDownloader downloader = jalriNor.Cs.Singleton<jalriNor.Net.DownloadManager>.Instance.GetDownloader(asName);
                         if (!string.IsNullOrEmpty(asName) && downloader != null)
                         {
+                            // A download whose size is not known yet (before its headers) is empty.
+                            if (downloader.TotalSize == 0) { return 0; }
                             totalSize += downloader.TotalSize;
                             currentSize += downloader.CurrentSize;
                         }
@@ -315,10 +317,11 @@ namespace jalriNor.Excel
                                 // download request.
                                 AssetBundleData data = AssetBundleLoader.Instance.GetAssetBundleData(asName);
                                 jalriNor.Cs.Singleton<FlurryLogger>.Instance.Download_Start(asName);
-                                jalriNor.Cs.Singleton<jalriNor.Net.DownloadManager>.Instance.Download(asName, "http://assets.example/v3/ResourcesBundles/" + asName + ".assetbundle", jalriNor.Net.DownloadManager.DIR + asName + ".assetbundle", data.md5, false);
-                                // The downloader is remembered here so that
-                                // IsAllDownloaderCompleted can poll it and log its completion.
-                                downloaders.Add(jalriNor.Cs.Singleton<jalriNor.Net.DownloadManager>.Instance.GetDownloader(asName));
+                                // The downloader is remembered here, in place of a failed one of
+                                // the bundle, so that IsAllDownloaderCompleted can poll it and log
+                                // its completion.
+                                downloaders.RemoveAll(d => d.Id == asName);
+                                downloaders.Add(jalriNor.Cs.Singleton<jalriNor.Net.DownloadManager>.Instance.Download(asName, "http://assets.example/v3/ResourcesBundles/" + asName + ".assetbundle", jalriNor.Net.DownloadManager.DIR + asName + ".assetbundle", data.md5, false));
                             }
                         }
                     }
