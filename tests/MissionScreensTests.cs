@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using jalriNor.Cs;
 using jalriNor.Excel;
@@ -196,6 +200,90 @@ public class MissionScreensTests
             Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, null);
             server.StopAsync().Wait();
         }
+    }
+
+    /// <summary>
+    /// Plays on HARBOR's mission 10 with its bundle on a slow server: 404 to the first requests (as
+    /// many as fails), then the bundle's bytes after a pause and in 10-byte pieces with pauses.
+    /// </summary>
+    static void SlowDownload(int fails, Action<Session> play)
+    {
+        byte[] bundle = File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "bundles", "mission_map.assetbundle"));
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        new Thread(() =>
+        {
+            for (int n = 0; n <= fails; n++)
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                {
+                    StreamReader reader = new StreamReader(stream);
+                    while (reader.ReadLine() != "") { }
+                    Thread.Sleep(300);
+                    stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 " + (n < fails ? "404 Not Found\r\nContent-Length: 0" : "200 OK\r\nContent-Length: " + bundle.Length) + "\r\nConnection: close\r\n\r\n"));
+                    for (int i = 0; n == fails && i < bundle.Length; i += 10)
+                    {
+                        Thread.Sleep(300);
+                        stream.Write(bundle, i, Math.Min(10, bundle.Length - i));
+                    }
+                }
+            }
+            listener.Stop();
+        }) { IsBackground = true }.Start();
+        Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, "http://" + listener.LocalEndpoint);
+        try
+        {
+            Run(Prepare(data => Done(data, "MissionInfo_01", "MissionInfo_02")), s =>
+            {
+                s.Open("main_playbutton");
+                s.Open("mission_sniperbutton", 0.1);
+                play(s);
+            });
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, null);
+        }
+    }
+
+    /// <summary>Runs 0.2 s at a time, in game and real time, until a show has the line; returns all said.</summary>
+    static string Poll(Session s, string line)
+    {
+        string said = "", show = "";
+        for (int i = 0; !HasLine(show, line); i++)
+        {
+            Assert.True(i < 100, show);
+            Thread.Sleep(200);
+            said += s.Send("wait 0.2") + (show = s.Show());
+        }
+        return said;
+    }
+
+    [Fact]
+    public void ASlowDownloadFillsTheBarFromEmptyThroughPartsWithNoException()
+    {
+        SlowDownload(0, s =>
+        {
+            s.Send("tap mission_startbutton");
+            string said = s.Show() + Poll(s, Start + "mission_startlabel: START");
+            string[] fills = said.Split('\n').Where(l => l.StartsWith(Start + "mission_progress: ")).ToArray();
+            Assert.Equal(Start + "mission_progress:  0", fills[0]);
+            Assert.Contains(fills, l => Regex.IsMatch(l, " 0\\.[0-9]+$"));
+            Assert.DoesNotContain("Exception", said);
+        });
+    }
+
+    [Fact]
+    public void AFailedDownloadShowsDownloadAgainAndARetryInTheSameSessionCompletes()
+    {
+        SlowDownload(1, s =>
+        {
+            s.Send("tap mission_startbutton");
+            Poll(s, Start + "mission_downloadlabel: DOWNLOAD");
+            Assert.Contains("[Flurry] Download_Start: mission_map", s.Send("tap mission_startbutton"));
+            Assert.Contains("[Flurry] Download_Complete: mission_map", Poll(s, Start + "mission_startlabel: START") + s.Send("wait 0.3"));
+        });
     }
 
     [Fact]
