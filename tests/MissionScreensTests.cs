@@ -51,17 +51,6 @@ public class MissionScreensTests
         return GameData.Instance;
     }
 
-    static void Done(GameData data, params string[] missionIds)
-    {
-        foreach (string id in missionIds)
-        {
-            MissionInfo missionInfo = data.GetMissionInfo(id);
-            missionInfo.is_done = true;
-            missionInfo.is_locked = false;
-            data.Update(missionInfo);
-        }
-    }
-
     static void Count(GameData data, string itemId, int count)
     {
         ItemInfo itemInfo = data.GetItemInfo(itemId);
@@ -133,7 +122,7 @@ public class MissionScreensTests
     {
         Run(Prepare(data =>
         {
-            Done(data, "MissionInfo_01");
+            World.Done(data, "MissionInfo_01");
             data.GetMissionInfo("MissionInfo_02").is_locked = false;
             data.Update(data.GetMissionInfo("MissionInfo_02"));
             Count(data, GameData.ITEM_ENERGY, 2);
@@ -169,7 +158,7 @@ public class MissionScreensTests
         {
             Run(Prepare(data =>
             {
-                Done(data, "MissionInfo_01", "MissionInfo_02");
+                World.Done(data, "MissionInfo_01", "MissionInfo_02");
                 WeaponInfo m24 = data.GetWeaponInfo("WeaponInfo_01");
                 m24.partMuzzleLevel = m24.partBodyLevel = m24.partScopeLevel = m24.partMagazineLevel = 4;
                 data.Update(m24);
@@ -234,7 +223,7 @@ public class MissionScreensTests
         Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, "http://" + listener.LocalEndpoint);
         try
         {
-            Run(Prepare(data => Done(data, "MissionInfo_01", "MissionInfo_02")), s =>
+            Run(Prepare(data => World.Done(data, "MissionInfo_01", "MissionInfo_02")), s =>
             {
                 s.Open("main_playbutton");
                 s.Open("mission_sniperbutton", 0.1);
@@ -345,7 +334,7 @@ public class MissionScreensTests
     [Fact]
     public void RecommendShowsTargetsAndOpensPowerUpUpgradeAndWeapon()
     {
-        Run(Prepare(data => Done(data, "MissionInfo_01", "MissionInfo_02", "MissionInfo_itemtutorial_01", "MissionInfo_03", "MissionInfo_itemtutorial_02", "MissionInfo_04")), s =>
+        Run(Prepare(data => World.Done(data, "MissionInfo_01", "MissionInfo_02", "MissionInfo_itemtutorial_01", "MissionInfo_03", "MissionInfo_itemtutorial_02", "MissionInfo_04")), s =>
         {
             s.Open("main_playbutton");
             s.Open("mission_blackopsbutton", 0.1);
@@ -374,7 +363,7 @@ public class MissionScreensTests
     {
         string dir = Prepare(data =>
         {
-            Done(data, "MissionInfo_01");
+            World.Done(data, "MissionInfo_01");
             data.GetMissionInfo("MissionInfo_02").is_locked = false;
             data.Update(data.GetMissionInfo("MissionInfo_02"));
         });
@@ -431,7 +420,7 @@ public class MissionScreensTests
     {
         Run(Prepare(data =>
         {
-            Done(data, "MissionInfo_01");
+            World.Done(data, "MissionInfo_01");
             Count(data, "item02", 100);
             Count(data, GameData.ITEM_ENERGY, 2);
         }), s =>
@@ -466,7 +455,7 @@ public class MissionScreensTests
     [Fact]
     public void GuidesShowOncePerFiveSecondsAsDialogOfferOrRedPoint()
     {
-        Run(Prepare(data => Done(data, "MissionInfo_01"), false), s =>
+        Run(Prepare(data => World.Done(data, "MissionInfo_01"), false), s =>
         {
             // The main menu came within five seconds of the start: no guide there yet.
             Assert.Contains("state: MainState", s.Show());

@@ -268,9 +268,7 @@ public class PlayTests : IDisposable
     {
         string dir = World.Prepare(data =>
         {
-            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
-            missionInfo.is_done = true;
-            data.Update(missionInfo);
+            World.Done(data, "MissionInfo_01");
             data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
         });
         using (Session s = new Session(dir))

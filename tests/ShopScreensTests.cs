@@ -158,9 +158,7 @@ public class ShopScreensTests
         Play(World.Prepare(data =>
         {
             SetCount(data, "item02", 100);
-            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
-            missionInfo.is_done = true;
-            data.Update(missionInfo);
+            World.Done(data, "MissionInfo_01");
             data.SelectAll<GuideInfo>().FindAll(g => g.id != "Guide_03").ForEach(data.TriggerGuideInfo);
         }), s =>
         {

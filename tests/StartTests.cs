@@ -52,15 +52,11 @@ public class StartTests
     {
         // Mission 1 done unlocks the festival, which the seeded schedule has on; the guides it
         // unlocks too are marked shown.
-        string dir = Path.Combine(Path.GetTempPath(), "sniper-buttons-" + Guid.NewGuid().ToString("N"));
-        Engine.Start(dir, AppContext.BaseDirectory + "/Resources");
-        Singleton<GameContext>.Instance.Prepare();
-        GameData.WorkaroundNewGenerator();
-        MissionInfo missionInfo = GameData.Instance.GetMissionInfo("MissionInfo_01");
-        missionInfo.is_done = true;
-        GameData.Instance.Update(missionInfo);
-        GameData.Instance.SelectAll<GuideInfo>().ForEach(GameData.Instance.TriggerGuideInfo);
-        GameData.WorkaroundNewGenerator();
+        string dir = World.Prepare(data =>
+        {
+            World.Done(data, "MissionInfo_01");
+            data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
+        });
         using (Session s = new Session(dir))
         {
             s.Until("MainState");
@@ -191,9 +187,7 @@ public class StartTests
         // Mission 1 done: mission 2's start asks for an upgrade first.
         string dir = World.Prepare(data =>
         {
-            MissionInfo missionInfo = data.GetMissionInfo("MissionInfo_01");
-            missionInfo.is_done = true;
-            data.Update(missionInfo);
+            World.Done(data, "MissionInfo_01");
             data.SelectAll<GuideInfo>().ForEach(data.TriggerGuideInfo);
         });
         using (Session s = new Session(dir))

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using jalriNor.Cs;
+using jalriNor.Excel;
 using jalriNor.Legion;
 using UnityEngine;
 
@@ -54,6 +55,18 @@ public static class World
         Engine.Start(Path.Combine(Path.GetTempPath(), "sniper-game-" + Guid.NewGuid().ToString("N")), AppContext.BaseDirectory + "/Resources");
         Engine.LoadScene("Loading");
         Until(state);
+    }
+
+    /// <summary>Marks the missions done and unlocked.</summary>
+    public static void Done(GameData data, params string[] missionIds)
+    {
+        foreach (string id in missionIds)
+        {
+            MissionInfo missionInfo = data.GetMissionInfo(id);
+            missionInfo.is_done = true;
+            missionInfo.is_locked = false;
+            data.Update(missionInfo);
+        }
     }
 
     public static void NewFramework()
