@@ -119,9 +119,10 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
             NGUIManager.Instance.IsLocked = true;
 
             SingletonScript<Handler>.Instance.HandleDelay(()=>{
-                // The hint is skipped if the player left this panel during the delay.
+                // The lock ends in any case; the hint is skipped if the player left this panel
+                // during the delay.
+                NGUIManager.Instance.IsLocked = false;
                 if(NGUIManager.Instance.CurrentState == this) {
-                    NGUIManager.Instance.IsLocked = false;
                     
                     LtoInfo li = GameData.Instance.GetLtoInfoByKey(gi.btn_action);
                     switch(gi.pack_type) {
@@ -188,7 +189,7 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
     }
 
     /// <summary>
-    /// Fires the guide the red point carries, hides the point and unhooks itself so it fires once.
+    /// Fires the guide the red point carries, removes the point and unhooks itself so it fires once.
     /// </summary>
     void OnRedClick(GameObject go) {
         GameObject red = go.transform.Find("redpoint(Clone)").gameObject;
@@ -197,6 +198,8 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
             GameData.Instance.TriggerGuideInfo(gi);
            
             red.GetComponent<UISprite>().enabled = false;
+            // Gone, not only hidden, so a later guide on this button gets its own red point.
+            GameObject.Destroy(red);
 
             if(!string.IsNullOrEmpty(gi.btn_action)) {
                 string[] uiInfo = gi.btn_action.Split(',');

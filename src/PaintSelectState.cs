@@ -58,7 +58,12 @@ public class PaintSelectState : AbsSniperPanelState
 
         PaintInfoAdapter adapter = GetCompHolder("paintshop_01panel").go.GetComponent<PaintInfoAdapter>();
         // The last installed paint in the list wins the selection. If none is installed, the
-        // adapter keeps whatever selectedIndex it already had.
+        // adapter keeps the selectedIndex it already had while it lies within this list, else the
+        // first paint is selected.
+        if (adapter.selectedIndex >= paintInfos.Count)
+        {
+            adapter.selectedIndex = 0;
+        }
         for (int index = 0; index < paintInfos.Count; index++)
         {
             PaintInfo paintInfo = paintInfos[index];

@@ -481,7 +481,7 @@ public class MissionScreensTests
             show = s.Open("main_framebtn");
             Assert.Contains("state: WeaponSelectState", show);
             Assert.Equal("SVD", Line(show, "main_weapon_detail/main_weaponname"));
-            Assert.Equal("redpoint [off]", Line(Back(s), "mainpanel/main_framebtn/redpoint(Clone)"));
+            Assert.Null(Line(Back(s), "mainpanel/main_framebtn/redpoint(Clone)"));
         });
     }
 }

@@ -89,6 +89,13 @@ public class ShopScreensTests
         Play(World.Prepare(data => SetCount(data, "item02", 100)), s =>
         {
             s.Until("MainState");
+            // The M24's last of three paints, then the M4A1's two, none installed: its first.
+            MainShows(s, "M24");
+            s.Open("main_paintbtn");
+            s.Send("tap paintshop_01_arrow01");
+            s.Send("tap paintshop_01_arrow01");
+            s.Send("back");
+            s.Send("wait 1.5");
             MainShows(s, "M4A1");
             string show = s.Open("main_paintbtn");
             Assert.True(HasLine(show, row + "0/weaponshop_01_weapon01: bar_deepred"), show);

@@ -3,13 +3,14 @@ using System.IO;
 using System.Linq;
 using jalriNor.Cs;
 using jalriNor.Excel;
+using jalriNor.Legion;
 using UnityEngine;
 using Xunit;
 using static Session;
 
 /// <summary>
 /// The start (issue 3), run in the player: loading to the main menu, its buttons, back, settings
-/// and the UI lock.
+/// and the UI lock (a guide's lock in process).
 /// </summary>
 public class StartTests
 {
@@ -179,6 +180,21 @@ public class StartTests
             s.Send("wait 1.2");
             Assert.Contains("state: PlayerInfoState", s.Show());
         }
+    }
+
+    [Fact]
+    public void AGuidesLockEndsThoughAnotherScreenOpensDuringItsDelay()
+    {
+        // In process: the Newbie Pack guide found on the main menu, the settings opened before it shows.
+        World.StartGame();
+        Engine.Run(5f);
+        World.Done(GameData.Instance, "MissionInfo_01");
+        ((MainState)NGUIManager.Instance.CurrentState).CheckGuideInfo();
+        DoodleLegion.Instance.UINext<SettingState>();
+        Engine.Run(1.5f);
+        Assert.Equal("SettingState", World.State());
+        Assert.False(NGUIManager.Instance.IsLocked);
+        World.NewFramework();
     }
 
     [Fact]
