@@ -112,10 +112,6 @@ public class DailyState : AbsSniperDialogState {
 				return;
 			}
 			
-			// The day counter goes up before RewardOne reports success, so a claim that returns
-			// false still counts.
-			GameContext.Instance.st_game_day++;
-			GameContext.Instance.st_first_dailyreward = true;
 			DailyRewardInfo signRewardInfo = null;
 			string rewardId = null;
 			int rewardCount = 0;
@@ -181,6 +177,9 @@ public class DailyState : AbsSniperDialogState {
 			}
 			
 			if(reward) {
+				// The day counter goes up only for a claim that RewardOne granted.
+				GameContext.Instance.st_game_day++;
+				GameContext.Instance.st_first_dailyreward = true;
 				Reset();
 				
 				// Ids containing "WeaponInfo" close this dialog and open the weapon screen instead

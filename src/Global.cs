@@ -48,11 +48,11 @@ public class Global : SingletonScript<Global>
         yield return new WaitForThreadCoroutine(delegate()
         {
             GameData data = GameData.Instance;
-            // Set inside the thread delegate, so timers that fire before GameData is built are
-            // queued in bgTimers rather than handled against missing data.
-            acceptBgTimer = true;
             System.GC.Collect();
         });
+        // Set once GameData is built, right before the queue drains, so timers that fire before
+        // are queued in bgTimers and handled in the order they came.
+        acceptBgTimer = true;
         CheckEnergy();
         daily.canReset = true;
         DoodlePlatform.GetTime();

@@ -160,10 +160,12 @@ public class MainState : AbsSniperPanelState {
 		GetCompHolder ("main_topbar").Reset (messages);
 
         List<LtoInfo> ltoInfos = GameData.Instance.GetOfferingLtoInfosWithoutWeapon();
-		// With no offers the previous offeringLtoInfo is kept, so an old timer may stay visible.
+		// With no offers none is set, and Update hides the badge.
 		if(ltoInfos.Count > 0) {
             offeringLtoInfo = ltoInfos[0];
             offeringLtoInfo.Init();
+		} else {
+			offeringLtoInfo = null;
 		}	
 
 		weaponTimeLabel = GetCompHolder ("mainpanel").GetComponent<UILabel> ("main_recommend/main_recommendlabel");

@@ -99,7 +99,7 @@ public class MissionState : AbsSniperPanelState
             // daily mission shows "DAILY", otherwise "SALE".
             if (this.recommendWeaponInfo != null && this.weaponLtoInfo != null && this.weaponLtoInfo.is_offering)
             {
-                this.dailyWeaponGo.SetActiveRecursively(false);
+                this.dailyWeaponGo.SetActiveRecursively(true);
                 this.dailyWeaponLabel.text = this.weaponLtoInfo.GetTimeStr();
             }
             else if (this.dailyMission != null && !this.dailyMission.is_done)

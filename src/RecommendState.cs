@@ -91,7 +91,7 @@ public class RecommendState : AbsSniperDialogState {
 
 		// Same centring with 0.2 spacing: three icons at 0.3, 0.5, 0.7. Only three slots exist;
 		// extra entries are not shown.
-		float start = 0.5f - (recommendInfos.Count - 1) * 1f / 2f * 0.2f;
+		float start = 0.5f - (Mathf.Min(recommendInfos.Count, 3) - 1) * 1f / 2f * 0.2f;
         for (int i=0; i<3; i++) {
             UISprite us = ngui.GetComponent<UISprite>("recommend_01_panel01/recommend_recommend0" + (i+1));
             UILabel ul = ngui.GetComponent<UILabel>(string.Format("recommend_01_panel01/recommend_recommend0{0}count", i + 1));
@@ -135,9 +135,7 @@ public class RecommendState : AbsSniperDialogState {
                         } else {
                             ul.color = Color.yellow;
                         }
-                        // The denominator is always 1, while the colour compares against
-                        // recommendInfo.value.
-                        ul.text = powerUpInfo.count + "/1";
+                        ul.text = powerUpInfo.count + "/" + recommendInfo.value;
                         break;
                 }
             } else {

@@ -96,8 +96,12 @@ public class RecommendWeaponState : AbsSniperDialogState {
 			weaponGo.transform.localEulerAngles = new Vector3(0, 0, 0);
 			gun.Init(string.Empty);
 			
-			// Layer and shader are applied 0.3 seconds after loading rather than at once.
+			// Layer and shader are applied 0.3 seconds after loading rather than at once, unless the
+			// dialog has closed and removed the preview by then.
 			SingletonScript<Handler>.Instance.HandleDelay(delegate () {
+				if(weaponGo == null) {
+					return;
+				}
 				UnityHelper.SetLayer(weaponGo.transform, "Item1");
 				var renders = weaponGo.GetComponentsInChildren<MeshRenderer>();
 				for(int i=0; i<renders.Length; i++) {

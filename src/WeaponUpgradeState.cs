@@ -134,11 +134,10 @@ public class WeaponUpgradeState : AbsSniperPanelState
 			Vector3 vect3 = GunCamera.Instance.transform.position + GunCamera.Instance.transform.rotation * new Vector3(0, 0, 0.5f);
 			SoundManager.Instance.PlayEffect("upgrade", false);
 			effect.transform.position = vect3;
-			// After 0.7 seconds the shake stops and the effect is removed.
+			// After 0.7 seconds the shake stops; the effect is removed after 2 seconds.
 			Handler.Instance.HandleDelay(delegate()
 			                             {
 				GunCamera.Instance.animation.Stop("camera_shake_01");
-				GameObject.Destroy(effect);
 			}, 0.7f, true);
 			
 			Handler.Instance.HandleDelay(delegate()
