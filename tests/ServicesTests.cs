@@ -163,7 +163,10 @@ public class ServicesTests
         Assert.Equal(new[] { "Tick a", "Tick a", "Tick a" }, Run(loop));
         loop.LoopCount = LoopNode<List<string>>.LOOP_INFINITE;
         Assert.True(loop.Evaluate(null));
-        Assert.Empty(Run(loop));
+        var ticks = new List<string>();
+        IEnumerator infinite = loop.Tick(ticks);
+        for (int i = 0; i < 5; i++) { Assert.True(infinite.MoveNext()); }
+        Assert.Equal(Enumerable.Repeat("Tick a", 5), ticks);
         Assert.Throws<BehaviorTreeException>(() => new LoopNode<List<string>>(Action("a", true), Action("b", true)));
 
         Assert.False(new DecoratorNode<List<string>>(Action("a", false)).Evaluate(null));
@@ -188,5 +191,8 @@ public class ServicesTests
         Assert.InRange(firsts, 400, 600);
         a.Weight = 0;
         Assert.All(Enumerable.Range(0, 200), i => Assert.Equal(1, random.RandomNode()));
+        b.Weight = 0;
+        Assert.False(random.Evaluate(null));
+        Assert.False(new RandomSelectorNode<List<string>>().Evaluate(null));
     }
 }

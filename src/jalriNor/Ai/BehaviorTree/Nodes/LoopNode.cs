@@ -6,8 +6,8 @@ using jalriNor.Ai.BehaviorTree.Tickers;
 namespace jalriNor.Ai.BehaviorTree.Nodes
 {
     /// <summary>
-    /// Runs its single child LoopCount times per tick; LOOP_INFINITE passes evaluation but gives no
-    /// ticks.
+    /// Runs its single child LoopCount times per tick; with LOOP_INFINITE it ticks the child without
+    /// end.
     /// </summary>
     public class LoopNode<TInput> : AbsGroupNode<TInput>{
         public const int LOOP_INFINITE = -1;
@@ -68,9 +68,9 @@ namespace jalriNor.Ai.BehaviorTree.Nodes
         public LoopTicker(){}
         public override IEnumerator Tick(TInput input){
             LoopNode<TInput> node = Node as LoopNode<TInput>;
-            // With LoopCount set to -1 this loop never runs; with 3 the child ticks three times,
+            // With LoopCount set to -1 this loop never ends; with 3 the child ticks three times,
             // then the count resets.
-            while(node.CurrentLoopCount < node.LoopCount){
+            while(node.NeedLoop()){
                 for(int i = 0; i < node.Children.Count; ++i){
                     AbsNode<TInput> child = node.GetChild(i);
                     IEnumerator coroutine=child.Tick(input);

@@ -40,18 +40,18 @@ namespace jalriNor.Ai.BehaviorTree.Nodes
                 index ++;
             }
 
-            // Random.Range with floats can return its upper bound, and then no slot matches and -1
-            // is returned.
+            // Random.Range with floats can return its upper bound, and then the last slot with a
+            // weight matches.
             float randomWeight=Random.Range(0,sum);
             return MapWeight(randomWeight,map);
         }
         protected int MapWeight(float randomWeight,float[] weightMap){
             for(int i = 0; i < weightMap.Length; ++i){
-                if(weightMap[i] > randomWeight){
+                if(weightMap[i] >= randomWeight && weightMap[i] > 0){
                     return i;
                 }
             }
-            // -1 also comes back when there are no children, and indexing Children with it throws.
+            // -1 comes back when there are no children or every weight is zero.
             return -1;
         }
     }
@@ -60,9 +60,9 @@ namespace jalriNor.Ai.BehaviorTree.Nodes
         public override bool Evaluate(TInput input){
             RandomSelectorNode<TInput> node = Node as RandomSelectorNode<TInput>;
             node.CurrentSelectNode = node.RandomNode();
-            // Only the chosen child is tried; if it fails the node fails without trying the
-            // others.
-            return node.Children[node.CurrentSelectNode].Evaluate(input);
+            // Only the chosen child is tried; if it fails, or none is chosen, the node fails without
+            // trying the others.
+            return node.IsValid(node.CurrentSelectNode) && node.Children[node.CurrentSelectNode].Evaluate(input);
         }
     }
 }
