@@ -159,6 +159,11 @@ public class DataTests
         data.WeaponInfoCalc(weapon);
         Assert.Equal(damage + next.damage, weapon.GetDamageCurrent());
         Assert.Equal(reload + next.reload, weapon.GetReloadCurrent());
+        // A muzzle at its top level is not recommended for more damage; the body is.
+        int muzzle = weapon.partMuzzleLevel;
+        weapon.partMuzzleLevel = weapon.muzzleUpgrades.Count - 1;
+        Assert.Equal(WeaponInfo.PART_BODY, weapon.Check(new MissionInfo.RecommendInfo { key = MissionInfo.KEY_DAMAGE, value = 99 }));
+        weapon.partMuzzleLevel = muzzle;
 
         PaintInfo paint = data.GetPaintInfos(weapon.ID)[0];
         paint.Install();

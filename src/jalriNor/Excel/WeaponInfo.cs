@@ -778,20 +778,20 @@ namespace jalriNor.Excel{
         }
 
         /// <summary>
-        /// Parts are tried in the fixed order muzzle, body, scope, magazine. The first whose next
-        /// upgrade adds a positive amount is returned.
+        /// Parts are tried in the fixed order muzzle, body, scope, magazine. The first below its top
+        /// level whose next upgrade adds a positive amount is returned.
         /// </summary>
         public string Check(Func<string, int> f) {
-            if (f(PART_MUZZLE) > 0) {
+            if (!IsUpperLimit(PART_MUZZLE) && f(PART_MUZZLE) > 0) {
                 return PART_MUZZLE;
             }
-            else if (f(PART_BODY) > 0) {
+            else if (!IsUpperLimit(PART_BODY) && f(PART_BODY) > 0) {
                 return PART_BODY;
             }
-            else if (f(PART_SCOPE) > 0) {
+            else if (!IsUpperLimit(PART_SCOPE) && f(PART_SCOPE) > 0) {
                 return PART_SCOPE;
             }
-            else if (f(PART_MAGAZINE) > 0) {
+            else if (!IsUpperLimit(PART_MAGAZINE) && f(PART_MAGAZINE) > 0) {
                 return PART_MAGAZINE;
             }
             return string.Empty;
