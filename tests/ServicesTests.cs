@@ -33,6 +33,7 @@ public class ServicesTests
     public void MissionBundleDownloadsFromTheAssetServerAndAWrongMd5Fails()
     {
         var mission = World.Data.GetMissionInfos(2, MissionInfo.TYPE_SNIPER)[0];
+        var other = World.Data.GetMissionInfos(2, MissionInfo.TYPE_SNIPER)[1];
         var server = AssetServer.Start();
         Environment.SetEnvironmentVariable(DownloadManager.ENV_ASSET_HOST, server.Urls.First());
         try
@@ -40,11 +41,14 @@ public class ServicesTests
             Assert.Equal(new[] { "mission_map" }, mission.asNames);
             Assert.False(mission.IsDownloaded());
             mission.Download();
+            // The other mission of the group downloads the same bundle.
+            other.Download();
             string bad = DownloadManager.DIR + "bad.assetbundle";
             DownloadManager.Instance.Download("bad", "http://assets.example/v3/ResourcesBundles/mission_map.assetbundle", bad, "0123456789abcdef0123456789abcdef", false);
             WaitWhile(() => mission.IsDownloading() || DownloadManager.Instance.GetDownloader("bad") != null);
 
             Assert.True(mission.IsAllDownloaderCompleted());
+            Assert.True(other.IsAllDownloaderCompleted());
             Assert.Equal(1f, mission.GetDownloadProgress());
             Assert.True(AssetBundleLoader.Instance.Downloaded("mission_map"));
             Assert.True(mission.IsDownloaded());

@@ -324,6 +324,12 @@ namespace jalriNor.Excel
                                 downloaders.Add(jalriNor.Cs.Singleton<jalriNor.Net.DownloadManager>.Instance.Download(asName, "http://assets.example/v3/ResourcesBundles/" + asName + ".assetbundle", jalriNor.Net.DownloadManager.DIR + asName + ".assetbundle", data.md5, false));
                             }
                         }
+                        else if (downloader != null && downloader.CurrentState != jalriNor.Net.State.Completed && !downloaders.Contains(downloader))
+                        {
+                            // A running download of the bundle that another mission started is
+                            // remembered too, so that IsAllDownloaderCompleted sees it complete.
+                            downloaders.Add(downloader);
+                        }
                     }
                 }
             }

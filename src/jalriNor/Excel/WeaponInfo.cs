@@ -227,6 +227,11 @@ namespace jalriNor.Excel{
                 // and clear it.
                 downloaders.Add(DownloadManager.Instance.GetDownloader(name));
             }
+            else if (DownloadManager.Instance.GetDownloader(name) != null && DownloadManager.Instance.GetDownloader(name).CurrentState == State.Downloading
+                && !downloaders.Contains(DownloadManager.Instance.GetDownloader(name))) {
+                // A running download of the bundle started elsewhere is tracked too.
+                downloaders.Add(DownloadManager.Instance.GetDownloader(name));
+            }
         }
 
         /// <summary>
