@@ -62,6 +62,7 @@ public class CombineSkinnedMesh : MonoBehaviour {
         List<Texture2D> texs = new List<Texture2D>();
         //暂缓所有UV
         List<Vector2[]> uvs = new List<Vector2[]>();
+        List<int> uvRects = new List<int>();
 
         int total = 0;
 
@@ -84,13 +85,16 @@ public class CombineSkinnedMesh : MonoBehaviour {
                 ci.mesh = smr.sharedMesh;
                 ci.subMeshIndex = si;
                 combine.Add(ci);
+                //收集UV
+                // Each instance brings the whole mesh's vertices, so its UVs are taken once per
+                // instance and mapped into this renderer's texture, the next one added below.
+                uvs.Add(smr.sharedMesh.uv);
+                uvRects.Add(texs.Count);
+                // total sizes the remapped UV array; it must match the combined vertex count.
+                total += smr.sharedMesh.uv.Length;
             }
-            //收集UV
-            uvs.Add(smr.sharedMesh.uv);
-            // total sizes the remapped UV array; it must match the combined vertex count.
-            total += smr.sharedMesh.uv.Length;
-            // A renderer without a texture is drawn white, so it packs a white one and rects[u]
-            // stays with uvs[u].
+            // A renderer without a texture is drawn white, so it packs a white one and each
+            // renderer keeps its own rect.
             if (smr.material.mainTexture != null)
             {
                 //收集纹理
@@ -149,8 +153,8 @@ public class CombineSkinnedMesh : MonoBehaviour {
                 Vector2 t = uvs[u][i];
                 // A source UV lands inside its texture's rect; e.g. rect x 0.5 to 1 maps u 0.2 to
                 // 0.6.
-                newUvs[offset].x = Mathf.Lerp(rects[u].xMin, rects[u].xMax, t.x);
-                newUvs[offset++].y = Mathf.Lerp(rects[u].yMin, rects[u].yMax, t.y);
+                newUvs[offset].x = Mathf.Lerp(rects[uvRects[u]].xMin, rects[uvRects[u]].xMax, t.x);
+                newUvs[offset++].y = Mathf.Lerp(rects[uvRects[u]].yMin, rects[uvRects[u]].yMax, t.y);
             }
         }
         //将最后生成的合并后的贴图加入到SkinnedMeshRenderer

@@ -119,6 +119,25 @@ public class GraphicsTests : IDisposable
     }
 
     [Fact]
+    public void OutfitPartsOfTwoSubmeshesOrNoTextureAreCombinedWithAUVPerVertexEachInItsOwnCell()
+    {
+        World.StartGame();
+        SkinnedMeshRenderer hand = Resources.Load<SkinnedMeshRenderer>("character/npc_M_hand_01"), head = Resources.Load<SkinnedMeshRenderer>("character/npc_M_head_01");
+        hand.sharedMesh.vertices = new Vector3[2];
+        hand.sharedMesh.uv = new[] { Vector2.zero, Vector2.one };
+        hand.sharedMesh.subMeshCount = 2;
+        hand.sharedMaterial.mainTexture = new Texture2D(64, 64, TextureFormat.ETC_RGB4, false);
+        head.sharedMesh.vertices = new Vector3[1];
+        head.sharedMesh.uv = new[] { Vector2.one };
+        ToPlaying();
+        Mesh body = SpawnManager.Instance.GetSpawnItem("man01").GetComponent<SkinnedMeshRenderer>().sharedMesh;
+        Assert.Equal(5, body.vertices.Length);
+        Assert.Equal(5, body.uv.Length);
+        Assert.Equal(body.uv.Take(2), body.uv.Skip(2).Take(2));
+        Assert.NotEqual(body.uv[1], body.uv[4]);
+    }
+
+    [Fact]
     public void EveryTapIsAUIActionHeardByTheClickSoundAndPlaysTheButtonEffect()
     {
         World.StartGame();

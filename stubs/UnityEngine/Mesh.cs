@@ -9,7 +9,7 @@ namespace UnityEngine
     {
         public Vector3[] vertices { get; set; } = new Vector3[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
-        public int subMeshCount { get; private set; } = 1;
+        public int subMeshCount { get; set; } = 1;
 
         /// <summary>Appends the meshes' vertices and uv, one copy per instance; one submesh when merged.</summary>
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
