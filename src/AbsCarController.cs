@@ -31,10 +31,11 @@ public abstract class AbsCarController : AbsSpawnController<CarState>
             transform.position = p;
         }
         // The nav handler is added on every Init call outside the mission builder. Because WakeUp
-        // calls Init each time, a reused car gains one more handler per wake.
+        // calls Init each time, the handler from an earlier wake is taken off first.
         if (!runInMissionBuilder && normalAgent != null)
         {
             normalAgent.agentGroup = 2;
+            normalAgent.OnNavEvent -= new EventHandler<NavigationEvent>(OnAgentNavEvent);
             normalAgent.OnNavEvent += new EventHandler<NavigationEvent>(OnAgentNavEvent);
         }
     }

@@ -25,6 +25,7 @@ public class ManController : AbsSpawnController<ManState>
         base.WakeUp();
         hp = propertyInfo != null ? propertyInfo.hp : 1;
         if (characterInfo != null) { Dress(); }
+        normalAgent.OnNavEvent -= OnAgentNavEvent;
         normalAgent.OnNavEvent += OnAgentNavEvent;
         fsmMachine = new ControllerFSMMachine(this);
         StartCoroutine("MainLoopC");

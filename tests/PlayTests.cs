@@ -308,6 +308,21 @@ public class PlayTests : IDisposable
         Assert.Equal(new[] { "E_alarm" }, events);
     }
 
+    [Fact]
+    public void ACarOrAManWokenAgainRaisesHisArrivalOnce()
+    {
+        Play("MissionInfo_04");
+        var events = new List<string>();
+        foreach (AbsSpawnItem item in new AbsSpawnItem[] { Item<CarController>("car01"), Item<ManController>("man01") })
+        {
+            item.handleListener += (i, source, type, messages) => { if (type == MessageType.OnEventTrigger) { events.Add(i.name + ":" + messages[0]); } };
+            item.gameObject.SetActiveRecursively(false);
+            item.WakeUp();
+        }
+        Engine.Run(30f);
+        Assert.Equal(new[] { "man01:E_A2", "car01:E_EXIT" }, events);
+    }
+
     static int Count(string name)
     {
         return UnityEngine.Object.FindObjectsOfType(typeof(Transform)).Count(t => t.name == name);
