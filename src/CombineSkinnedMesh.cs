@@ -95,10 +95,10 @@ public class CombineSkinnedMesh : MonoBehaviour {
             }
             // A renderer without a texture is drawn white, so it packs a white one and each
             // renderer keeps its own rect.
-            if (smr.material.mainTexture != null)
+            if (smr.sharedMaterial.mainTexture != null)
             {
                 //收集纹理
-                texs.Add(smr.renderer.material.mainTexture as Texture2D);
+                texs.Add(smr.renderer.sharedMaterial.mainTexture as Texture2D);
             }
             else
             {
