@@ -27,8 +27,9 @@ public class GunCamera : SingletonScript<GunCamera>{
 
     void OnDestroy() {
         if (renderTexture != null) {
-            // The texture was created here, so it is released here to free GPU memory.
+            // The texture was created here, so it is released and destroyed here.
             renderTexture.Release();
+            Destroy(renderTexture);
             renderTexture = null;
         }
     }

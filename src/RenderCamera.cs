@@ -22,7 +22,11 @@ public class RenderCamera : MonoBehaviour {
     void OnDestroy() {
         if (renderTexture != null) {
             renderTexture.Release();
+            Destroy(renderTexture);
             renderTexture = null;
+        }
+        if (renderer != null) {
+            Destroy(renderer.material);
         }
     }
 
@@ -31,7 +35,8 @@ public class RenderCamera : MonoBehaviour {
         int height = Mathf.RoundToInt(Screen.height * percentage);
         renderTexture = new RenderTexture(width, height, 8);
         renderCamera.targetTexture = renderTexture;
-        // renderer.material gives a per-renderer copy, so only this renderer shows the texture.
+        // renderer.material gives a per-renderer copy, so only this renderer shows the texture;
+        // OnDestroy destroys the copy.
         renderer.material.mainTexture = renderTexture;
     }
 }

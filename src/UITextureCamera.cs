@@ -23,6 +23,7 @@ public class UITextureCamera : MonoBehaviour {
     void OnDestroy() {
         if (renderTexture != null) {
             renderTexture.Release();
+            Destroy(renderTexture);
             renderTexture = null;
         }
     }
