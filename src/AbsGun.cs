@@ -67,7 +67,7 @@ public abstract class AbsGun : AbsWeapon
             var renderer = renderers[i];
             // Reassigning the shader by its own name re-resolves it from the shaders available at
             // runtime; accessing .material here makes a per-renderer material instance.
-            renderer.sharedMaterial.shader = Shader.Find(renderer.material.shader.name);
+            renderer.material.shader = Shader.Find(renderer.material.shader.name);
         }
 
         this.weaponRenderers.AddRange(renderers);
@@ -87,13 +87,16 @@ public abstract class AbsGun : AbsWeapon
     }
 
     /// <summary>
-    /// Removes only a lone child; a mount holding zero or several children is left untouched.
+    /// Removes only a lone child; a mount holding zero or several children is left untouched. The
+    /// child leaves the mount at once, as its destroy waits for the frame's end.
     /// </summary>
     public void DestroyChild(Transform trans)
     {
         if (trans != null && trans.childCount == 1)
         {
-            UnityEngine.Object.Destroy(trans.GetChild(0).gameObject);
+            Transform child = trans.GetChild(0);
+            child.parent = null;
+            UnityEngine.Object.Destroy(child.gameObject);
         }
     }
 
@@ -142,7 +145,7 @@ public abstract class AbsGun : AbsWeapon
                     for (int i = 0; i < renderers.Length; i++)
                     {
                         var renderer = renderers[i];
-                        renderer.sharedMaterial.shader = Shader.Find(renderer.material.shader.name);
+                        renderer.material.shader = Shader.Find(renderer.material.shader.name);
                     }
 
                     this.weaponRenderers.AddRange(renderers);
