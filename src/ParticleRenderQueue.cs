@@ -28,10 +28,10 @@ public class ParticleRenderQueue : MonoBehaviour {
             // behind it. This writes the shared material, so every renderer using it changes.
             renderer.sharedMaterial.renderQueue =  uw.drawCall.renderQueue - 1;
         }
-        if (runOnlyOnce )
+        if (runOnlyOnce && uw != null && uw.drawCall != null)
         {
             // In the editor it keeps updating even when set to run once; only in play mode does it
-            // stop after the first frame.
+            // stop, on the first frame that the widget's draw call exists.
             if (Application.isPlaying)
             {
                 this.enabled = false;
