@@ -213,6 +213,7 @@ namespace jalriNor.Excel{
         /// already registered. This keeps repeated calls from queuing the same bundle twice.
         /// </summary>
         void Download(string name) {
+            IDownloader running = DownloadManager.Instance.GetDownloader(name);
             if (!string.IsNullOrEmpty(name)
                 && !AssetBundleLoader.Instance.Downloaded(name)
                 && DownloadManager.Instance.GetDownloader(name) == null) {
@@ -227,10 +228,9 @@ namespace jalriNor.Excel{
                 // and clear it.
                 downloaders.Add(DownloadManager.Instance.GetDownloader(name));
             }
-            else if (DownloadManager.Instance.GetDownloader(name) != null && DownloadManager.Instance.GetDownloader(name).CurrentState == State.Downloading
-                && !downloaders.Contains(DownloadManager.Instance.GetDownloader(name))) {
+            else if (running != null && running.CurrentState == State.Downloading && !downloaders.Contains(running)) {
                 // A running download of the bundle started elsewhere is tracked too.
-                downloaders.Add(DownloadManager.Instance.GetDownloader(name));
+                downloaders.Add(running);
             }
         }
 
