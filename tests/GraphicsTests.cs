@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Graphics helpers, UI effects and the behaviour tree (issue 7): their results on the stand-in's
+/// Graphics helpers, UI effects and the behaviour tree: their results on the stand-in's
 /// objects in the game run in process, the behaviour tree's scene in the player.
 /// </summary>
 public class GraphicsTests : IDisposable

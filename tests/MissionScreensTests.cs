@@ -14,7 +14,7 @@ using Xunit;
 using static Session;
 
 /// <summary>
-/// Mission select, energy, power-ups, recommendations, recharge, festival and guides (issue 4), run
+/// Mission select, energy, power-ups, recommendations, recharge, festival and guides, run
 /// in the player on data prepared in process.
 /// </summary>
 public class MissionScreensTests

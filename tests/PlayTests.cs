@@ -11,7 +11,7 @@ using Xunit;
 using static Session;
 
 /// <summary>
-/// Playing a mission (issue 6): in the player for the screens, in process for the rules of the
+/// Playing a mission: in the player for the screens, in process for the rules of the
 /// spawned items.
 /// </summary>
 public class PlayTests : IDisposable

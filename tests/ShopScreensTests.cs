@@ -9,7 +9,7 @@ using Xunit;
 using static Session;
 
 /// <summary>
-/// Weapons, paints, store, offers, rewards, daily rewards, player info and timers (issue 5), run
+/// Weapons, paints, store, offers, rewards, daily rewards, player info and timers, run
 /// in the player on data made for each job.
 /// </summary>
 public class ShopScreensTests

@@ -9,7 +9,7 @@ using Xunit;
 using static Session;
 
 /// <summary>
-/// The start (issue 3), run in the player: loading to the main menu, its buttons, back, settings
+/// The start, run in the player: loading to the main menu, its buttons, back, settings
 /// and the UI lock (a guide's lock in process).
 /// </summary>
 public class StartTests
