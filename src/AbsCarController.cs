@@ -34,7 +34,7 @@ public abstract class AbsCarController : AbsSpawnController<CarState>
         // calls Init each time, the handler from an earlier wake is taken off first.
         if (!runInMissionBuilder && normalAgent != null)
         {
-            normalAgent.agentGroup = 2;
+            normalAgent.agentGroup = GROUP_CAR;
             normalAgent.OnNavEvent -= new EventHandler<NavigationEvent>(OnAgentNavEvent);
             normalAgent.OnNavEvent += new EventHandler<NavigationEvent>(OnAgentNavEvent);
         }
@@ -97,7 +97,7 @@ public abstract class AbsCarController : AbsSpawnController<CarState>
                     break;
                 case CarState.WalkTo:
                 case CarState.RunTo:
-                    normalAgent.ChangeGroup(2);
+                    normalAgent.ChangeGroup(GROUP_CAR);
                     // WalkTo and RunTo expect messageParams[0] to name a map position. The agent
                     // targets the navmesh point nearest to it, since the named position may lie
                     // off the mesh.
