@@ -422,13 +422,13 @@ public abstract class AbsGun : AbsWeapon
             {
             }
 
-            bool isPalysOver = SingletonScript<SpawnManager>.Instance.IsLastTarget(shotInfo.target);
+            bool isLastTarget = SingletonScript<SpawnManager>.Instance.IsLastTarget(shotInfo.target);
 
             // Contains on the combined head-bone string means a target whose name is a substring
             // of it, including the empty name, counts as a head.
             if (sHeadName.Contains(shotInfo.target.name) && isLastShot)
             {
-                if (isPalysOver)
+                if (isLastTarget)
                 {
                     this.SlowMotion(user, shotInfo, false);
                     Singleton<DoodleLegion>.Instance.EventPost(new HidePlayingEvent());
@@ -451,7 +451,7 @@ public abstract class AbsGun : AbsWeapon
             }
             else
             {
-                if (isLastShot && isPalysOver)
+                if (isLastShot && isLastTarget)
                 {
                     this.SlowMotion(user, shotInfo, false);
                     Singleton<DoodleLegion>.Instance.EventPost(new HidePlayingEvent());
