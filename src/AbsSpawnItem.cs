@@ -44,17 +44,16 @@ public abstract class AbsSpawnItem : jalriNor.Sniper.Core.AbsItem {
         spawnInfo.Init();
     
         if (!string.IsNullOrEmpty(parentPath)) {
-            string p1 = parentPath, p2 = string.Empty;
+            string itemName = parentPath, childPath = string.Empty;
             if (parentPath.Contains(".")) {
                 // "item.child" attaches to a child found by path; only the first two parts are
                 // used.
                 var strs = parentPath.Split('.');
-                p1 = strs[0]; p2 = strs[1];
+                itemName = strs[0]; childPath = strs[1];
             }
-            parentItem = SpawnManager.Instance.GetSpawnItem(p1);
+            parentItem = SpawnManager.Instance.GetSpawnItem(itemName);
             // If the parent item is unknown, the lookup returns null and this line throws.
-            var p = string.IsNullOrEmpty(p2) ? parentItem.transform : parentItem.transform.Find(p2);
-            transform.parent = p;
+            transform.parent = string.IsNullOrEmpty(childPath) ? parentItem.transform : parentItem.transform.Find(childPath);
             // The position and rotation are reset to sit exactly on the parent.
             transform.localPosition = UnityEngine.Vector3.zero;
             transform.localEulerAngles = UnityEngine.Vector3.zero;
@@ -95,10 +94,10 @@ public abstract class AbsSpawnItem : jalriNor.Sniper.Core.AbsItem {
                     // The action reads "SendEvent:target*event" and forwards the event to the
                     // target item; the "*" part is required.
                     var strs = aiTrigger.aiAction.Split(':');
-                    var eve = strs.Length > 1 ? strs[1] : strs[0];
-                    var evens = eve.Split('*');
-                    var item = SpawnManager.Instance.GetSpawnItem(evens[0]);
-                    item.Handle(this ,MessageType.OnEventTrigger, evens[1]);
+                    var events = strs.Length > 1 ? strs[1] : strs[0];
+                    var eventStrs = events.Split('*');
+                    var item = SpawnManager.Instance.GetSpawnItem(eventStrs[0]);
+                    item.Handle(this ,MessageType.OnEventTrigger, eventStrs[1]);
                     aiTrigger.Triggered();
                 } else {
                     OnAITrigger(aiTrigger);
@@ -116,7 +115,6 @@ public abstract class AbsSpawnItem : jalriNor.Sniper.Core.AbsItem {
     public static string GetResPath(string assetPath) {
         // Turns an asset path into a Resources.Load path, for example
         // "Assets/Resources/a/b.prefab" becomes "a/b".
-        string path = assetPath.Replace("Assets/Resources/", string.Empty).Replace(".prefab", string.Empty);
-        return path;
+        return assetPath.Replace("Assets/Resources/", string.Empty).Replace(".prefab", string.Empty);
     }
 }
