@@ -23,8 +23,7 @@ public class AssaultRifle : AbsGunPlayer
         // Stability 100 gives 45 and 20 gives 8; 60 gives 26.5. The clamp keeps values outside 20
         // to 100 within 8 to 45.
         float sta = Mathf.Lerp(45, 8, (100 - this.weaponInfo.GetStabilityCurrent()) / 80f);
-        sta = MathfHelper.Range(sta, 8, 45);
-        return sta;
+        return MathfHelper.Range(sta, 8, 45);
     }
 
     public override IEnumerator UseC(AbsItem user)
@@ -182,7 +181,7 @@ public class AssaultRifle : AbsGunPlayer
         // Aim movement shrinks as fov grows; fov 1 halves it.
         if (fov > 0)
         {
-            delta /= (1 + fov) * 1.0f;
+            delta /= (1 + fov);
         }
 
         return delta;
