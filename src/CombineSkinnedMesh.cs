@@ -51,10 +51,7 @@ public class CombineSkinnedMesh : MonoBehaviour {
     /// </summary>
     public Transform Combine(Transform src, Transform dst) {
         
-        var start = Time.realtimeSinceStartup;
-
         var combine = new List<CombineInstance>();
-        var mats = new List<Material>();
         Material dstMat = null;
         //获取当前所有的骨骼节点
         List<Transform> bones = new List<Transform>();
@@ -80,8 +77,7 @@ public class CombineSkinnedMesh : MonoBehaviour {
             //从当前所有的SkinnedMeshRenderer中收集CombineInstance
             for (int si = 0; si < smr.sharedMesh.subMeshCount; ++si)
             {
-                CombineInstance ci;
-                ci = new CombineInstance();
+                CombineInstance ci = new CombineInstance();
                 ci.mesh = smr.sharedMesh;
                 ci.subMeshIndex = si;
                 combine.Add(ci);
@@ -128,16 +124,16 @@ public class CombineSkinnedMesh : MonoBehaviour {
   
 
         //将上面收集的信息加入到新的SkinnedMeshRenderer
-        var smr1 = dst.gameObject.GetComponent<SkinnedMeshRenderer>();
-        if (!smr1)
+        var dstSmr = dst.gameObject.GetComponent<SkinnedMeshRenderer>();
+        if (!dstSmr)
         {
-            smr1 = dst.gameObject.AddComponent<SkinnedMeshRenderer>();
+            dstSmr = dst.gameObject.AddComponent<SkinnedMeshRenderer>();
         }
-        smr1.sharedMesh = new Mesh();
+        dstSmr.sharedMesh = new Mesh();
         // Merges submeshes and ignores transforms, so vertices stay in mesh space for skinning.
-        smr1.sharedMesh.CombineMeshes(combine.ToArray(), true, false);//将收集的CombineInstance加入到Mesh
-        smr1.bones = bones.ToArray();//骨骼
-        smr1.material = dstMat;//材质
+        dstSmr.sharedMesh.CombineMeshes(combine.ToArray(), true, false);//将收集的CombineInstance加入到Mesh
+        dstSmr.bones = bones.ToArray();//骨骼
+        dstSmr.material = dstMat;//材质
 
         //将所有纹理打包
         Texture2D tex = new Texture2D(atlasWidth, atlasHeight, atlasFormat, mimap);
@@ -158,9 +154,9 @@ public class CombineSkinnedMesh : MonoBehaviour {
             }
         }
         //将最后生成的合并后的贴图加入到SkinnedMeshRenderer
-        smr1.material.mainTexture = tex;
-        smr1.sharedMesh.uv = newUvs;
-        smr1.sharedMesh.Optimize();
+        dstSmr.material.mainTexture = tex;
+        dstSmr.sharedMesh.uv = newUvs;
+        dstSmr.sharedMesh.Optimize();
         return dst;
     }
 }
