@@ -17,12 +17,10 @@ public class NinePatchScale : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        var w = parentWidget.width;
         // Example: parent 200 wide, margins 10 and 20, widget 170.
-        widget.width = w - leftPx - rightPx;
+        widget.width = parentWidget.width - leftPx - rightPx;
 
-        var h = parentWidget.height;
-        widget.height = h - topPx - bottomPx;
+        widget.height = parentWidget.height - topPx - bottomPx;
     }
 
 }
