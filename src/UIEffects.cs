@@ -32,20 +32,20 @@ public class UIEffects : jalriNor.Unity.SingletonScript<UIEffects> {
 	/// </summary>
 	public T CopyUITweener<T>(string name,GameObject targetGo) where T : UITweener {
 		T tweener = GetEffect<T> (name);
-		T go = targetGo.GetComponentOrNew<T> ();
-		go.animationCurve = tweener.animationCurve;
-		go.style = tweener.style;
-		go.duration = tweener.duration;
-		go.delay = tweener.delay;
-		go.tweenGroup = tweener.tweenGroup;
-		go.ignoreTimeScale = tweener.ignoreTimeScale;
+		T copy = targetGo.GetComponentOrNew<T> ();
+		copy.animationCurve = tweener.animationCurve;
+		copy.style = tweener.style;
+		copy.duration = tweener.duration;
+		copy.delay = tweener.delay;
+		copy.tweenGroup = tweener.tweenGroup;
+		copy.ignoreTimeScale = tweener.ignoreTimeScale;
 		
 		FieldInfo fFrom = tweener.GetType ().GetField ("from");
 		FieldInfo fTo = tweener.GetType ().GetField ("to");
-		fFrom.SetValue (go, fFrom.GetValue (tweener));
-		fTo.SetValue (go, fTo.GetValue (tweener));
+		fFrom.SetValue (copy, fFrom.GetValue (tweener));
+		fTo.SetValue (copy, fTo.GetValue (tweener));
 		
-		return go;
+		return copy;
 	}
 	
 }
