@@ -20,7 +20,7 @@ public class TestBehaviorTree: AbsBehaviorTree<TestInput> {
 
     public override void Awake(){
         Logger.D("Awake");
-        // Overwritten at 698, so the factory-built root is never used.
+        // Overwritten below, so the factory-built root is never used.
         rootNode = NodeFactory.NewNode<TestInput>(NodeType.RootNode) as SelectorNode<TestInput>;
         
         ActionNode<TestInput> action = new ActionNode<TestInput>(new DefaultEvaluater());
@@ -80,8 +80,7 @@ public class TestBehaviorTree: AbsBehaviorTree<TestInput> {
 
     }
     public ActionNode<TestInput> NewActionNode(string debugName){
-        ActionNode<TestInput> action = new ActionNode<TestInput>(new TestEvaluater(debugName),new TestTicker(debugName));
-        return action;
+        return new ActionNode<TestInput>(new TestEvaluater(debugName),new TestTicker(debugName));
     }
 
 
