@@ -68,8 +68,7 @@ namespace jalriNor.Excel
         public int GetCd() {
             // Base time scaled by the current VIP cooldown factor. Example: time 3600 with factor
             // 0.8 gives 2880 seconds.
-            int tTime = (int)((float)time * GameData.Instance.GetCurrentVipInfo().upgrade_cooldown);
-            return tTime;
+            return (int)(time * GameData.Instance.GetCurrentVipInfo().upgrade_cooldown);
         }
 
         public int GetCdPrice() {
@@ -80,24 +79,23 @@ namespace jalriNor.Excel
             }
             if(bgTimer != null) {
                 TimeSpan diff = bgTimer.time - DateTime.UtcNow;
-                int mamute = (int)diff.TotalMinutes;
+                int minutes = (int)diff.TotalMinutes;
                 // Two minutes or less left, and also an already finished timer (negative minutes),
                 // costs nothing.
-                if(mamute <= 2) {
+                if(minutes <= 2) {
                     return 0;
                 }
                 // Quadratic in whole minutes left, truncated toward zero. Example: 60 minutes
                 // gives -9.72 + 25.89 - 0.04 = 16.13, so 16.
-                int cp = (int)((-0.0027f * mamute * mamute) + 0.4315f * mamute - 0.0397f);
-                return cp;
+                return (int)((-0.0027f * minutes * minutes) + 0.4315f * minutes - 0.0397f);
             }
             return 0;
         }
 
         public string GetCdPriceStr() {
-            int cp = GetCdPrice();
-            if(cp > 0) {
-                return cp.ToString();
+            int cdPrice = GetCdPrice();
+            if(cdPrice > 0) {
+                return cdPrice.ToString();
             }
             // Zero or a negative price is shown as the word FREE instead of a number.
             return "FREE";
