@@ -158,8 +158,8 @@ namespace jalriNor.Excel{
                 return true;
             }
             for (int i = 0; i < partAsNames.Length; i++) {
-                IDownloader downloader1 = DownloadManager.Instance.GetDownloader(partAsNames[i]);
-                if (downloader1 != null && downloader1.CurrentState == State.Downloading) {
+                IDownloader partDownloader = DownloadManager.Instance.GetDownloader(partAsNames[i]);
+                if (partDownloader != null && partDownloader.CurrentState == State.Downloading) {
                     return true;
                 }
             }
@@ -183,10 +183,10 @@ namespace jalriNor.Excel{
                     currentSize += downloader.CurrentSize;
                 }
                 for (int i = 0; i < partAsNames.Length; i++) {
-                    IDownloader downloader1 = DownloadManager.Instance.GetDownloader(partAsNames[i]);
-                    if (downloader1 != null) {
-                        totalSize += downloader1.TotalSize;
-                        currentSize += downloader1.CurrentSize;
+                    IDownloader partDownloader = DownloadManager.Instance.GetDownloader(partAsNames[i]);
+                    if (partDownloader != null) {
+                        totalSize += partDownloader.TotalSize;
+                        currentSize += partDownloader.CurrentSize;
                     }
                 }
             }
