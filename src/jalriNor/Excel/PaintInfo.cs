@@ -211,11 +211,11 @@ namespace jalriNor.Excel
         }
 
         /// <summary>
-        /// c is 1-based and counts only stats above zero, in the order damage, reload, zoom,
-        /// stability, cart. With damage 0, reload 5 and zoom 3, c=1 gives reload and c=2 gives
-        /// zoom. Returns null if fewer than c stats are positive.
+        /// nth is 1-based and counts only stats above zero, in the order damage, reload, zoom,
+        /// stability, cart. With damage 0, reload 5 and zoom 3, nth=1 gives reload and nth=2 gives
+        /// zoom. Returns null if fewer than nth stats are positive.
         /// </summary>
-        public PartInfo GetPartInfo(int c)
+        public PartInfo GetPartInfo(int nth)
         {
             // The list is built once from the stat values at that moment. Later changes to the
             // stats are not reflected in it.
@@ -228,10 +228,10 @@ namespace jalriNor.Excel
                 partInfos.Add(new PartInfo(stability, "UI/2_all_01.gunstyle_04"));//stability
                 partInfos.Add(new PartInfo(cart, "UI/2_all_01.gunstyle_01"));//cartridge
             }
-            return GetPartInfo(partInfos, c);
+            return GetPartInfo(partInfos, nth);
         }
 
-        public PartInfo GetPartInfo(List<PartInfo> partInfos, int c)
+        public PartInfo GetPartInfo(List<PartInfo> partInfos, int nth)
         {
             int count = 0;
             for (int i = 0; i < partInfos.Count; i++)
@@ -241,7 +241,7 @@ namespace jalriNor.Excel
                 {
                     count++;
                 }
-                if (count >= c)
+                if (count >= nth)
                 {
                     return partInfo;
                 }
