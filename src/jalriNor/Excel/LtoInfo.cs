@@ -134,15 +134,15 @@ namespace jalriNor.Excel
         /// </summary>
         public bool IsWeaponOwned()
         {
-            var items = GameData.Instance.GetWeaponInfosByLtoKey(key);
-            if (items.Count == 0)
+            var weaponInfos = GameData.Instance.GetWeaponInfosByLtoKey(key);
+            if (weaponInfos.Count == 0)
             {
                 return false;
             }
             bool owned = true;
-            for (int i = 0; i < items.Count; i++)
+            for (int i = 0; i < weaponInfos.Count; i++)
             {
-                owned &= items[i].IsOwned();
+                owned &= weaponInfos[i].IsOwned();
             }
             return owned;
         }

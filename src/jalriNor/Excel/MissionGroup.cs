@@ -50,15 +50,15 @@ namespace jalriNor.Excel
         /// </summary>
         public bool IsUnlock()
         {
-            var items = GameData.Instance.SelectAll<MissionUnlock>();
-            for (int i = 0; i < items.Count; i++)
+            var unlocks = GameData.Instance.SelectAll<MissionUnlock>();
+            for (int i = 0; i < unlocks.Count; i++)
             {
-                MissionUnlock item = items[i];
-                if (item.mission_type.Equals(ID))
+                MissionUnlock unlock = unlocks[i];
+                if (unlock.mission_type.Equals(ID))
                 {
                     // unlock_condition must name an existing mission, because the result is used
                     // without a null check.
-                    return GameData.Instance.GetMissionInfo(item.unlock_condition).is_done;
+                    return GameData.Instance.GetMissionInfo(unlock.unlock_condition).is_done;
                 }
             }
             return true;
