@@ -306,15 +306,15 @@ namespace jalriNor.Excel
             {
                 object[] m = missions[i];
                 int group = (int)m[1], type = (int)m[2];
-                bool car = type == MissionInfo.TYPE_BLACKOPS || (group < 999 && (i + 1) % 3 == 0 && !((string)m[0]).Contains("tutorial"));
+                bool car = type == MissionInfo.TYPE_BLACKOPS || (group < MissionInfo.GROUP_DAILY && (i + 1) % 3 == 0 && !((string)m[0]).Contains("tutorial"));
                 rows.Add(new MissionInfo
                 {
                     ID = "MissionInfo_" + m[0], mission_order = i + 1, mission_group = group, type = type, weapon_type = (int)m[3],
-                    is_locked = group < 999 && rows.Exists(r => r.mission_group == group && r.type == type),
+                    is_locked = group < MissionInfo.GROUP_DAILY && rows.Exists(r => r.mission_group == group && r.type == type),
                     mission_code = group + "-" + (i + 1), name = (string)m[4],
                     description = car ? "Stop the convoy before it leaves town, then take out the guards." : "Eliminate every enemy in the area.",
                     description_fail = car ? "The convoy got away." : "The enemies got away.",
-                    energy_cost = group == 999 ? 3 : 5, time = car ? 90 : 120,
+                    energy_cost = group == MissionInfo.GROUP_DAILY ? 3 : 5, time = car ? 90 : 120,
                     damage_lmt = (int)m[5], reload_lmt = (int)m[6], zoom_lmt = (int)m[7], stability_lmt = 0, cart_lmt = 0,
                     powerup_lmt = (string)m[8] ?? string.Empty, reward_type = "item01", reward_num = 150 + 50 * i, exp = 40 + 10 * i,
                     win_trigger = string.Empty, lose_trigger = car ? "E_EXIT" : string.Empty,

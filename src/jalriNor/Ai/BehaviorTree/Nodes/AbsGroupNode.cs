@@ -116,7 +116,7 @@ namespace jalriNor.Ai.BehaviorTree.Nodes
         protected void CheckMax(){
             if(children != null){
                 if(MaxChildCount < children.Count){
-                    Logger.D(!(string.Empty + (object)(children) is null));
+                    Logger.D(!(string.Empty + children is null));
                     throw new BehaviorTreeException("the list count: " + children.Count+" is large than MaxChildCount:"+MaxChildCount);
                 }
             }
