@@ -159,19 +159,19 @@ public class MissionState : AbsSniperPanelState
                 break;
             case "mission_sniperbutton":
             case "mission_snipermissonicon":
-                this.missionType = 1;
+                this.missionType = MissionInfo.TYPE_SNIPER;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
             case "mission_assaultbutton":
             case "mission_assaultmissonicon":
-                this.missionType = 2;
+                this.missionType = MissionInfo.TYPE_ASSAULT;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
             case "mission_pistolbutton":
             case "mission_pistolmissonicon":
-                this.missionType = 3;
+                this.missionType = MissionInfo.TYPE_PISTOL;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
@@ -188,14 +188,14 @@ public class MissionState : AbsSniperPanelState
                 }
                 else
                 {
-                    this.missionType = 4;
+                    this.missionType = MissionInfo.TYPE_DAILY;
                     this.ResetIndex();
                     this.Reset(new object[0]);
                 }
                 break;
             case "mission_blackopsbutton":
             case "mission_blackopsicon":
-                this.missionType = 5;
+                this.missionType = MissionInfo.TYPE_BLACKOPS;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
@@ -344,7 +344,7 @@ public class MissionState : AbsSniperPanelState
             MissionInfo missionInfo = list2[j];
             // Groups numbered 999 or above are skipped. mission_group counts from 1, so group N
             // maps to index N-1.
-            if (!missionInfo.is_done && missionGroup.mission_group == missionInfo.mission_group && missionInfo.mission_group < 999)
+            if (!missionInfo.is_done && missionGroup.mission_group == missionInfo.mission_group && missionInfo.mission_group < MissionInfo.GROUP_DAILY)
             {
                 this.missionGroupIndex = missionInfo.mission_group - 1;
                 this.missionType = missionInfo.type;
@@ -355,7 +355,7 @@ public class MissionState : AbsSniperPanelState
         // above found.
         if (!GameData.Instance.GetDailyMission().is_done && GameData.Instance.IsMissionUnlock("daily"))
         {
-            this.missionType = 4;
+            this.missionType = MissionInfo.TYPE_DAILY;
         }
     }
 
@@ -681,11 +681,11 @@ public class MissionState : AbsSniperPanelState
         cg.GetComponent<UILabel>("mission_region").text = this.missionGroup.group_title;
         // GameData numbers groups from 1, so the index is passed plus one. The second argument is
         // the mission type: 1 sniper, 2 assault, 3 pistol, 4 daily, 5 black ops.
-        cg.GetComponent<UISprite>("mission_sniperpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 1);
-        cg.GetComponent<UISprite>("mission_assaultpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 2);
-        cg.GetComponent<UISprite>("mission_pistolpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 3);
-        cg.GetComponent<UISprite>("mission_main_mission/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 5);
-        cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 4);
+        cg.GetComponent<UISprite>("mission_sniperpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_SNIPER);
+        cg.GetComponent<UISprite>("mission_assaultpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_ASSAULT);
+        cg.GetComponent<UISprite>("mission_pistolpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_PISTOL);
+        cg.GetComponent<UISprite>("mission_main_mission/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_BLACKOPS);
+        cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
         ItemInfo itemInfo = GameData.Instance.GetItemInfo(this.missionInfo.reward_type);
         if (itemInfo != null)
         {
@@ -699,11 +699,11 @@ public class MissionState : AbsSniperPanelState
         {
             cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_done").enabled = false;
         }
-        cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 1);
-        cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 2);
-        cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 3);
-        cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 5);
-        cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 4);
+        cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_SNIPER);
+        cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_ASSAULT);
+        cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_PISTOL);
+        cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_BLACKOPS);
+        cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
         // Replaying a finished mission shows a third of the reward, truncated. For example 100
         // shows 33, and 2 shows 0.
         cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_money01").text = (!this.missionInfo.is_done) ? this.missionInfo.reward_num.ToString() : ((int)((float)this.missionInfo.reward_num * 0.33f)).ToString();
@@ -729,7 +729,7 @@ public class MissionState : AbsSniperPanelState
         // is drawn inactive.
         switch (this.missionType)
         {
-            case 1:
+            case MissionInfo.TYPE_SNIPER:
                 cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = selectedFrame;
                 cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
@@ -757,9 +757,9 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
                 // For the selected type, the progress count set earlier is replaced by position /
                 // total, for example "3/10".
-                cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 1);
+                cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_SNIPER);
                 break;
-            case 2:
+            case MissionInfo.TYPE_ASSAULT:
                 cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = selectedFrame;
                 cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
@@ -785,9 +785,9 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
-                cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 2);
+                cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_ASSAULT);
                 break;
-            case 3:
+            case MissionInfo.TYPE_PISTOL:
                 cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = selectedFrame;
@@ -813,9 +813,9 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
-                cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 3);
+                cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_PISTOL);
                 break;
-            case 4:
+            case MissionInfo.TYPE_DAILY:
                 cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
@@ -841,9 +841,9 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.white;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
-                cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 4);
+                cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
                 break;
-            case 5:
+            case MissionInfo.TYPE_BLACKOPS:
                 cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
                 cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
@@ -869,7 +869,7 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.white;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.white;
-                cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 5);
+                cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_BLACKOPS);
                 break;
         }
         // The daily panel icon follows the daily weapon's type. Types other than 1 to 3 leave the
@@ -879,13 +879,13 @@ public class MissionState : AbsSniperPanelState
         {
             switch (weaponInfo.type)
             {
-                case 1:
+                case WeaponInfo.TYPE_SNIPER:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_sniper01";
                     break;
-                case 2:
+                case WeaponInfo.TYPE_ASSUALT:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_assault01";
                     break;
-                case 3:
+                case WeaponInfo.TYPE_PISTOL:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_pistol01";
                     break;
             }
@@ -917,7 +917,7 @@ public class MissionState : AbsSniperPanelState
             this.missionType = this.missionInfo.type;
             // A daily mission message is swapped for the current daily mission, which always sits
             // at group 0, index 0.
-            if (this.missionInfo.type == 4)
+            if (this.missionInfo.type == MissionInfo.TYPE_DAILY)
             {
                 this.missionInfo = GameData.Instance.GetDailyMission();
                 this.missionGroupIndex = 0;
