@@ -413,135 +413,134 @@ public class MissionState : AbsSniperPanelState
     private void SetRecommendInfos()
     {
         NGUICompHolder cg = this.GetCompHolder("missionpanel");
-        MissionInfo.RecommendInfo recommendInfo = null;
+        MissionInfo.RecommendInfo itemRecommend = null;
         // These widgets belong to slot 3, fixed by the literal 3, and hold the item slot drawn
         // after the loop.
-        UISprite componentCheck = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3);
-        UISprite componentCheck2 = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3 + "ok");
-        UILabel componentCheck3 = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", 3));
-        UIImageButton componentCheck4 = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", 3));
+        UISprite itemIcon = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3);
+        UISprite itemOkMark = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3 + "ok");
+        UILabel itemCountLabel = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", 3));
+        UIImageButton itemButton = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", 3));
         this.recommendInfos = this.missionInfo.GetRecommendInfos();
         // Five slots are built into the panel. Recommend entries beyond the fifth are never shown.
         for (int i = 0; i < 5; i++)
         {
-            UISprite componentCheck5 = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1));
-            UISprite componentCheck6 = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1) + "ok");
-            UILabel componentCheck7 = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", i + 1));
-            UIImageButton componentCheck8 = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1));
+            UISprite icon = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1));
+            UISprite okMark = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1) + "ok");
+            UILabel countLabel = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", i + 1));
+            UIImageButton button = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1));
             // Stat requirements show the target value and an ok mark when the equipped weapon
             // meets it.
             if (i < this.recommendInfos.Count && this.recommendInfos[i].key.Contains("KEY_"))
             {
                 Debug.Log("1");
-                MissionInfo.RecommendInfo recommendInfo2 = this.recommendInfos[i];
-                cg.GetComponent<NGUIClick>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1)).obj = recommendInfo2;
-                componentCheck5.enabled = true;
-                componentCheck7.enabled = true;
-                componentCheck8.enabled = true;
-                componentCheck8.gameObject.active = true;
-                string key = recommendInfo2.key;
-                switch (key)
+                MissionInfo.RecommendInfo recommend = this.recommendInfos[i];
+                cg.GetComponent<NGUIClick>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1)).obj = recommend;
+                icon.enabled = true;
+                countLabel.enabled = true;
+                button.enabled = true;
+                button.gameObject.active = true;
+                switch (recommend.key)
                 {
                     case "KEY_DAMAGE":
-                        componentCheck5.spriteName = "gunstyle_05";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetDamageCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_05";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetDamageCurrent(), recommend.value);
                         break;
                     case "KEY_RELOAD":
-                        componentCheck5.spriteName = "gunstyle_03";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetReloadCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_03";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetReloadCurrent(), recommend.value);
                         break;
                     case "KEY_ZOOM":
-                        componentCheck5.spriteName = "gunstyle_02";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetZoomCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_02";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetZoomCurrent(), recommend.value);
                         break;
                     case "KEY_STABILITY":
-                        componentCheck5.spriteName = "gunstyle_04";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetStabilityCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_04";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetStabilityCurrent(), recommend.value);
                         break;
                     case "KEY_CART":
-                        componentCheck5.spriteName = "gunstyle_01";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetCartCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_01";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetCartCurrent(), recommend.value);
                         break;
                     // Any other key inside the KEY_ branch is looked up as an item id, and its
                     // count is compared with the required value.
                     default:
                         {
-                            ItemInfo itemInfo = GameData.Instance.GetItemInfo(recommendInfo2.key);
-                            NGUIRes.SetSprite(componentCheck5, itemInfo.icon);
-                            if (itemInfo.count >= recommendInfo2.value)
+                            ItemInfo itemInfo = GameData.Instance.GetItemInfo(recommend.key);
+                            NGUIRes.SetSprite(icon, itemInfo.icon);
+                            if (itemInfo.count >= recommend.value)
                             {
-                                componentCheck7.color = Color.green;
+                                countLabel.color = Color.green;
                             }
                             else
                             {
-                                componentCheck7.color = Color.yellow;
+                                countLabel.color = Color.yellow;
                             }
-                            componentCheck7.text = "1";
+                            countLabel.text = "1";
                             break;
                         }
                 }
             }
             else if (i < this.recommendInfos.Count && !this.recommendInfos[i].key.Contains("KEY_"))
             {
-                componentCheck5.enabled = false;
-                componentCheck6.enabled = false;
-                componentCheck7.enabled = false;
-                componentCheck8.enabled = false;
-                componentCheck8.gameObject.active = false;
-                MissionInfo.RecommendInfo recommendInfo3 = this.recommendInfos[i];
-                ItemInfo itemInfo2 = GameData.Instance.GetItemInfo(recommendInfo3.key);
-                NGUIRes.SetSprite(componentCheck5, itemInfo2.icon);
-                if (itemInfo2.count >= recommendInfo3.value)
+                icon.enabled = false;
+                okMark.enabled = false;
+                countLabel.enabled = false;
+                button.enabled = false;
+                button.gameObject.active = false;
+                MissionInfo.RecommendInfo recommend = this.recommendInfos[i];
+                ItemInfo itemInfo = GameData.Instance.GetItemInfo(recommend.key);
+                NGUIRes.SetSprite(icon, itemInfo.icon);
+                if (itemInfo.count >= recommend.value)
                 {
-                    componentCheck7.color = Color.green;
+                    countLabel.color = Color.green;
                 }
                 else
                 {
-                    componentCheck7.color = Color.yellow;
+                    countLabel.color = Color.yellow;
                 }
-                componentCheck7.text = "1";
-                recommendInfo = recommendInfo3;
+                countLabel.text = "1";
+                itemRecommend = recommend;
             }
             else
             {
-                componentCheck5.enabled = false;
-                componentCheck6.enabled = false;
-                componentCheck7.enabled = false;
-                componentCheck8.enabled = false;
-                componentCheck8.gameObject.active = false;
+                icon.enabled = false;
+                okMark.enabled = false;
+                countLabel.enabled = false;
+                button.enabled = false;
+                button.gameObject.active = false;
             }
         }
         // Drawing slot 3 after the loop overrides whatever the loop wrote there. When no item
         // entry exists, slot 3 is hidden even if it held a stat.
-        if (recommendInfo != null)
+        if (itemRecommend != null)
         {
-            ItemInfo itemInfo3 = GameData.Instance.GetItemInfo(recommendInfo.key);
-            NGUIRes.SetSprite(componentCheck, itemInfo3.icon);
+            ItemInfo itemInfo = GameData.Instance.GetItemInfo(itemRecommend.key);
+            NGUIRes.SetSprite(itemIcon, itemInfo.icon);
             // White with an ok mark when owned count meets the requirement, and the style red
             // otherwise.
-            if (itemInfo3.count >= recommendInfo.value)
+            if (itemInfo.count >= itemRecommend.value)
             {
-                componentCheck3.color = Color.white;
-                componentCheck2.enabled = true;
+                itemCountLabel.color = Color.white;
+                itemOkMark.enabled = true;
             }
             else
             {
-                componentCheck3.color = UIStyleManager.Instance.GetColor("Color_Red_01");
-                componentCheck2.enabled = false;
+                itemCountLabel.color = UIStyleManager.Instance.GetColor("Color_Red_01");
+                itemOkMark.enabled = false;
             }
-            componentCheck3.text = "1";
-            componentCheck.enabled = true;
-            componentCheck3.enabled = true;
-            componentCheck4.enabled = true;
-            componentCheck4.gameObject.active = true;
+            itemCountLabel.text = "1";
+            itemIcon.enabled = true;
+            itemCountLabel.enabled = true;
+            itemButton.enabled = true;
+            itemButton.gameObject.active = true;
         }
         else
         {
-            componentCheck.enabled = false;
-            componentCheck2.enabled = false;
-            componentCheck3.enabled = false;
-            componentCheck4.enabled = false;
-            componentCheck4.gameObject.active = false;
+            itemIcon.enabled = false;
+            itemOkMark.enabled = false;
+            itemCountLabel.enabled = false;
+            itemButton.enabled = false;
+            itemButton.gameObject.active = false;
         }
     }
 
@@ -571,43 +570,43 @@ public class MissionState : AbsSniperPanelState
     private void SetDownload()
     {
         NGUICompHolder cg = this.GetCompHolder("missionpanel");
-        UILabel componentCheck = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startlabel");
-        UILabel componentCheck2 = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_downloadlabel");
-        UISprite componentCheck3 = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress");
-        UISprite componentCheck4 = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress_background");
-        UISprite componentCheck5 = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_startenergy");
-        UILabel componentCheck6 = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startenergycount");
+        UILabel startLabel = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startlabel");
+        UILabel downloadLabel = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_downloadlabel");
+        UISprite progressBar = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress");
+        UISprite progressBackground = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress_background");
+        UISprite energyIcon = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_startenergy");
+        UILabel energyCount = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startenergycount");
         if (this.missionInfo != null && this.missionInfo.IsDownloaded())
         {
-            componentCheck.enabled = true;
-            componentCheck2.enabled = false;
-            componentCheck3.enabled = false;
-            componentCheck4.enabled = false;
-            componentCheck5.enabled = true;
-            componentCheck6.enabled = true;
+            startLabel.enabled = true;
+            downloadLabel.enabled = false;
+            progressBar.enabled = false;
+            progressBackground.enabled = false;
+            energyIcon.enabled = true;
+            energyCount.enabled = true;
         }
         else if (this.missionInfo != null && this.missionInfo.IsDownloading())
         {
-            componentCheck.enabled = false;
-            componentCheck2.enabled = true;
-            componentCheck2.text = "DOWNLOADING";
-            componentCheck3.enabled = true;
-            componentCheck4.enabled = true;
+            startLabel.enabled = false;
+            downloadLabel.enabled = true;
+            downloadLabel.text = "DOWNLOADING";
+            progressBar.enabled = true;
+            progressBackground.enabled = true;
             // fillAmount is taken as given from GetDownloadProgress, which NGUI reads as a 0..1
             // fraction.
-            componentCheck3.fillAmount = this.missionInfo.GetDownloadProgress();
-            componentCheck5.enabled = false;
-            componentCheck6.enabled = false;
+            progressBar.fillAmount = this.missionInfo.GetDownloadProgress();
+            energyIcon.enabled = false;
+            energyCount.enabled = false;
         }
         else
         {
-            componentCheck.enabled = false;
-            componentCheck2.enabled = true;
-            componentCheck2.text = "DOWNLOAD";
-            componentCheck3.enabled = false;
-            componentCheck4.enabled = false;
-            componentCheck5.enabled = false;
-            componentCheck6.enabled = false;
+            startLabel.enabled = false;
+            downloadLabel.enabled = true;
+            downloadLabel.text = "DOWNLOAD";
+            progressBar.enabled = false;
+            progressBackground.enabled = false;
+            energyIcon.enabled = false;
+            energyCount.enabled = false;
         }
     }
 
