@@ -261,8 +261,8 @@ public class MissionState : AbsSniperPanelState
         }
         // A non-empty result from Check means the equipped weapon misses a recommended stat. The
         // player is sent to the recommend screen instead of starting.
-        string text = this.weaponInfo.Check(this.recommendInfos);
-        if (!string.IsNullOrEmpty(text))
+        string tip = this.weaponInfo.Check(this.recommendInfos);
+        if (!string.IsNullOrEmpty(tip))
         {
             Singleton<DoodleLegion>.Instance.UINext<RecommendState>(new object[]
             {
@@ -274,13 +274,13 @@ public class MissionState : AbsSniperPanelState
         PaintInfo paintInfoByWeapon = GameData.Instance.GetPaintInfoByWeapon(this.weaponInfo.ID);
         if (paintInfoByWeapon != null)
         {
-            bool flag = false;
+            bool bought = false;
             // Paint is only rebought when it is used up and the player has turned on recharge. A
             // failed purchase opens the recharge screen and the mission does not start.
             if (paintInfoByWeapon.IsNeedRecharge() && paintInfoByWeapon.recharge)
             {
-                flag = GameData.Instance.BuyItemInfoPack(paintInfoByWeapon.ID, 5);
-                if (!flag)
+                bought = GameData.Instance.BuyItemInfoPack(paintInfoByWeapon.ID, 5);
+                if (!bought)
                 {
                     Singleton<DoodleLegion>.Instance.UINext<RechargeState>(new object[]
                     {
@@ -325,26 +325,26 @@ public class MissionState : AbsSniperPanelState
     /// </summary>
     public void ResetType()
     {
-        List<MissionGroup> list = GameData.Instance.SelectAll<MissionGroup>();
+        List<MissionGroup> missionGroups = GameData.Instance.SelectAll<MissionGroup>();
         // If no group reports unlocked, the first group is used. An empty table would throw here.
-        MissionGroup missionGroup = list[0];
+        MissionGroup startGroup = missionGroups[0];
         // Scanning from the end means the last unlocked group in table order is chosen.
-        for (int i = list.Count - 1; i >= 0; i--)
+        for (int i = missionGroups.Count - 1; i >= 0; i--)
         {
-            MissionGroup missionGroup2 = list[i];
-            if (missionGroup2.IsUnlock())
+            MissionGroup group = missionGroups[i];
+            if (group.IsUnlock())
             {
-                missionGroup = missionGroup2;
+                startGroup = group;
                 break;
             }
         }
-        List<MissionInfo> list2 = GameData.Instance.SelectAll<MissionInfo>();
-        for (int j = 0; j < list2.Count; j++)
+        List<MissionInfo> missionInfos = GameData.Instance.SelectAll<MissionInfo>();
+        for (int j = 0; j < missionInfos.Count; j++)
         {
-            MissionInfo missionInfo = list2[j];
+            MissionInfo missionInfo = missionInfos[j];
             // Groups numbered 999 or above are skipped. mission_group counts from 1, so group N
             // maps to index N-1.
-            if (!missionInfo.is_done && missionGroup.mission_group == missionInfo.mission_group && missionInfo.mission_group < MissionInfo.GROUP_DAILY)
+            if (!missionInfo.is_done && startGroup.mission_group == missionInfo.mission_group && missionInfo.mission_group < MissionInfo.GROUP_DAILY)
             {
                 this.missionGroupIndex = missionInfo.mission_group - 1;
                 this.missionType = missionInfo.type;
@@ -374,15 +374,15 @@ public class MissionState : AbsSniperPanelState
     {
         List<MissionInfo> missionInfos = GameData.Instance.GetMissionInfos(this.missionGroupIndex + 1, this.missionType);
         // Both indices are clamped to the last entry. On the final mission, missionInfo and
-        // missionInfo2 are the same object. An empty list would throw.
+        // nextMissionInfo are the same object. An empty list would throw.
         MissionInfo missionInfo = missionInfos[Mathf.Min(this.currentMissionIndex, missionInfos.Count - 1)];
-        MissionInfo missionInfo2 = missionInfos[Mathf.Min(this.currentMissionIndex + 1, missionInfos.Count - 1)];
+        MissionInfo nextMissionInfo = missionInfos[Mathf.Min(this.currentMissionIndex + 1, missionInfos.Count - 1)];
         // Finishing the current mission unlocks the next one and persists that, so progress that
         // was never written back is repaired here.
-        if (missionInfo.is_done && missionInfo2.is_locked)
+        if (missionInfo.is_done && nextMissionInfo.is_locked)
         {
-            missionInfo2.is_locked = false;
-            GameData.Instance.Update< MissionInfo>(missionInfo2);
+            nextMissionInfo.is_locked = false;
+            GameData.Instance.Update< MissionInfo>(nextMissionInfo);
         }
         // The mission being viewed is always stored as unlocked, since the player can only have
         // reached it through unlocked steps.
@@ -393,7 +393,7 @@ public class MissionState : AbsSniperPanelState
         }
         // On the last mission this returns the current mission's own flag, which was just cleared,
         // so it reports unlocked.
-        return missionInfo2.is_locked;
+        return nextMissionInfo.is_locked;
     }
 
     private void CheckRecommendPackage()
@@ -673,8 +673,7 @@ public class MissionState : AbsSniperPanelState
         }
         // Energy is shown with a leading minus as a cost, for example energy_cost 5 shows "-5".
         cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startenergycount").text = "-" + this.missionInfo.energy_cost;
-        string text = this.missionInfo.name;
-        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_title").text = text;
+        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_title").text = this.missionInfo.name;
         cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_missoninfo").text = this.missionInfo.description;
         cg.GetComponent<UILabel>("mission_detail/mission_selectmission/mission_missionnub").text = this.currentMissionIndex + 1 + "/" + this.missionCountByType;
         cg.GetComponent<UILabel>("mission_region").text = this.missionGroup.group_title;
@@ -705,8 +704,8 @@ public class MissionState : AbsSniperPanelState
         cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
         // Replaying a finished mission shows a third of the reward, truncated. For example 100
         // shows 33, and 2 shows 0.
-        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_money01").text = (!this.missionInfo.is_done) ? this.missionInfo.reward_num.ToString() : ((int)((float)this.missionInfo.reward_num * 0.33f)).ToString();
-        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_exp01").text = (!this.missionInfo.is_done) ? this.missionInfo.exp.ToString() : ((int)((float)this.missionInfo.exp * 0.33f)).ToString();
+        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_money01").text = (!this.missionInfo.is_done) ? this.missionInfo.reward_num.ToString() : ((int)(this.missionInfo.reward_num * 0.33f)).ToString();
+        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_exp01").text = (!this.missionInfo.is_done) ? this.missionInfo.exp.ToString() : ((int)(this.missionInfo.exp * 0.33f)).ToString();
         if (this.IsNextLocked())
         {
             cg.GetComponent<UISprite>("mission_detail/mission_selectmission/mission_missionright").color = Color.gray;
