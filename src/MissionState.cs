@@ -118,8 +118,7 @@ public class MissionState : AbsSniperPanelState
     public override void OnClick(GameObject go)
     {
         base.OnClick(go);
-        string name = go.name;
-        switch (name)
+        switch (go.name)
         {
             case "mission_arrowleft":
                 this.missionGroupIndex--;
@@ -872,10 +871,10 @@ public class MissionState : AbsSniperPanelState
         }
         // The daily panel icon follows the daily weapon's type. Types other than 1 to 3 leave the
         // sprite unchanged.
-        WeaponInfo weaponInfo = GameData.Instance.GetWeaponInfo(Singleton<GameContext>.Instance.GetKvPref<string>("DAILY_WEAPON"));
-        if (weaponInfo != null)
+        WeaponInfo dailyWeaponInfo = GameData.Instance.GetWeaponInfo(Singleton<GameContext>.Instance.GetKvPref<string>("DAILY_WEAPON"));
+        if (dailyWeaponInfo != null)
         {
-            switch (weaponInfo.type)
+            switch (dailyWeaponInfo.type)
             {
                 case WeaponInfo.TYPE_SNIPER:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_sniper01";
