@@ -88,7 +88,7 @@ public class LoseState : AbsSniperPanelState
             case "lose_01_restart01":
                 Time.timeScale = 1.0f;
                 Singleton<DoodleLegion>.Instance.UINext<LoadingState>();
-                if (playingSceneParam.missionInfo.mission_group == 1000)
+                if (playingSceneParam.missionInfo.mission_group == MissionInfo.GROUP_EASTER)
                 {
                     sceneParam.nextState = 6;
                 }

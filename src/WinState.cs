@@ -52,7 +52,7 @@ public class WinState : AbsSniperPanelState
         // A replay of a finished mission pays a third of the reward and experience, except for
         // type 6 which always pays in full; for example, a 300 reward replayed gives 99.
         rewardRate = (GameManager.Instance.playingSceneParam.missionInfo.is_done &&
-                     GameManager.Instance.playingSceneParam.missionInfo.type != 6) ?
+                     GameManager.Instance.playingSceneParam.missionInfo.type != MissionInfo.TYPE_EVENT) ?
             0.33f :
             1.0f;
         int baseReward = (int)(GameManager.Instance.playingSceneParam.missionInfo.reward_num * rewardRate);
@@ -94,7 +94,7 @@ public class WinState : AbsSniperPanelState
             int type = GameManager.Instance.playingSceneParam.missionInfo.type;
 
             // Types 4 and 5 never show the ad view.
-            if (type != 5 && type != 4)
+            if (type != MissionInfo.TYPE_BLACKOPS && type != MissionInfo.TYPE_DAILY)
             {
                 winHolder.GetChild("unityads_view").SetActiveRecursively(true);
             }
@@ -229,11 +229,11 @@ public class WinState : AbsSniperPanelState
                 Singleton<GameContext>.Instance.st_mission_complete++;
 				
                 playingSceneParam.missionInfo.is_done = true;
-                if (playingSceneParam.missionInfo.type == 4)
+                if (playingSceneParam.missionInfo.type == MissionInfo.TYPE_DAILY)
                 {
                     Singleton<GameContext>.Instance.daily_mission_complete = true;
                 }
-                else if (playingSceneParam.missionInfo.mission_group == 1000)
+                else if (playingSceneParam.missionInfo.mission_group == MissionInfo.GROUP_EASTER)
                 {
                     // Missions in group 1000 add one to a counter kept in preferences.
                     Singleton<GameContext>.Instance.SetKvPref<int>(GameContext.sEasterKey,
@@ -365,7 +365,7 @@ public class WinState : AbsSniperPanelState
                 MainSceneParam mainSceneParam = new MainSceneParam();
                 // Group 1000 goes back to main state 6; other missions go to state 2 with the next
                 // mission, and when there is none missionInfo is left unset.
-                if (playingSceneParam.missionInfo.mission_group == 1000)
+                if (playingSceneParam.missionInfo.mission_group == MissionInfo.GROUP_EASTER)
                 {
                     mainSceneParam.nextState = 6;
                 }
