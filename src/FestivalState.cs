@@ -139,9 +139,9 @@ public class FestivalState : AbsSniperPanelState
             case 1:
                 // event_params holds three comma-separated mission IDs, and index % 3 rotates
                 // through them, so 0, 3 and 6 pick the same mission.
-                var array = eventInfo.event_params.Split(',');
+                var missionIds = eventInfo.event_params.Split(',');
                 //防止策划没配相应参数！即使offline也不影响
-                var missionInfo = ClassHelper.DeepClone(GameData.Instance.GetMissionInfo(array[index % 3]));
+                var missionInfo = ClassHelper.DeepClone(GameData.Instance.GetMissionInfo(missionIds[index % 3]));
                 // Quadratic curve by count; index 0 gives 18, and index 10 gives (int)(-1.09 + 12
                 // + 18.8) = 29.
                 missionInfo.damage_lmt = (int) (- 0.0109f * index * index + 1.2f * index + 18.8f);
