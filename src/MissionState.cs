@@ -118,8 +118,7 @@ public class MissionState : AbsSniperPanelState
     public override void OnClick(GameObject go)
     {
         base.OnClick(go);
-        string name = go.name;
-        switch (name)
+        switch (go.name)
         {
             case "mission_arrowleft":
                 this.missionGroupIndex--;
@@ -159,19 +158,19 @@ public class MissionState : AbsSniperPanelState
                 break;
             case "mission_sniperbutton":
             case "mission_snipermissonicon":
-                this.missionType = 1;
+                this.missionType = MissionInfo.TYPE_SNIPER;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
             case "mission_assaultbutton":
             case "mission_assaultmissonicon":
-                this.missionType = 2;
+                this.missionType = MissionInfo.TYPE_ASSAULT;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
             case "mission_pistolbutton":
             case "mission_pistolmissonicon":
-                this.missionType = 3;
+                this.missionType = MissionInfo.TYPE_PISTOL;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
@@ -188,14 +187,14 @@ public class MissionState : AbsSniperPanelState
                 }
                 else
                 {
-                    this.missionType = 4;
+                    this.missionType = MissionInfo.TYPE_DAILY;
                     this.ResetIndex();
                     this.Reset(new object[0]);
                 }
                 break;
             case "mission_blackopsbutton":
             case "mission_blackopsicon":
-                this.missionType = 5;
+                this.missionType = MissionInfo.TYPE_BLACKOPS;
                 this.ResetIndex();
                 this.Reset(new object[0]);
                 break;
@@ -261,8 +260,8 @@ public class MissionState : AbsSniperPanelState
         }
         // A non-empty result from Check means the equipped weapon misses a recommended stat. The
         // player is sent to the recommend screen instead of starting.
-        string text = this.weaponInfo.Check(this.recommendInfos);
-        if (!string.IsNullOrEmpty(text))
+        string tip = this.weaponInfo.Check(this.recommendInfos);
+        if (!string.IsNullOrEmpty(tip))
         {
             Singleton<DoodleLegion>.Instance.UINext<RecommendState>(new object[]
             {
@@ -274,13 +273,13 @@ public class MissionState : AbsSniperPanelState
         PaintInfo paintInfoByWeapon = GameData.Instance.GetPaintInfoByWeapon(this.weaponInfo.ID);
         if (paintInfoByWeapon != null)
         {
-            bool flag = false;
+            bool bought = false;
             // Paint is only rebought when it is used up and the player has turned on recharge. A
             // failed purchase opens the recharge screen and the mission does not start.
             if (paintInfoByWeapon.IsNeedRecharge() && paintInfoByWeapon.recharge)
             {
-                flag = GameData.Instance.BuyItemInfoPack(paintInfoByWeapon.ID, 5);
-                if (!flag)
+                bought = GameData.Instance.BuyItemInfoPack(paintInfoByWeapon.ID, 5);
+                if (!bought)
                 {
                     Singleton<DoodleLegion>.Instance.UINext<RechargeState>(new object[]
                     {
@@ -325,26 +324,26 @@ public class MissionState : AbsSniperPanelState
     /// </summary>
     public void ResetType()
     {
-        List<MissionGroup> list = GameData.Instance.SelectAll<MissionGroup>();
+        List<MissionGroup> missionGroups = GameData.Instance.SelectAll<MissionGroup>();
         // If no group reports unlocked, the first group is used. An empty table would throw here.
-        MissionGroup missionGroup = list[0];
+        MissionGroup startGroup = missionGroups[0];
         // Scanning from the end means the last unlocked group in table order is chosen.
-        for (int i = list.Count - 1; i >= 0; i--)
+        for (int i = missionGroups.Count - 1; i >= 0; i--)
         {
-            MissionGroup missionGroup2 = list[i];
-            if (missionGroup2.IsUnlock())
+            MissionGroup group = missionGroups[i];
+            if (group.IsUnlock())
             {
-                missionGroup = missionGroup2;
+                startGroup = group;
                 break;
             }
         }
-        List<MissionInfo> list2 = GameData.Instance.SelectAll<MissionInfo>();
-        for (int j = 0; j < list2.Count; j++)
+        List<MissionInfo> missionInfos = GameData.Instance.SelectAll<MissionInfo>();
+        for (int j = 0; j < missionInfos.Count; j++)
         {
-            MissionInfo missionInfo = list2[j];
+            MissionInfo missionInfo = missionInfos[j];
             // Groups numbered 999 or above are skipped. mission_group counts from 1, so group N
             // maps to index N-1.
-            if (!missionInfo.is_done && missionGroup.mission_group == missionInfo.mission_group && missionInfo.mission_group < 999)
+            if (!missionInfo.is_done && startGroup.mission_group == missionInfo.mission_group && missionInfo.mission_group < MissionInfo.GROUP_DAILY)
             {
                 this.missionGroupIndex = missionInfo.mission_group - 1;
                 this.missionType = missionInfo.type;
@@ -355,7 +354,7 @@ public class MissionState : AbsSniperPanelState
         // above found.
         if (!GameData.Instance.GetDailyMission().is_done && GameData.Instance.IsMissionUnlock("daily"))
         {
-            this.missionType = 4;
+            this.missionType = MissionInfo.TYPE_DAILY;
         }
     }
 
@@ -374,15 +373,15 @@ public class MissionState : AbsSniperPanelState
     {
         List<MissionInfo> missionInfos = GameData.Instance.GetMissionInfos(this.missionGroupIndex + 1, this.missionType);
         // Both indices are clamped to the last entry. On the final mission, missionInfo and
-        // missionInfo2 are the same object. An empty list would throw.
+        // nextMissionInfo are the same object. An empty list would throw.
         MissionInfo missionInfo = missionInfos[Mathf.Min(this.currentMissionIndex, missionInfos.Count - 1)];
-        MissionInfo missionInfo2 = missionInfos[Mathf.Min(this.currentMissionIndex + 1, missionInfos.Count - 1)];
+        MissionInfo nextMissionInfo = missionInfos[Mathf.Min(this.currentMissionIndex + 1, missionInfos.Count - 1)];
         // Finishing the current mission unlocks the next one and persists that, so progress that
         // was never written back is repaired here.
-        if (missionInfo.is_done && missionInfo2.is_locked)
+        if (missionInfo.is_done && nextMissionInfo.is_locked)
         {
-            missionInfo2.is_locked = false;
-            GameData.Instance.Update< MissionInfo>(missionInfo2);
+            nextMissionInfo.is_locked = false;
+            GameData.Instance.Update< MissionInfo>(nextMissionInfo);
         }
         // The mission being viewed is always stored as unlocked, since the player can only have
         // reached it through unlocked steps.
@@ -393,7 +392,7 @@ public class MissionState : AbsSniperPanelState
         }
         // On the last mission this returns the current mission's own flag, which was just cleared,
         // so it reports unlocked.
-        return missionInfo2.is_locked;
+        return nextMissionInfo.is_locked;
     }
 
     private void CheckRecommendPackage()
@@ -413,135 +412,134 @@ public class MissionState : AbsSniperPanelState
     private void SetRecommendInfos()
     {
         NGUICompHolder cg = this.GetCompHolder("missionpanel");
-        MissionInfo.RecommendInfo recommendInfo = null;
+        MissionInfo.RecommendInfo itemRecommend = null;
         // These widgets belong to slot 3, fixed by the literal 3, and hold the item slot drawn
         // after the loop.
-        UISprite componentCheck = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3);
-        UISprite componentCheck2 = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3 + "ok");
-        UILabel componentCheck3 = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", 3));
-        UIImageButton componentCheck4 = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", 3));
+        UISprite itemIcon = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3);
+        UISprite itemOkMark = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + 3 + "ok");
+        UILabel itemCountLabel = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", 3));
+        UIImageButton itemButton = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", 3));
         this.recommendInfos = this.missionInfo.GetRecommendInfos();
         // Five slots are built into the panel. Recommend entries beyond the fifth are never shown.
         for (int i = 0; i < 5; i++)
         {
-            UISprite componentCheck5 = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1));
-            UISprite componentCheck6 = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1) + "ok");
-            UILabel componentCheck7 = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", i + 1));
-            UIImageButton componentCheck8 = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1));
+            UISprite icon = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1));
+            UISprite okMark = cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_recommend0" + (i + 1) + "ok");
+            UILabel countLabel = cg.GetComponent<UILabel>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}count", i + 1));
+            UIImageButton button = cg.GetComponent<UIImageButton>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1));
             // Stat requirements show the target value and an ok mark when the equipped weapon
             // meets it.
             if (i < this.recommendInfos.Count && this.recommendInfos[i].key.Contains("KEY_"))
             {
                 Debug.Log("1");
-                MissionInfo.RecommendInfo recommendInfo2 = this.recommendInfos[i];
-                cg.GetComponent<NGUIClick>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1)).obj = recommendInfo2;
-                componentCheck5.enabled = true;
-                componentCheck7.enabled = true;
-                componentCheck8.enabled = true;
-                componentCheck8.gameObject.active = true;
-                string key = recommendInfo2.key;
-                switch (key)
+                MissionInfo.RecommendInfo recommend = this.recommendInfos[i];
+                cg.GetComponent<NGUIClick>(string.Format("mission_detail/mission_panelmission/mission_recommend0{0}btn", i + 1)).obj = recommend;
+                icon.enabled = true;
+                countLabel.enabled = true;
+                button.enabled = true;
+                button.gameObject.active = true;
+                switch (recommend.key)
                 {
                     case "KEY_DAMAGE":
-                        componentCheck5.spriteName = "gunstyle_05";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetDamageCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_05";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetDamageCurrent(), recommend.value);
                         break;
                     case "KEY_RELOAD":
-                        componentCheck5.spriteName = "gunstyle_03";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetReloadCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_03";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetReloadCurrent(), recommend.value);
                         break;
                     case "KEY_ZOOM":
-                        componentCheck5.spriteName = "gunstyle_02";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetZoomCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_02";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetZoomCurrent(), recommend.value);
                         break;
                     case "KEY_STABILITY":
-                        componentCheck5.spriteName = "gunstyle_04";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetStabilityCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_04";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetStabilityCurrent(), recommend.value);
                         break;
                     case "KEY_CART":
-                        componentCheck5.spriteName = "gunstyle_01";
-                        this.SetRecommendColor(componentCheck7, componentCheck6, this.weaponInfo.GetCartCurrent(), recommendInfo2.value);
+                        icon.spriteName = "gunstyle_01";
+                        this.SetRecommendColor(countLabel, okMark, this.weaponInfo.GetCartCurrent(), recommend.value);
                         break;
                     // Any other key inside the KEY_ branch is looked up as an item id, and its
                     // count is compared with the required value.
                     default:
                         {
-                            ItemInfo itemInfo = GameData.Instance.GetItemInfo(recommendInfo2.key);
-                            NGUIRes.SetSprite(componentCheck5, itemInfo.icon);
-                            if (itemInfo.count >= recommendInfo2.value)
+                            ItemInfo itemInfo = GameData.Instance.GetItemInfo(recommend.key);
+                            NGUIRes.SetSprite(icon, itemInfo.icon);
+                            if (itemInfo.count >= recommend.value)
                             {
-                                componentCheck7.color = Color.green;
+                                countLabel.color = Color.green;
                             }
                             else
                             {
-                                componentCheck7.color = Color.yellow;
+                                countLabel.color = Color.yellow;
                             }
-                            componentCheck7.text = "1";
+                            countLabel.text = "1";
                             break;
                         }
                 }
             }
             else if (i < this.recommendInfos.Count && !this.recommendInfos[i].key.Contains("KEY_"))
             {
-                componentCheck5.enabled = false;
-                componentCheck6.enabled = false;
-                componentCheck7.enabled = false;
-                componentCheck8.enabled = false;
-                componentCheck8.gameObject.active = false;
-                MissionInfo.RecommendInfo recommendInfo3 = this.recommendInfos[i];
-                ItemInfo itemInfo2 = GameData.Instance.GetItemInfo(recommendInfo3.key);
-                NGUIRes.SetSprite(componentCheck5, itemInfo2.icon);
-                if (itemInfo2.count >= recommendInfo3.value)
+                icon.enabled = false;
+                okMark.enabled = false;
+                countLabel.enabled = false;
+                button.enabled = false;
+                button.gameObject.active = false;
+                MissionInfo.RecommendInfo recommend = this.recommendInfos[i];
+                ItemInfo itemInfo = GameData.Instance.GetItemInfo(recommend.key);
+                NGUIRes.SetSprite(icon, itemInfo.icon);
+                if (itemInfo.count >= recommend.value)
                 {
-                    componentCheck7.color = Color.green;
+                    countLabel.color = Color.green;
                 }
                 else
                 {
-                    componentCheck7.color = Color.yellow;
+                    countLabel.color = Color.yellow;
                 }
-                componentCheck7.text = "1";
-                recommendInfo = recommendInfo3;
+                countLabel.text = "1";
+                itemRecommend = recommend;
             }
             else
             {
-                componentCheck5.enabled = false;
-                componentCheck6.enabled = false;
-                componentCheck7.enabled = false;
-                componentCheck8.enabled = false;
-                componentCheck8.gameObject.active = false;
+                icon.enabled = false;
+                okMark.enabled = false;
+                countLabel.enabled = false;
+                button.enabled = false;
+                button.gameObject.active = false;
             }
         }
         // Drawing slot 3 after the loop overrides whatever the loop wrote there. When no item
         // entry exists, slot 3 is hidden even if it held a stat.
-        if (recommendInfo != null)
+        if (itemRecommend != null)
         {
-            ItemInfo itemInfo3 = GameData.Instance.GetItemInfo(recommendInfo.key);
-            NGUIRes.SetSprite(componentCheck, itemInfo3.icon);
+            ItemInfo itemInfo = GameData.Instance.GetItemInfo(itemRecommend.key);
+            NGUIRes.SetSprite(itemIcon, itemInfo.icon);
             // White with an ok mark when owned count meets the requirement, and the style red
             // otherwise.
-            if (itemInfo3.count >= recommendInfo.value)
+            if (itemInfo.count >= itemRecommend.value)
             {
-                componentCheck3.color = Color.white;
-                componentCheck2.enabled = true;
+                itemCountLabel.color = Color.white;
+                itemOkMark.enabled = true;
             }
             else
             {
-                componentCheck3.color = UIStyleManager.Instance.GetColor("Color_Red_01");
-                componentCheck2.enabled = false;
+                itemCountLabel.color = UIStyleManager.Instance.GetColor("Color_Red_01");
+                itemOkMark.enabled = false;
             }
-            componentCheck3.text = "1";
-            componentCheck.enabled = true;
-            componentCheck3.enabled = true;
-            componentCheck4.enabled = true;
-            componentCheck4.gameObject.active = true;
+            itemCountLabel.text = "1";
+            itemIcon.enabled = true;
+            itemCountLabel.enabled = true;
+            itemButton.enabled = true;
+            itemButton.gameObject.active = true;
         }
         else
         {
-            componentCheck.enabled = false;
-            componentCheck2.enabled = false;
-            componentCheck3.enabled = false;
-            componentCheck4.enabled = false;
-            componentCheck4.gameObject.active = false;
+            itemIcon.enabled = false;
+            itemOkMark.enabled = false;
+            itemCountLabel.enabled = false;
+            itemButton.enabled = false;
+            itemButton.gameObject.active = false;
         }
     }
 
@@ -571,43 +569,43 @@ public class MissionState : AbsSniperPanelState
     private void SetDownload()
     {
         NGUICompHolder cg = this.GetCompHolder("missionpanel");
-        UILabel componentCheck = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startlabel");
-        UILabel componentCheck2 = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_downloadlabel");
-        UISprite componentCheck3 = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress");
-        UISprite componentCheck4 = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress_background");
-        UISprite componentCheck5 = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_startenergy");
-        UILabel componentCheck6 = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startenergycount");
+        UILabel startLabel = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startlabel");
+        UILabel downloadLabel = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_downloadlabel");
+        UISprite progressBar = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress");
+        UISprite progressBackground = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_progress_background");
+        UISprite energyIcon = cg.GetComponent<UISprite>("mission_detail/mission_startpanel/mission_startenergy");
+        UILabel energyCount = cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startenergycount");
         if (this.missionInfo != null && this.missionInfo.IsDownloaded())
         {
-            componentCheck.enabled = true;
-            componentCheck2.enabled = false;
-            componentCheck3.enabled = false;
-            componentCheck4.enabled = false;
-            componentCheck5.enabled = true;
-            componentCheck6.enabled = true;
+            startLabel.enabled = true;
+            downloadLabel.enabled = false;
+            progressBar.enabled = false;
+            progressBackground.enabled = false;
+            energyIcon.enabled = true;
+            energyCount.enabled = true;
         }
         else if (this.missionInfo != null && this.missionInfo.IsDownloading())
         {
-            componentCheck.enabled = false;
-            componentCheck2.enabled = true;
-            componentCheck2.text = "DOWNLOADING";
-            componentCheck3.enabled = true;
-            componentCheck4.enabled = true;
+            startLabel.enabled = false;
+            downloadLabel.enabled = true;
+            downloadLabel.text = "DOWNLOADING";
+            progressBar.enabled = true;
+            progressBackground.enabled = true;
             // fillAmount is taken as given from GetDownloadProgress, which NGUI reads as a 0..1
             // fraction.
-            componentCheck3.fillAmount = this.missionInfo.GetDownloadProgress();
-            componentCheck5.enabled = false;
-            componentCheck6.enabled = false;
+            progressBar.fillAmount = this.missionInfo.GetDownloadProgress();
+            energyIcon.enabled = false;
+            energyCount.enabled = false;
         }
         else
         {
-            componentCheck.enabled = false;
-            componentCheck2.enabled = true;
-            componentCheck2.text = "DOWNLOAD";
-            componentCheck3.enabled = false;
-            componentCheck4.enabled = false;
-            componentCheck5.enabled = false;
-            componentCheck6.enabled = false;
+            startLabel.enabled = false;
+            downloadLabel.enabled = true;
+            downloadLabel.text = "DOWNLOAD";
+            progressBar.enabled = false;
+            progressBackground.enabled = false;
+            energyIcon.enabled = false;
+            energyCount.enabled = false;
         }
     }
 
@@ -674,18 +672,17 @@ public class MissionState : AbsSniperPanelState
         }
         // Energy is shown with a leading minus as a cost, for example energy_cost 5 shows "-5".
         cg.GetComponent<UILabel>("mission_detail/mission_startpanel/mission_startenergycount").text = "-" + this.missionInfo.energy_cost;
-        string text = this.missionInfo.name;
-        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_title").text = text;
+        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_title").text = this.missionInfo.name;
         cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_missoninfo").text = this.missionInfo.description;
         cg.GetComponent<UILabel>("mission_detail/mission_selectmission/mission_missionnub").text = this.currentMissionIndex + 1 + "/" + this.missionCountByType;
         cg.GetComponent<UILabel>("mission_region").text = this.missionGroup.group_title;
         // GameData numbers groups from 1, so the index is passed plus one. The second argument is
         // the mission type: 1 sniper, 2 assault, 3 pistol, 4 daily, 5 black ops.
-        cg.GetComponent<UISprite>("mission_sniperpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 1);
-        cg.GetComponent<UISprite>("mission_assaultpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 2);
-        cg.GetComponent<UISprite>("mission_pistolpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 3);
-        cg.GetComponent<UISprite>("mission_main_mission/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 5);
-        cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, 4);
+        cg.GetComponent<UISprite>("mission_sniperpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_SNIPER);
+        cg.GetComponent<UISprite>("mission_assaultpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_ASSAULT);
+        cg.GetComponent<UISprite>("mission_pistolpanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_PISTOL);
+        cg.GetComponent<UISprite>("mission_main_mission/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_BLACKOPS);
+        cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_progress").fillAmount = GameData.Instance.GetMissionInfoProgress(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
         ItemInfo itemInfo = GameData.Instance.GetItemInfo(this.missionInfo.reward_type);
         if (itemInfo != null)
         {
@@ -699,15 +696,15 @@ public class MissionState : AbsSniperPanelState
         {
             cg.GetComponent<UISprite>("mission_detail/mission_panelmission/mission_done").enabled = false;
         }
-        cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 1);
-        cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 2);
-        cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 3);
-        cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 5);
-        cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, 4);
+        cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_SNIPER);
+        cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_ASSAULT);
+        cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_PISTOL);
+        cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_BLACKOPS);
+        cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = GameData.Instance.GetMissionInfoProgressStr(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
         // Replaying a finished mission shows a third of the reward, truncated. For example 100
         // shows 33, and 2 shows 0.
-        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_money01").text = (!this.missionInfo.is_done) ? this.missionInfo.reward_num.ToString() : ((int)((float)this.missionInfo.reward_num * 0.33f)).ToString();
-        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_exp01").text = (!this.missionInfo.is_done) ? this.missionInfo.exp.ToString() : ((int)((float)this.missionInfo.exp * 0.33f)).ToString();
+        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_money01").text = (!this.missionInfo.is_done) ? this.missionInfo.reward_num.ToString() : ((int)(this.missionInfo.reward_num * 0.33f)).ToString();
+        cg.GetComponent<UILabel>("mission_detail/mission_panelmission/mission_exp01").text = (!this.missionInfo.is_done) ? this.missionInfo.exp.ToString() : ((int)(this.missionInfo.exp * 0.33f)).ToString();
         if (this.IsNextLocked())
         {
             cg.GetComponent<UISprite>("mission_detail/mission_selectmission/mission_missionright").color = Color.gray;
@@ -719,34 +716,32 @@ public class MissionState : AbsSniperPanelState
         // Arrows grey out at the ends of the group range. With a single group both are grey.
         cg.GetComponent<UISprite>("lockpanel/mission_arrowleft_inv/mission_arrowleft").color = ((this.missionGroupIndex != 0) ? Color.white : Color.gray);
         cg.GetComponent<UISprite>("lockpanel/mission_arrowright").color = ((this.missionGroupIndex != this.missionGroupCount - 1) ? Color.white : Color.gray);
-        string text2 = "frame_mission_02";
-        string text3 = "frame_mission_01";
-        string text4 = "bar_mission_02_top";
-        string text5 = "bar_mission_01_op";
-        string text6 = "bar_mission_02_di";
-        string text7 = "bar_mission_01_di";
+        string selectedFrame = "frame_mission_02";
+        string frame = "frame_mission_01";
+        string selectedTopBar = "bar_mission_02_top";
+        string topBar = "bar_mission_01_op";
+        string selectedBottomBar = "bar_mission_02_di";
+        string bottomBar = "bar_mission_01_di";
         // Only the selected type gets the highlighted frame, bars and white text. Every other type
         // is drawn inactive.
-        int num = this.missionType;
-
-        switch (num)
+        switch (this.missionType)
         {
-            case 1:
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = text2;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = text4;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = text6;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = text7;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = text7;
+            case MissionInfo.TYPE_SNIPER:
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = selectedFrame;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = selectedTopBar;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = selectedBottomBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = bottomBar;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").color = Color.white;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_sniperlabel").color = Color.white;
                 cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").color = Color.gray;
@@ -759,24 +754,24 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
                 // For the selected type, the progress count set earlier is replaced by position /
                 // total, for example "3/10".
-                cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 1);
+                cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_SNIPER);
                 break;
-            case 2:
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = text2;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = text4;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = text6;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = text7;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = text7;
+            case MissionInfo.TYPE_ASSAULT:
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = selectedFrame;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = selectedTopBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = selectedBottomBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = bottomBar;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_sniperlabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").color = Color.white;
@@ -787,24 +782,24 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
-                cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 2);
+                cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_ASSAULT);
                 break;
-            case 3:
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = text2;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = text4;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = text6;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = text7;
+            case MissionInfo.TYPE_PISTOL:
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = selectedFrame;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = selectedTopBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = selectedBottomBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = bottomBar;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_sniperlabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").color = Color.gray;
@@ -815,24 +810,24 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
-                cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 3);
+                cg.GetComponent<UILabel>("mission_pistolpanel/mission_pistolcount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_PISTOL);
                 break;
-            case 4:
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = text2;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = text7;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = text4;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = text6;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = text7;
+            case MissionInfo.TYPE_DAILY:
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = selectedFrame;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = selectedTopBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = selectedBottomBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = bottomBar;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_sniperlabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").color = Color.gray;
@@ -843,24 +838,24 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.white;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.gray;
-                cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 4);
+                cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailycount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_DAILY);
                 break;
-            case 5:
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = text3;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = text3;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = text2;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = text7;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = text5;
-                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = text7;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = text4;
-                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = text6;
+            case MissionInfo.TYPE_BLACKOPS:
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniperbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assaultbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistolbutton").spriteName = frame;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailybutton").spriteName = frame;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackopsbutton").spriteName = selectedFrame;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_sniperpanel/mission_sniper_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_assaultpanel/mission_assault_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("mission_pistolpanel/mission_pistol_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_tl").spriteName = topBar;
+                cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_daily_br").spriteName = bottomBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_tl").spriteName = selectedTopBar;
+                cg.GetComponent<UISprite>("mission_main_mission/mission_blackopspanel/mission_blackops_br").spriteName = selectedBottomBar;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_snipercount").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_sniperpanel/mission_sniperlabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_assaultpanel/mission_assaultcount").color = Color.gray;
@@ -871,23 +866,23 @@ public class MissionState : AbsSniperPanelState
                 cg.GetComponent<UILabel>("extrapanel/mission_dailypanel/mission_dailylabel").color = Color.gray;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").color = Color.white;
                 cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopslabel").color = Color.white;
-                cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, 5);
+                cg.GetComponent<UILabel>("mission_main_mission/mission_blackopspanel/mission_blackopscount").text = this.currentMissionIndex + 1 + "/" + GameData.Instance.GetMissionCount(this.missionGroupIndex + 1, MissionInfo.TYPE_BLACKOPS);
                 break;
         }
         // The daily panel icon follows the daily weapon's type. Types other than 1 to 3 leave the
         // sprite unchanged.
-        WeaponInfo weaponInfo = GameData.Instance.GetWeaponInfo(Singleton<GameContext>.Instance.GetKvPref<string>("DAILY_WEAPON"));
-        if (weaponInfo != null)
+        WeaponInfo dailyWeaponInfo = GameData.Instance.GetWeaponInfo(Singleton<GameContext>.Instance.GetKvPref<string>("DAILY_WEAPON"));
+        if (dailyWeaponInfo != null)
         {
-            switch (weaponInfo.type)
+            switch (dailyWeaponInfo.type)
             {
-                case 1:
+                case WeaponInfo.TYPE_SNIPER:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_sniper01";
                     break;
-                case 2:
+                case WeaponInfo.TYPE_ASSUALT:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_assault01";
                     break;
-                case 3:
+                case WeaponInfo.TYPE_PISTOL:
                     cg.GetComponent<UISprite>("extrapanel/mission_dailypanel/mission_dailymissongun").spriteName = "ic_pistol01";
                     break;
             }
@@ -919,7 +914,7 @@ public class MissionState : AbsSniperPanelState
             this.missionType = this.missionInfo.type;
             // A daily mission message is swapped for the current daily mission, which always sits
             // at group 0, index 0.
-            if (this.missionInfo.type == 4)
+            if (this.missionInfo.type == MissionInfo.TYPE_DAILY)
             {
                 this.missionInfo = GameData.Instance.GetDailyMission();
                 this.missionGroupIndex = 0;
