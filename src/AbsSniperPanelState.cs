@@ -126,7 +126,7 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
                     
                     LtoInfo li = GameData.Instance.GetLtoInfoByKey(gi.btn_action);
                     switch(gi.pack_type) {
-                    case 0:
+                    case GuideInfo.TYPE_PACK_RED:
                         // btn_txt is read as holder, button, x offset, y offset, comma separated.
                         string[] startPos = gi.btn_txt.Split(',');
                         GameObject btn = GetCompHolder(startPos[0]).GetChild(startPos[1]);
@@ -149,8 +149,8 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
                             UIEventListener.Get(btn).onClick += OnRedClick;
                         }
                         break;
-                    case 1:
-                    case 2: // show ui
+                    case GuideInfo.TYPE_PACK_MISSION:
+                    case GuideInfo.TYPE_PACK_GC: // show ui
                         GameData.Instance.TriggerGuideInfo(gi);
                         NGUIManager.Instance.IsLocked = false;
 
@@ -162,7 +162,7 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
                             GameData.Instance.Update<LtoInfo>(li);
                         }
                         break;
-                    case 3:
+                    case GuideInfo.TYPE_PACK_WEAPON:
                         GameData.Instance.TriggerGuideInfo(gi);
 
                         WeaponInfo wi = GameData.Instance.GetWeaponInfo(gi.btn_action);
@@ -209,8 +209,8 @@ public abstract class AbsSniperPanelState : AbsNGUIPanelState {
                     // can show the weapon named in the second field.
                     SingletonScript<Handler>.Instance.HandleDelay(()=>{
                         if(NGUIManager.Instance.CurrentState is WeaponSelectState) {
-                            AbsNGUIState ants = (AbsNGUIState)NGUIManager.Instance.GetState(uiInfo[0]);
-                            ants.Reset(GameData.Instance.GetWeaponInfo(uiInfo[1]));
+                            AbsNGUIState weaponState = (AbsNGUIState)NGUIManager.Instance.GetState(uiInfo[0]);
+                            weaponState.Reset(GameData.Instance.GetWeaponInfo(uiInfo[1]));
                         }
                     }, 1.2f);
 

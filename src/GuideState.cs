@@ -52,8 +52,8 @@ public class GuideState : AbsSniperDialogState {
 			// Pack types 1 and 2 both open the package payment screen. Any other type only closes
 			// the tip.
 			switch(guideInfo.pack_type){
-			case 2:
-			case 1:
+			case GuideInfo.TYPE_PACK_GC:
+			case GuideInfo.TYPE_PACK_MISSION:
 				LtoInfo packageInfo = GameData.Instance.GetLtoInfoByKey(guideInfo.btn_action);
 				// An unknown btn_action key closes the tip without opening payment.
 				if(packageInfo != null){
