@@ -36,7 +36,6 @@ public class DailyState : AbsSniperDialogState {
 		adapter.Items = GameData.Instance.SelectAll<DailyRewardInfo>();
 		adapter.Reset();
 		
-		var uiHolder = GetCompHolder("dailybonus_01panel");
 	}
 	public override void OnClick(GameObject go){
 		base.OnClick(go);
@@ -167,12 +166,12 @@ public class DailyState : AbsSniperDialogState {
 
 
 			
-			// Offer pool 3 gets a random offer started whenever none is running, whether or not
+			// The daily offer pool gets a random offer started whenever none is running, whether or not
 			// the claim succeeded.
-			if (!GameData.Instance.IsOffering(3)){
-				var aLtoInfo = GameData.Instance.RandomLtoInfo(3);
-				if (aLtoInfo != null){
-					aLtoInfo.Offering(true);
+			if (!GameData.Instance.IsOffering(LtoInfo.TYPE_DAILY)){
+				var ltoInfo = GameData.Instance.RandomLtoInfo(LtoInfo.TYPE_DAILY);
+				if (ltoInfo != null){
+					ltoInfo.Offering(true);
 				}
 			}
 			
