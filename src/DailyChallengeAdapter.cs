@@ -50,7 +50,6 @@ public class DailyChallengeAdapter : AbsListAdapter<DailyChallengeInfo>
         UISprite bn = GetChild<UISprite>(view, "achieve_goldbtn03");
         UIWidget rewarded = GetChild<UIWidget>(view, "achieve_rewarded");
 
-        UIImageButton uib = GetChild<UIImageButton>(view, "achieve_goldbtn03");
         NGUIClick nc = GetChild<NGUIClick>(view, "achieve_goldbtn03");
         nc.obj = dci;
         
@@ -94,9 +93,7 @@ public class DailyChallengeAdapter : AbsListAdapter<DailyChallengeInfo>
         // hence the negation), then by id so the order stays stable between refreshes.
         Items.Sort(
             delegate(DailyChallengeInfo a, DailyChallengeInfo b) {
-                int c = 1;
-
-                c = a.is_rewarded.CompareTo(b.is_rewarded);
+                int c = a.is_rewarded.CompareTo(b.is_rewarded);
                 
 
                 if(c == 0) {

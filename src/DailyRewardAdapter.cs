@@ -14,9 +14,6 @@ public class DailyRewardAdapter : AbsListAdapter<DailyRewardInfo>
     public override void Reset ()
     {
         base.Reset ();
-
-        VipInfo vi = GameData.Instance.GetCurrentVipInfo();
-        ItemInfo ii = GameData.Instance.GetItemInfo(vi.daily_extra_id);
     }
 
 	public override void ResetView (int index, GameObject view)
@@ -69,14 +66,13 @@ public class DailyRewardAdapter : AbsListAdapter<DailyRewardInfo>
             }
             
             
-            string ICON_ICON = GameData.Instance.GetItemInfo(vi.daily_extra_id).icon;
-            int daily_extra = vi.daily_extra_count;
-            GetChild<UILabel>(view,"dailybonus_01_nub1").text = daily_extra.ToString();
-            NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_gifticon01"), ICON_ICON);
-            NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_goldicon1"), ICON_ICON);
+            string extraIcon = GameData.Instance.GetItemInfo(vi.daily_extra_id).icon;
+            GetChild<UILabel>(view,"dailybonus_01_nub1").text = vi.daily_extra_count.ToString();
+            NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_gifticon01"), extraIcon);
+            NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_goldicon1"), extraIcon);
             // Only the seventh tile (index 6) has a second gift icon.
             if(index == 6) {
-                NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_gifticon02"), ICON_ICON);
+                NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_gifticon02"), extraIcon);
             }
 
             NGUIRes.SetSprite(GetChild<UISprite>(view,"dailybonus_01_frame01"),"UI/2_all_01.frame_buckgoldshop_02");
