@@ -62,8 +62,6 @@ public class Global : SingletonScript<Global>
         doodleLegion.SetFixedDeltaTime(0.02f);
 
         float time = (Time.realtimeSinceStartup - startTime);
-        // Only time is used by the progress loop below; minTime is computed here but never read.
-        float minTime = Mathf.Max(1 - time, 0.1f);
         float currentTime = 0f;
         // Replays the preparation time as a progress bar, so the bar takes about as long as the
         // work did. If preparation took 0.4 s, the loop runs about 0.4 s of frames and reports
