@@ -50,8 +50,7 @@ public class LoadingState : AbsSniperPanelState {
     public override IEnumerator PushOut(IUIState state, params object[] messages) {
         // Leaving waits one second before deactivating, so the panel stays visible through the
         // transition.
-        float time = 1f;
-        yield return new WaitForSeconds(time);
+        yield return new WaitForSeconds(1f);
         Active (false);
         yield break;
     }
@@ -66,8 +65,7 @@ public class LoadingState : AbsSniperPanelState {
     }
 
     public override IEnumerator PopOut(IUIState state, params object[] messages) {
-        float time = 1f;
-        yield return new WaitForSeconds(time);
+        yield return new WaitForSeconds(1f);
         Active (false);
         yield break;
     }
