@@ -22,12 +22,12 @@ public class PaintInfoAdapter : AbsListAdapter<PaintInfo>
         ItemInfo itemInfo = GameData.Instance.GetItemInfo(paintInfo.ID);
 
         GetChild<UILabel>(view, "weaponshop_01_weaponname1").text = string.Empty;
-        NGUIClick nGUIClick = GetChild<NGUIClick>(view, "weaponshop_01_weapon01");
+        NGUIClick click = GetChild<NGUIClick>(view, "weaponshop_01_weapon01");
         // Listeners are cleared before adding one, since views are reused and would otherwise fire
         // several handlers per click.
-        nGUIClick.ClearListener();
-        nGUIClick.obj = index;
-        nGUIClick.onClick += OnClick;
+        click.ClearListener();
+        click.obj = index;
+        click.onClick += OnClick;
         // The icon name has "_2" swapped for "_1", so the list shows the paired variant of the
         // item icon.
         NGUIRes.SetSprite(GetChild<UISprite>(view, "weaponshop_01_weapon01icon"), GameData.Instance.GetItemInfo(paintInfo.ID).icon.Replace("_2", "_1"));
@@ -55,14 +55,14 @@ public class PaintInfoAdapter : AbsListAdapter<PaintInfo>
         }
 
         GetChild<Transform>(view, "weaponshop_01_panelsale01").gameObject.SetActiveRecursively(false);
-        UISprite usd = GetChild<UISprite>(view, "weaponshop_01_weapon01");
+        UISprite sprite = GetChild<UISprite>(view, "weaponshop_01_weapon01");
         UIImageButton uib = GetChild<UIImageButton>(view, "weaponshop_01_weapon01");
         UILabel ulb = GetChild<UILabel>(view, "weaponshop_01_weaponname1");
         // The selected row swaps normal and pressed sprites, so pressing shows the opposite
         // colour.
         if (index == selectedIndex)
         {
-            usd.spriteName = "bar_deepred";
+            sprite.spriteName = "bar_deepred";
             uib.normalSprite = "bar_deepred";
             uib.pressedSprite = "bn_gray_03";
             uib.hoverSprite = "bn_gray_03";
@@ -70,7 +70,7 @@ public class PaintInfoAdapter : AbsListAdapter<PaintInfo>
         }
         else
         {
-            usd.spriteName = "bn_gray_03";
+            sprite.spriteName = "bn_gray_03";
             uib.normalSprite = "bn_gray_03";
             uib.pressedSprite = "bar_deepred";
             uib.hoverSprite = "bar_deepred";

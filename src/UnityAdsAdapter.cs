@@ -23,9 +23,9 @@ public class UnityAdsAdapter : MonoBehaviour {
 
 	// Use this for initialization
 	void OnEnable () {
-		NGUIClick s = btn.GetComponent<NGUIClick> ();
-		s. ClearListener();
-		s.onClick += OnVideoClick;
+		NGUIClick click = btn.GetComponent<NGUIClick> ();
+		click.ClearListener();
+		click.onClick += OnVideoClick;
 
 		// Builds the button look from the current ad state each time the view shows.
 		OnVideoAds (UnityAds.Instance);

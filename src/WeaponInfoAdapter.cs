@@ -25,11 +25,11 @@ public class WeaponInfoAdapter : AbsListAdapter<WeaponInfo> {
 	{
 		WeaponInfo weaponInfo = GetItem(index);
 		GetChild<UILabel> (view, "weaponshop_01_weaponname1").text = weaponInfo.name;
-		NGUIClick n = GetChild<NGUIClick> (view, "weaponshop_01_weapon01");
-		n.ClearListener ();
+		NGUIClick click = GetChild<NGUIClick> (view, "weaponshop_01_weapon01");
+		click.ClearListener ();
 		// The row index is stored on the click target and cast back to int in OnClick.
-		n.obj = index;
-		n.onClick += OnClick;
+		click.obj = index;
+		click.onClick += OnClick;
 
 		GetChild<UIWidget> (view, "weaponshop_01_weapon01vip").enabled = weaponInfo.IsVIP ();
 		GetChild<UIWidget> (view, "weaponshop_01_weapon01viptag").enabled = weaponInfo.IsVIP ();
