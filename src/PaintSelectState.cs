@@ -153,11 +153,11 @@ public class PaintSelectState : AbsSniperPanelState
         // be that wide; with width 200 and index 3 the scroll target x is -600.
         Handler.Instance.HandleDelay(() =>
         {
-            int width2 = compHolder.go.GetComponent<PaintInfoAdapter>().Views[0].GetComponent<UIWidget>().width;
+            int width = compHolder.go.GetComponent<PaintInfoAdapter>().Views[0].GetComponent<UIWidget>().width;
             SpringPanel springPanel = compHolder.GetComponent<SpringPanel>("paintshop_01_panel01/scroll");
             if (springPanel != null)
             {
-                springPanel.target.x = index * -width2;
+                springPanel.target.x = index * -width;
                 springPanel.enabled = true;
             }
 
@@ -166,8 +166,6 @@ public class PaintSelectState : AbsSniperPanelState
 
     private void ResetPaintInfo(GameObject view, PaintInfo paintInfo)
     {
-        PaintInfo curPaint = GameData.Instance.GetPaintInfoByWeapon(paintInfo.weapon_id);
-
         NGUIRes.SetSprite(view.GetChild<UISprite>("main_icon2"), paintInfo.GetPartIcon1());
 
         NGUIRes.SetSprite(view.GetChild<UISprite>("main_icon3"), paintInfo.GetPartIcon2());
