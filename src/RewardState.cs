@@ -38,8 +38,7 @@ public class RewardState : AbsSniperDialogState {
 	public override void Reset(params object[] messages){
 		base.Reset(messages);
 		
-		string rewardTxt = (string) messages[0];
-		GetCompHolder("reward_01panel").GetComponent<UILabel>("reward_01_panel01/reward_01_title").text = rewardTxt;
+		GetCompHolder("reward_01panel").GetComponent<UILabel>("reward_01_panel01/reward_01_title").text = (string) messages[0];
 		// A single ItemInfo is wrapped in a list so the layout code handles one shape only.
 		if(messages[1] is ItemInfo) {
 			rewardInfos = new List<ItemInfo>();
@@ -61,11 +60,11 @@ public class RewardState : AbsSniperDialogState {
 	private void SetRewardInfos() {
 		var uiHolder = GetCompHolder("reward_01panel");
 
-		// At most five slots are shown, spaced 0.15 apart and centred on 0.5. With 3 items, step =
+		// At most five slots are shown, spaced 0.15 apart and centred on 0.5. With 3 items, start =
 		// 0.5 - 1 * 0.15 = 0.35, giving 0.35, 0.5 and 0.65. With 5 items the slots run from 0.2 to
 		// 0.8.
 		int rewardCount = Mathf.Min(5, rewardInfos.Count);
-		float step = 0.5f - (rewardCount-1)*1.0f/2 * 0.15f; //\u9996\u4e2a\u9053\u5177\u663e\u793a\u4f4d\u7f6e
+		float start = 0.5f - (rewardCount-1)*1.0f/2 * 0.15f; //\u9996\u4e2a\u9053\u5177\u663e\u793a\u4f4d\u7f6e
 		containsWeapon = false;
 		containsPaint = false;
 		for(int i=0; i<5; i++) {
@@ -90,10 +89,10 @@ public class RewardState : AbsSniperDialogState {
 				itemLight1.enabled = true;
 				itemLight2.enabled = true;
 				
-				itemIcon.GetComponent<UIAnchor>().relativeOffset.x = step + i * 0.15f;
-				itemCount.GetComponent<UIAnchor>().relativeOffset.x = step + i * 0.15f;
-				itemLight1.GetComponent<UIAnchor>().relativeOffset.x = step + i * 0.15f;
-				itemLight2.GetComponent<UIAnchor>().relativeOffset.x = step + i * 0.15f;
+				itemIcon.GetComponent<UIAnchor>().relativeOffset.x = start + i * 0.15f;
+				itemCount.GetComponent<UIAnchor>().relativeOffset.x = start + i * 0.15f;
+				itemLight1.GetComponent<UIAnchor>().relativeOffset.x = start + i * 0.15f;
+				itemLight2.GetComponent<UIAnchor>().relativeOffset.x = start + i * 0.15f;
 				
 				NGUIRes.SetSprite(itemIcon, info.icon);
 				itemCount.text = "x" + ItemInfo.GetStr(info.count);
