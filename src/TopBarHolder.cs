@@ -91,10 +91,9 @@ public class TopBarHolder : NGUICompHolder {
         }
 
         {
-            Levelup l1 = GameData.Instance.GetCurrentLevelup();
-            Levelup l2 = GameData.Instance.GetNextLevelup();
+            Levelup levelup = GameData.Instance.GetCurrentLevelup();
 
-            GetComponent<UILabel>("main_level/main_levelpanel/main_levellabel").text = "LV."+l1.level;
+            GetComponent<UILabel>("main_level/main_levelpanel/main_levellabel").text = "LV."+levelup.level;
             GetComponent<UISprite>("main_level/main_progress").fillAmount = GameData.Instance.GetLevelupProgress();
             
         }
