@@ -103,9 +103,8 @@ public class UnityAds : jalriNor.Unity.SingletonScript<UnityAds> {
 		// Doubling pays the current win total again as item01 money, not the GetReward values.
 		case TYPE_DOUBLE:
 			NGUIManager.Instance.GetState<WinState>().HideDoubleReward();
-			int count = NGUIManager.Instance.GetState<WinState>().totalReward;
 			rewardInfo.ID = "item01";
-			rewardInfo.count = count;
+			rewardInfo.count = NGUIManager.Instance.GetState<WinState>().totalReward;
 			rewardInfo.icon = "UI/2_all_01.im_money";
 			GameData.Instance.UpdateItemInfo(rewardInfo.ID, rewardInfo.count,true);
 			jalriNor.Cs.Singleton<jalriNor.Legion.DoodleLegion>.Instance.UINext<RewardState>("VIDEO REWARD", rewardInfo) ;
