@@ -131,9 +131,9 @@ public class WeaponUpgradeState : AbsSniperPanelState
 			// 播放特效
 			GameObject effect = ResourcesProvider.Instantiate<GameObject>("Effect/FX_upgrade_01");
 			// Places the effect half a unit in front of the camera along its facing direction.
-			Vector3 vect3 = GunCamera.Instance.transform.position + GunCamera.Instance.transform.rotation * new Vector3(0, 0, 0.5f);
+			Vector3 effectPosition = GunCamera.Instance.transform.position + GunCamera.Instance.transform.rotation * new Vector3(0, 0, 0.5f);
 			SoundManager.Instance.PlayEffect("upgrade", false);
-			effect.transform.position = vect3;
+			effect.transform.position = effectPosition;
 			// After 0.7 seconds the shake stops; the effect is removed after 2 seconds.
 			Handler.Instance.HandleDelay(delegate()
 			                             {
