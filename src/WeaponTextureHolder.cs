@@ -14,11 +14,11 @@ public class WeaponTextureHolder : NGUICompHolder
     private readonly Vector2 relativeSize;
     private readonly bool toggleable;
 
-    public WeaponTextureHolder(string prefabName, Vector2 relativeOffset, Vector2 relativeSize, bool flag) : base(prefabName, relativeOffset, relativeSize)
+    public WeaponTextureHolder(string prefabName, Vector2 relativeOffset, Vector2 relativeSize, bool toggleable) : base(prefabName, relativeOffset, relativeSize)
     {
         this.relativeOffset = relativeOffset;
         this.relativeSize = relativeSize;
-        toggleable = flag;
+        this.toggleable = toggleable;
     }
 
     /// <summary>
